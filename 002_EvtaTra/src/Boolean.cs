@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// True/false field value, stored as "True" or "False".
   /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// Colour field value stored as "R,G,B". Red 255, green 0, blue 128 is "255,0,128". Alpha is not
   /// stored, so it is lost on a round trip.

@@ -3,7 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Collections;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// Money value kept as text: an amount plus up to two currency symbols from the CurrencyType
   /// choice list. With symbols "$" and "USD", 12.5 is "$12.5 USD" and -12.5 is "($12.5 USD)".

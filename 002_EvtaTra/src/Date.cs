@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// Date field value, stored as UTC invariant-culture text and shown in local time.
   /// </summary>

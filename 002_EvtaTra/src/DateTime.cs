@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// Date-and-time field value with the same rules as Date: UTC invariant-culture text when stored,
   /// local time when shown.

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
     #region Public Delegates

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// File field value. The stored text is a GUID naming binary data, which is fetched on first
   /// access and then cached.

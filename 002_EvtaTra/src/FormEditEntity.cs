@@ -5,6 +5,7 @@ using System.Threading;
 using DevComponents.DotNetBar;
 using DevExpress.XtraBars;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra {
 	public class FormEditEntity : System.Windows.Forms.Form {
 		private System.ComponentModel.IContainer components;
@@ -99,7 +100,7 @@ namespace EvtaTra {
 		/// </summary>
 		private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(FormEditEntity));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormEditEntity));
             this.barManager = new DevExpress.XtraBars.BarManager();
             this.barMainMenu = new DevExpress.XtraBars.Bar();
             this.barSubItemFile = new DevExpress.XtraBars.BarSubItem();

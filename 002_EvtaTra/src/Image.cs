@@ -3,7 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-namespace EvtaTra {
+namespace EvtaTra.FieldTypes {
   /// <summary>
   /// Image field value. The stored text is a GUID naming binary data, and the picture is fetched on
   /// first use and then cached.

@@ -10,6 +10,7 @@ using Aspose.Excel;
 using Aspose.Project;
 using EvtaTra.TorleLioServices;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
 	public partial class Util

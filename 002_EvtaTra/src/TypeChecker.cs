@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace EvtaTra
+namespace EvtaTra.FieldTypes
 {
 	public class String
 	{

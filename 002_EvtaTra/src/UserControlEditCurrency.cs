@@ -100,7 +100,7 @@ namespace EvtaTra
 			if(comboBoxEdit.Properties.Items.Count == 0 && Entity != null)
 			{
 				comboBoxEdit.Properties.Items.Add(string.Empty);
-				foreach(DataSetOnProject.FieldTypeChoicesRow row in Currency.GetCurrencyTypes())
+				foreach(DataSetOnProject.FieldTypeChoicesRow row in FieldTypes.Currency.GetCurrencyTypes())
 					comboBoxEdit.Properties.Items.Add(row.Value);				
 			}
 			// Keeps the change handler from treating the load as a user edit; cleared again after
@@ -217,7 +217,7 @@ namespace EvtaTra
 					// Tries each currency type in turn, stripping its words (as given, lower and
 					// upper case) from the text. The first remainder that parses as an invariant
 					// decimal picks the currency. Removals carry over to later types.
-					foreach(DataSetOnProject.FieldTypeChoicesRow row in Currency.GetCurrencyTypes())
+					foreach(DataSetOnProject.FieldTypeChoicesRow row in FieldTypes.Currency.GetCurrencyTypes())
 					{
 						string[] arr = row.Value.Split(' ');
 						ArrayList currencyValues = new ArrayList();

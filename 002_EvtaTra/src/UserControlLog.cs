@@ -4,8 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using OnProject;
-using DataSetOnProject;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

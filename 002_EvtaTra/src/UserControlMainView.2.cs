@@ -8,10 +8,6 @@ using Aspose.Excel;
 using Aspose.Project;
 
 
-using TorleLio.Common.Helper;
-using TorleLio.Common;
-using TorleLio.Common.Proxy;
-using TorleLio.Common.Setting;
 
 
 using System.Drawing.Printing;
@@ -1217,7 +1213,7 @@ namespace EvtaTra
             this.userControlTable.Companies = null;
             this.userControlTable.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("userControlTable.Dock")));
             this.userControlTable.Enabled = ((bool)(resources.GetObject("userControlTable.Enabled")));
-            this.userControlTable.EntityType = TorleLio.Common.EntityType.MinValue;
+            this.userControlTable.EntityType = EntityType.MinValue;
             this.userControlTable.Fields = null;
             this.userControlTable.FieldTypeChoices = null;
             this.userControlTable.FieldTypes = null;

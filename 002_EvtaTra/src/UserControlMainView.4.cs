@@ -4,7 +4,6 @@ using System.Threading;
 
 using DevComponents.DotNetBar;
 using DevExpress.XtraBars;
-using ObriRex.NavigatorUI.Docking;
 using ObriRex.NicePanel;
 namespace EvtaTra {
     /// <summary>

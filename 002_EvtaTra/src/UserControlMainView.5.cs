@@ -12,6 +12,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
 	public partial class UserControlMainView : UserControl
@@ -366,7 +367,9 @@ namespace EvtaTra
 			}
 		}
 
+#if false // the same delegate stands in UserControlMainView.6.cs
 		private delegate void loadControlsDelegate(TabItem tabItem);
+#endif
 		/// <summary>
 		/// Rebuilds the content of one tab for the focused record. A panel's child is reused only
 		/// when its type already matches what the record needs. Otherwise the panel is cleared and

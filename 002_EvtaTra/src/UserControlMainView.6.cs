@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
 using System.Collections.Generic;
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
 
@@ -139,6 +140,8 @@ namespace EvtaTra
         /// The handler field is changed under a lock so that setInitCompleted, running on another
         /// thread, sees a consistent delegate.
         /// </summary>
+        private System.EventHandler l;
+
         public event System.EventHandler InitCompleted
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

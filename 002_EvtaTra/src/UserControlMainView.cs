@@ -10,12 +10,8 @@ namespace EvtaTra {
 
 	using DevComponents.DotNetBar;
 
-	using EvtaTra.WindowsControls;
 
-	using OnProject.Business.ClientExtensions;
 
-	using DataSetOnProjectTableAdapters;
-	using Util;
 	using DevExpress.XtraGrid.Columns;
 	using ComponentGo.Calendars;
 	using DevExpress.XtraGrid.Views.Grid;

@@ -21,6 +21,7 @@ using System.Threading;
 using System.Text;
 
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
     /// <summary>

@@ -23,6 +23,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra {
 	public class UserControlTable : System.Windows.Forms.UserControl {
 		public Util.IsValidEntity IsValidEntity = new Util.IsValidEntity(isValidEntityNormal);

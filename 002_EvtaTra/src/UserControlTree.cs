@@ -15,7 +15,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DataSetOnProject;
+using static EvtaTra.DataSetOnProject;
 
 namespace EvtaTra
 {

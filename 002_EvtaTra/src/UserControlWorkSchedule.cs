@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using ValneNix;
-using ValneNix.UI;
-using ValneNix.Commands;
 
 namespace EvtaTra
 {
@@ -407,7 +404,7 @@ namespace EvtaTra
 			this.userControlTable.Companies = null;
 			this.userControlTable.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("userControlTable.Dock")));
 			this.userControlTable.Enabled = ((bool)(resources.GetObject("userControlTable.Enabled")));
-			this.userControlTable.EntityType = ValneNix.EntityType.MinValue;
+			this.userControlTable.EntityType = EntityType.MinValue;
 			this.userControlTable.Fields = null;
 			this.userControlTable.FieldTypes = null;
 			this.userControlTable.Font = ((System.Drawing.Font)(resources.GetObject("userControlTable.Font")));

@@ -6,8 +6,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using Printing = DevExpress.XtraPrinting;
 using DevComponents.DotNetBar;
-using EvtaTra.Common;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
 	public partial class UserControlWorkspace : System.Windows.Forms.UserControl

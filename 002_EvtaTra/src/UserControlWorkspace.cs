@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Aspose.Excel;
 using Aspose.Project;
-using Aspose.Chart;
 
 using DevComponents;
 using DevComponents.DotNetBar;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using ObriRex.NicePanel;
 using Aspose.Excel;
 using Aspose.Project;
-using Aspose.Chart;
 
 namespace EvtaTra
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra {
 	public partial class Util {
 

@@ -7,6 +7,7 @@ using System.Data;
 using System.IO;
 using System.Globalization;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra
 {
 	/// <summary>

@@ -404,7 +404,7 @@ namespace EvtaTra {
                                 // The divisor counts every child, including those with no
                                 // percentage, which therefore count as zero. Example: children at
                                 // 100, 50 and unset give 150 / 3 = 50.
-                                return (Percent)(s2 / (ers.Count + ers2.Count));
+                                return (FieldTypes.Percent)(s2 / (ers.Count + ers2.Count));
                             }
                             break;
                         case EntityType.Issue:
@@ -427,7 +427,7 @@ namespace EvtaTra {
                                 handled = true;                        
                                 // The average is taken over child tasks of the issue, not child
                                 // issues; unset percentages count as zero, as above.
-                                return (Percent)(s2 / ers.Count);
+                                return (FieldTypes.Percent)(s2 / ers.Count);
                             }
                             break;
                     }

@@ -9,7 +9,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Globalization;
 using System.Web.Services.Protocols;
 using EvtaTra;
-using EvtaTra.Properties;
 using ClientSoapExtension;
 
 namespace EvtaTra
@@ -328,11 +327,11 @@ namespace EvtaTra
 			}
 			else if(frName == FormWorkspace.getString("File Type"))
 			{
-				if(er.IDEntityType == (int)EntityType.FileVersion) // WCustom file
+				if(er.IDEntityType == (int)EntityType.DocumentVersion) // WCustom file
 				{
 					foreach(DataSetOnProject.EntitiesRow parentEntity in GetParentEntities(er))
 					{
-						if(parentEntity.IDEntityType == (int)EntityType.WCustom)
+						if(parentEntity.IDEntityType == (int)EntityType.Document)
 						{
 							RefreshValue(parentEntity, FormWorkspace.getString("File Type"), undoStack, false);
 						}
@@ -341,11 +340,11 @@ namespace EvtaTra
 			}
 			else if(frName == FormWorkspace.getString("Contents"))
 			{
-				if(er.IDEntityType == (int)EntityType.FileVersion) // WCustom file
+				if(er.IDEntityType == (int)EntityType.DocumentVersion) // WCustom file
 				{
 					foreach(DataSetOnProject.EntitiesRow parentEntity in GetParentEntities(er))
 					{
-						if(parentEntity.IDEntityType == (int)EntityType.WCustom)
+						if(parentEntity.IDEntityType == (int)EntityType.Document)
 						{
 							RefreshValue(parentEntity, FormWorkspace.getString("Version"), undoStack, false);
 							RefreshValue(parentEntity, FormWorkspace.getString("Contents"), undoStack, false);

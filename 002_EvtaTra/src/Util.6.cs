@@ -322,12 +322,12 @@ public partial class Util {
 	}
 
 	/// <summary>
-	/// Maps a field-type name with its spaces removed to a class in EvtaTra. If that class
+	/// Maps a field-type name with its spaces removed to a class in EvtaTra.FieldTypes. If that class
 	/// exposes a static InternalType property of type Type, that type is returned instead. Unknown
 	/// names fall back to string.
 	/// </summary>
 	public static Type GetType(string t) {
-		Type tt = Type.GetType(string.Format(CultureInfo.InvariantCulture, "EvtaTra.{0}", t.Replace(" ", string.Empty)));
+		Type tt = Type.GetType(string.Format(CultureInfo.InvariantCulture, "EvtaTra.FieldTypes.{0}", t.Replace(" ", string.Empty)));
 		if (tt != null) {
 			PropertyInfo pi = tt.GetProperty("InternalType", BindingFlags.Static | BindingFlags.Public | BindingFlags.GetProperty);
 			if (pi != null && pi.PropertyType == typeof(Type)) {
@@ -340,7 +340,7 @@ public partial class Util {
 	}
 
 	public static Type GetOnProjectType(string t) {
-		Type tt = Type.GetType(string.Format(CultureInfo.InvariantCulture, "EvtaTra.{0}", t.Replace(" ", string.Empty)));
+		Type tt = Type.GetType(string.Format(CultureInfo.InvariantCulture, "EvtaTra.FieldTypes.{0}", t.Replace(" ", string.Empty)));
 		if (tt == null) {
 			tt = typeof(string);
 		}
@@ -577,7 +577,7 @@ public partial class Util {
 							// With noUpdate, the row is written without a log, notifications,
 							// modified stamp, undo or computed-value refresh.
 							if (!noUpdate) {
-								DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.Change, string.Format(CultureInfo.InvariantCulture, "{0} {1} {3} '{2}'",
+								DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.EntityUpdate, string.Format(CultureInfo.InvariantCulture, "{0} {1} {3} '{2}'",
 												FormWorkspace.getString("Set"),
 												fr.Name,
 												fr.Name == FormWorkspace.getString("Password") ? "..." : o,
@@ -598,7 +598,7 @@ public partial class Util {
 						}
 					} else {
 						if (!noUpdate) {
-							DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.Change, string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}.",
+							DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.EntityUpdate, string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}.",
 											FormWorkspace.getString("Set"),
 											fr.Name,
 											FormWorkspace.getString("To"),
@@ -627,7 +627,7 @@ public partial class Util {
 			if (v != null) {
 				ArrayList uc = new ArrayList();
 				if (!noUpdate) {
-					DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.Change, string.Format(CultureInfo.InvariantCulture, "{0} {1} {3} '{2}'",
+					DataSetOnProject.LogRow lr = AddLogEntry(uc, er, ActionType.EntityUpdate, string.Format(CultureInfo.InvariantCulture, "{0} {1} {3} '{2}'",
 									FormWorkspace.getString("Set"),
 									fr.Name,
 									fr.Name == FormWorkspace.getString("Password") ? "..." : v,

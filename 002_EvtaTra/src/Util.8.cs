@@ -56,9 +56,9 @@ namespace EvtaTra
 							foreach (DataSetOnProject.PermissionsRow entityPermission in GetPermissions(eAttribute, permissionType))
 							{
 								if (entityPermission.IdentitiesRow.IDEntity == eUser.ID)
-									if (((entityPermission.Level & (int)PermissionLevelFlags.AttributeSubitems) > 0) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.ItemSubitems) > 0) && (eAttribute != entity)) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) && (eAttribute == entity)))
+									if (((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.SubItems) > 0) && (eAttribute != entity)) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItem) > 0) && (eAttribute == entity)))
 										return true;
 							}
 						}
@@ -157,9 +157,9 @@ namespace EvtaTra
 							foreach (DataSetOnProject.PermissionsRow entityPermission in GetPermissions(eAttribute, permissionType))
 							{
 								if (entityPermission.IdentitiesRow.IDEntity == eUser.ID)
-									if (((entityPermission.Level & (int)PermissionLevelFlags.AttributeSubitems) > 0) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.ItemSubitems) > 0) && (eAttribute != entity)) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) && (eAttribute == entity)))
+									if (((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.SubItems) > 0) && (eAttribute != entity)) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItem) > 0) && (eAttribute == entity)))
 										return true;
 							}
 						}
@@ -253,9 +253,9 @@ namespace EvtaTra
 							foreach (DataSetOnProject.PermissionsRow entityPermission in GetPermissions(eAttribute, permissionType))
 							{
 								if (entityPermission.IdentitiesRow.IDEntity == eUser.ID)
-									if (((entityPermission.Level & (int)PermissionLevelFlags.AttributeSubitems) > 0) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.ItemSubitems) > 0) && (eAttribute != entity)) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) && (eAttribute == entity)))
+									if (((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.SubItems) > 0) && (eAttribute != entity)) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItem) > 0) && (eAttribute == entity)))
 										return true;
 							}
 						}
@@ -348,9 +348,9 @@ namespace EvtaTra
 							foreach (DataSetOnProject.PermissionsRow entityPermission in GetPermissions(eAttribute, permissionType))
 							{
 								if (entityPermission.IdentitiesRow.IDEntity == eUser.ID)
-									if (((entityPermission.Level & (int)PermissionLevelFlags.AttributeSubitems) > 0) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.ItemSubitems) > 0) && (eAttribute != entity)) ||
-										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) && (eAttribute == entity)))
+									if (((entityPermission.Level & (int)PermissionLevelFlags.CurrentItemSubitems) > 0) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.SubItems) > 0) && (eAttribute != entity)) ||
+										(((entityPermission.Level & (int)PermissionLevelFlags.CurrentItem) > 0) && (eAttribute == entity)))
 										return true;
 							}
 						}
@@ -539,7 +539,7 @@ namespace EvtaTra
 			// Children are sorted with DataRowComparer, while GetRelatedParentEntities returns
 			// parents in table order.
 			foreach (DataSetOnProject.EntityRelationsRow entityRelation in SortRows(entity.GetEntityRelationsRowsByEntitiesEntityRelationsParent()))
-				if (relationType == RelationType.Unspecified || entityRelation.IDRelationType == (int)relationType)
+				if (relationType == RelationType.Any || entityRelation.IDRelationType == (int)relationType)
 					children.Add(entityRelation.EntitiesRowByEntitiesEntityRelationsChild);
 			return children;
 		}
@@ -550,7 +550,7 @@ namespace EvtaTra
 
 			ArrayList parents = new ArrayList();
 			foreach (DataSetOnProject.EntityRelationsRow entityRelation in entity.GetEntityRelationsRowsByEntitiesEntityRelationsChild())
-				if (relationType == RelationType.Unspecified || entityRelation.IDRelationType == (int)relationType)
+				if (relationType == RelationType.Any || entityRelation.IDRelationType == (int)relationType)
 					parents.Add(entityRelation.EntitiesRowByEntitiesEntityRelationsParent);
 			return parents;
 		}
@@ -610,7 +610,7 @@ namespace EvtaTra
 			DataSetOnProject.EntityRelationsRow entityRelationRow = Data.EntityRelations.AddEntityRelationsRow(entityParent, entityChild, (int)relationType, 0, parameters);
 			// The log text reads type, optional parameters in brackets, then the child's name; for
 			// a Favorite with parameters "x" and child "Plan" it is "Favorite(x): Plan".
-			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.AddRelation, string.Format(CultureInfo.InvariantCulture, "{0}{1}: {2}", relationType, (parameters != null && parameters.Length > 0 ? '(' + parameters + ')' : string.Empty), GetValue(entityChild, FieldName)));
+			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.RelationAddition, string.Format(CultureInfo.InvariantCulture, "{0}{1}: {2}", relationType, (parameters != null && parameters.Length > 0 ? '(' + parameters + ')' : string.Empty), GetValue(entityChild, FieldName)));
 			// Notifications run on a background thread and receive myUndoStack while this method
 			// is still pushing to it.
 			if (notifications) GenerateNotifications(myUndoStack, ler);
@@ -648,7 +648,7 @@ namespace EvtaTra
 			DataSetOnProject.EntityRelationsRow entityRelationRow = Data.EntityRelations.FindByIDEntityParentIDEntityChildIDRelationType(entityParent.ID, entityChild.ID, (int)relationType);
 			// An empty or null parameter string is logged as the localized "Null" text rather than
 			// as empty brackets.
-			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.ChangeRelations, string.Format(CultureInfo.InvariantCulture, "{0}{1}: {2}", relationType, (parameters != null && parameters.Length > 0 ? '(' + parameters + ')' : FormWorkspace.getString("Null")), GetValue(entityChild, FieldName)));
+			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.RelationUpdate, string.Format(CultureInfo.InvariantCulture, "{0}{1}: {2}", relationType, (parameters != null && parameters.Length > 0 ? '(' + parameters + ')' : FormWorkspace.getString("Null")), GetValue(entityChild, FieldName)));
 			if (notifications) GenerateNotifications(myUndoStack, ler);
 			// The old Parameters value is recorded before the assignment below so that undo can
 			// restore it.
@@ -681,7 +681,7 @@ namespace EvtaTra
 			if (!GetRelatedChildEntities(entityParent, relationType).Contains(entityChild)) return;
 			ArrayList myUndoStack = new ArrayList();
 			DataSetOnProject.EntityRelationsRow entityRelationRow = Data.EntityRelations.FindByIDEntityParentIDEntityChildIDRelationType(entityParent.ID, entityChild.ID, (int)relationType);
-			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.RemoveRelation, string.Format(CultureInfo.InvariantCulture, "{2} {0}: {1}", relationType, GetValue(entityChild, FieldName), FormWorkspace.getString("Remove")));
+			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.RelationRemoval, string.Format(CultureInfo.InvariantCulture, "{2} {0}: {1}", relationType, GetValue(entityChild, FieldName), FormWorkspace.getString("Remove")));
 			if (notifications) GenerateNotifications(myUndoStack, ler);
 			// An add-style undo entry is pushed for the row before Delete.
 			PushUndo(myUndoStack, new UndoOperationAdd(entityRelationRow));

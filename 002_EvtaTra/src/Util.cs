@@ -11,9 +11,9 @@ using DevExpress.XtraGrid.Views.Base;
 using ComponentGo.Calendars;
 using Aspose.Project;
 using Aspose.Excel;
-using Aspose.Chart;
 using DateRange = Aspose.Project.DateRange;
 
+using DataSetTorleLio = EvtaTra.DataSetOnProject;
 namespace EvtaTra {
 	public partial class Util {
 		#region fields
@@ -64,10 +64,12 @@ namespace EvtaTra {
 			// deleting the group.
 			get { return Data.Entities.FindByID(new Guid(FormWorkspace.getString("EveryoneEntityID"))); }
 		}
+#if false // a second FieldName: the cached one in Util.3.cs is built
 		/// <summary>This represents the 'Name' field which displays the name of an entity</summary>
 		public static DataSetTorleLio.FieldsRow FieldName {
 			get { return Data.Fields.FindByName(FormWorkspace.getString("Name")); }
 		}
+#endif
 		/// <summary>Read only constant DataRow[], containing FieldName in order of use</summary>
 		public static ArrayList defaultFields {
 			get {
@@ -169,7 +171,7 @@ namespace EvtaTra {
 									// The file bytes are stored in the Contents field, while the
 									// file type is stored without its leading dot. For example,
 									// "report.pdf" gives "pdf".
-									SetValue(entityDV1, FormWorkspace.getString("Contents"), (File)memoryStream, undoStack, false);
+									SetValue(entityDV1, FormWorkspace.getString("Contents"), (FieldTypes.File)memoryStream, undoStack, false);
 									SetDisplayValue(entityDV1, FormWorkspace.getString("File Type"),
 										Path.GetExtension(f).Replace(".", string.Empty),
 										undoStack, false);
@@ -260,7 +262,7 @@ namespace EvtaTra {
 							fileStream.Read(buffer, 0, length);
 							MemoryStream memoryStream = new MemoryStream(buffer);
 
-							SetValue(entity, FormWorkspace.getString("Contents"), (File)memoryStream, undoStack, false);
+							SetValue(entity, FormWorkspace.getString("Contents"), (FieldTypes.File)memoryStream, undoStack, false);
 							SetDisplayValue(entity, FormWorkspace.getString("File Type"), Path.GetExtension(filename).Replace(".", string.Empty), undoStack, false);
 							SetDisplayValue(entity, FormWorkspace.getString("Comments"), FormWorkspace.getString("FileUploaded"), undoStack, false);
 						}	// can't set value in this case as the file is too large
@@ -328,7 +330,7 @@ namespace EvtaTra {
 								fileStream.Read(buffer, 0, length);
 								MemoryStream memoryStream = new MemoryStream(buffer);
 
-								SetValue(entity, FormWorkspace.getString("Contents"), (File)memoryStream, undoStack, false);
+								SetValue(entity, FormWorkspace.getString("Contents"), (FieldTypes.File)memoryStream, undoStack, false);
 								SetDisplayValue(entity, FormWorkspace.getString("File Type"), Path.GetExtension(fn).Replace(".", string.Empty),
 									undoStack, false);
 								SetDisplayValue(entity, FormWorkspace.getString("Comments"), FormWorkspace.getString("FileUploaded"), undoStack, false);
@@ -690,7 +692,7 @@ namespace EvtaTra {
 			if (ResourcesEntityTypes.Contains(e)) {
 				// The log text uses the child's current display name, because the child may be
 				// deleted right after this.
-				AddLogEntry(undoStack2, parent, ActionType.RemoveRequest, string.Format(CultureInfo.InvariantCulture, "{0} {1} '{2}'", FormWorkspace.getString("Remove"), FormWorkspace.getString(((EntityType)child.IDEntityType).ToString(CultureInfo.InvariantCulture)),
+				AddLogEntry(undoStack2, parent, ActionType.EntityRemoval, string.Format(CultureInfo.InvariantCulture, "{0} {1} '{2}'", FormWorkspace.getString("Remove"), FormWorkspace.getString(((EntityType)child.IDEntityType).ToString(CultureInfo.InvariantCulture)),
 					GetDisplayValue(child,FieldName)));
 
 				// remove entity children but preserve original link so can be restored by redo undo methods
@@ -765,7 +767,7 @@ namespace EvtaTra {
 			if (ResourcesEntityTypes.Contains(e)) {
 				// The child is logged by an ID token in double brackets rather than by its name,
 				// unlike the remove log entry.
-				DataSetTorleLio.LogRow logEntry = AddLogEntry(undoStack2, parent, ActionType.AddRequest, string.Format(CultureInfo.InvariantCulture, "{0} {1} '[[{2}]]'", FormWorkspace.getString("Add"), FormWorkspace.getString(((EntityType)child.IDEntityType).ToString(CultureInfo.InvariantCulture)), child.ID));
+				DataSetTorleLio.LogRow logEntry = AddLogEntry(undoStack2, parent, ActionType.EntityAddition, string.Format(CultureInfo.InvariantCulture, "{0} {1} '[[{2}]]'", FormWorkspace.getString("Add"), FormWorkspace.getString(((EntityType)child.IDEntityType).ToString(CultureInfo.InvariantCulture)), child.ID));
 
 				// generate notifications yournal/comment
 				if (notifications) GenerateNotifications(undoStack2, logEntry);

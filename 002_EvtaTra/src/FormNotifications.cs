@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace EvtaTra
+{
+	/// <summary>
+	/// The notifications window: it hosts the notifications control and keeps its bar layout.
+	/// </summary>
+	public class FormNotifications : Form
+	{
+		private UserControlNotifications userControlNotifications = new UserControlNotifications();
+
+		public FormNotifications()
+		{
+			Text = FormWorkspace.getString("ApplicationName");
+			Size = new System.Drawing.Size(640, 560);
+			userControlNotifications.Dock = DockStyle.Fill;
+			Controls.Add(userControlNotifications);
+			userControlNotifications.RestoreBarManager();
+		}
+
+		protected override void OnClosed(EventArgs e)
+		{
+			userControlNotifications.SaveBarManager();
+			base.OnClosed(e);
+		}
+	}
+}
