@@ -1,0 +1,2 @@
+<%-- Replacement for the data server (TorleLioServices), written for this project. --%>
+<%@ WebService Language="C#" Class="DataServer.DataAccess, DataServer" %>
