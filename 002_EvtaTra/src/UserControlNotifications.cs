@@ -254,7 +254,7 @@ namespace EvtaTra
             nodeStyle1.SelectedFillStyle = ObriRex.Navigator.SelectedFillStyle.Gradient;
             nodeStyle1.SelectedForeColor = System.Drawing.Color.Black;
             nodeStyle1.UnderlineColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            nodeStyle1.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dotted;
+            nodeStyle1.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dot;
             treeStyle1.NodeStyle = nodeStyle1;
             treeStyle1.Parent = null;
             treeStyle1.ShowLines = true;
@@ -262,7 +262,7 @@ namespace EvtaTra
             treeStyle1.ShowSubitemsIndicator = false;
             groupStyle1.TreeStyle = treeStyle1;
             groupStyle1.UnderlineColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            groupStyle1.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dotted;
+            groupStyle1.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dot;
             navigatorStyle1.DefaultGroupStyle = groupStyle1;
             navigatorStyle1.FillStyle = ObriRex.Navigator.FillStyle.Gradient;
             navigatorStyle1.GroupSize = ((ObriRex.Navigator.GroupSize)(26));
@@ -512,7 +512,7 @@ namespace EvtaTra
             // groupAllItems
             // 
             this.groupAllItems.ContextMenu = null;
-            this.groupAllItems.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupAllItems.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             groupStyle5.BackColor = System.Drawing.Color.CornflowerBlue;
             groupStyle5.BackFadeColor = System.Drawing.Color.LightSteelBlue;
             groupStyle5.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Bold);
@@ -547,7 +547,7 @@ namespace EvtaTra
             nodeStyle2.SelectedFillStyle = ObriRex.Navigator.SelectedFillStyle.Gradient;
             nodeStyle2.SelectedForeColor = System.Drawing.Color.Black;
             nodeStyle2.UnderlineColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            nodeStyle2.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dotted;
+            nodeStyle2.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dot;
             treeStyle2.NodeStyle = nodeStyle2;
             treeStyle2.Parent = this.groupAllItems;
             treeStyle2.ShowLines = true;
@@ -555,7 +555,7 @@ namespace EvtaTra
             treeStyle2.ShowSubitemsIndicator = false;
             groupStyle5.TreeStyle = treeStyle2;
             groupStyle5.UnderlineColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            groupStyle5.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dotted;
+            groupStyle5.UnderlineStyle = ObriRex.Navigator.UnderlineStyle.Dot;
             this.groupAllItems.GroupStyle = groupStyle5;
             this.groupAllItems.Image = ((System.Drawing.Image)(resources.GetObject("groupAllItems.Image")));
             this.groupAllItems.Navigator = this.navigatorNotifications;
@@ -569,7 +569,7 @@ namespace EvtaTra
             // groupCompanies
             // 
             this.groupCompanies.ContextMenu = null;
-            this.groupCompanies.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupCompanies.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupCompanies.GroupStyle = null;
             this.groupCompanies.Image = ((System.Drawing.Image)(resources.GetObject("groupCompanies.Image")));
             this.groupCompanies.Navigator = this.navigatorNotifications;
@@ -583,7 +583,7 @@ namespace EvtaTra
             // groupProjects
             // 
             this.groupProjects.ContextMenu = null;
-            this.groupProjects.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupProjects.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupProjects.GroupStyle = null;
             this.groupProjects.Image = ((System.Drawing.Image)(resources.GetObject("groupProjects.Image")));
             this.groupProjects.Navigator = this.navigatorNotifications;
@@ -597,7 +597,7 @@ namespace EvtaTra
             // groupTasks
             // 
             this.groupTasks.ContextMenu = null;
-            this.groupTasks.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupTasks.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupTasks.GroupStyle = null;
             this.groupTasks.Image = ((System.Drawing.Image)(resources.GetObject("groupTasks.Image")));
             this.groupTasks.Navigator = this.navigatorNotifications;
@@ -611,7 +611,7 @@ namespace EvtaTra
             // groupDocuments
             // 
             this.groupDocuments.ContextMenu = null;
-            this.groupDocuments.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupDocuments.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupDocuments.GroupStyle = null;
             this.groupDocuments.Image = ((System.Drawing.Image)(resources.GetObject("groupDocuments.Image")));
             this.groupDocuments.Navigator = this.navigatorNotifications;
@@ -625,7 +625,7 @@ namespace EvtaTra
             // groupNotes
             // 
             this.groupNotes.ContextMenu = null;
-            this.groupNotes.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupNotes.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupNotes.GroupStyle = null;
             this.groupNotes.Image = ((System.Drawing.Image)(resources.GetObject("groupNotes.Image")));
             this.groupNotes.Navigator = this.navigatorNotifications;
@@ -639,7 +639,7 @@ namespace EvtaTra
             // groupIssues
             // 
             this.groupIssues.ContextMenu = null;
-            this.groupIssues.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupIssues.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupIssues.GroupStyle = null;
             this.groupIssues.Image = ((System.Drawing.Image)(resources.GetObject("groupIssues.Image")));
             this.groupIssues.Navigator = this.navigatorNotifications;
@@ -653,7 +653,7 @@ namespace EvtaTra
             // groupContacts
             // 
             this.groupContacts.ContextMenu = null;
-            this.groupContacts.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupContacts.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupContacts.GroupStyle = null;
             this.groupContacts.Image = ((System.Drawing.Image)(resources.GetObject("groupContacts.Image")));
             this.groupContacts.Navigator = this.navigatorNotifications;
@@ -667,7 +667,7 @@ namespace EvtaTra
             // groupEvents
             // 
             this.groupEvents.ContextMenu = null;
-            this.groupEvents.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Navigator;
+            this.groupEvents.ContextMenuSource = ObriRex.Navigator.ContextMenuSource.Parent;
             this.groupEvents.GroupStyle = null;
             this.groupEvents.Image = ((System.Drawing.Image)(resources.GetObject("groupEvents.Image")));
             this.groupEvents.Navigator = this.navigatorNotifications;

@@ -18,7 +18,11 @@ namespace ObriRex.Navigator
         /// <summary> 
         /// Windows XP alike theme
         /// </summary>
-        WindowsXP = 2
+        WindowsXP = 2,
+        /// <summary> 
+        /// Hotmail alike theme: flat web-style headers stacked like WindowsXP
+        /// </summary>
+        Hotmail = 3
     }; // enum NavigatorTheme
 
     #endregion
@@ -90,7 +94,12 @@ namespace ObriRex.Navigator
         /// <summary>
         /// Group horizontal fading.
         /// </summary>
-        GroupHorizontalFading = 6
+        GroupHorizontalFading = 6,
+
+        /// <summary>
+        /// Diagonal gradient fill.
+        /// </summary>
+        Gradient = 7
     }; // enum FillStyle
 
     #endregion
@@ -305,7 +314,12 @@ namespace ObriRex.Navigator
         /// <summary>
         /// Horizontal fading fill.
         /// </summary>
-        HorizontalFading = 2
+        HorizontalFading = 2,
+
+        /// <summary>
+        /// Diagonal gradient fill.
+        /// </summary>
+        Gradient = 3
     }; // enum SelectedFillStyle
 
     #endregion

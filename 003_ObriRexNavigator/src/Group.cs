@@ -194,7 +194,7 @@ namespace ObriRex.Navigator
             // for each theme
 
             // WindowsXP
-            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP)
+            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP || m_oNavigator.Theme == NavigatorTheme.Hotmail)
             {
                 // WindowsXP: one pixel inset on each side, e.g. a 200-wide navigator gives a panel
                 // 198 wide starting at x = 1.
@@ -206,7 +206,7 @@ namespace ObriRex.Navigator
                 p.Height = m_oNavigator.GetGroupDrawingHeight(this) + 1;            // this is one pixel more, so the entire height of WindowsXP is used
             }
             // Office
-            else if (m_oNavigator.Theme == NavigatorTheme.Office)
+            else if (m_oNavigator.Theme == NavigatorTheme.Classic)
             {
                 // Office: the panel starts one pixel right of the group button column of width
                 // GroupSize.
@@ -290,7 +290,7 @@ namespace ObriRex.Navigator
             // for each theme
 
             // WindowsXP
-            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP)
+            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP || m_oNavigator.Theme == NavigatorTheme.Hotmail)
             {
                 Panel.Left = 1;
                 Panel.Width = m_oNavigator.Width - 2;          // 2 pixels for activity entire height
@@ -300,7 +300,7 @@ namespace ObriRex.Navigator
                 Panel.Height = m_oNavigator.GetGroupDrawingHeight(this) - 1;
             }
             // Office
-            else if (m_oNavigator.Theme == NavigatorTheme.Office)
+            else if (m_oNavigator.Theme == NavigatorTheme.Classic)
             {
                 // Unlike creation, fitting starts the Office panel exactly at GroupSize, one pixel
                 // further left.
@@ -349,7 +349,7 @@ namespace ObriRex.Navigator
             // for each theme
 
             // WindowsXP
-            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP)
+            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP || m_oNavigator.Theme == NavigatorTheme.Hotmail)
             {
                 Panel.Left = 1;
                 Panel.Width = m_oNavigator.Width - 2;          // 2 pixels for activity entire height
@@ -366,7 +366,7 @@ namespace ObriRex.Navigator
                 }
             }
             // Office
-            else if (m_oNavigator.Theme == NavigatorTheme.Office)
+            else if (m_oNavigator.Theme == NavigatorTheme.Classic)
             {
                 Panel.Left = m_oNavigator.GroupSize;
 
@@ -448,7 +448,7 @@ namespace ObriRex.Navigator
             // for each theme
 
             // WindowsXP
-            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP)
+            if (m_oNavigator.Theme == NavigatorTheme.WindowsXP || m_oNavigator.Theme == NavigatorTheme.Hotmail)
             {
                 this.Panel.Left = 1;
                 this.Panel.Width = m_oNavigator.Width - 2;          // 2 pixels for activity entire height
@@ -464,7 +464,7 @@ namespace ObriRex.Navigator
                 }
             }
             // Office
-            else if (m_oNavigator.Theme == NavigatorTheme.Office)
+            else if (m_oNavigator.Theme == NavigatorTheme.Classic)
             {
                 this.Panel.Left = m_oNavigator.GroupSize;
 

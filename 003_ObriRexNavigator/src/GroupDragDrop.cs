@@ -30,7 +30,7 @@ namespace ObriRex.Navigator
 			// paint area; the caller's clip is restored at the end.
 			oGraphics.SetClip(new Rectangle(0, 0, oNavigator.Width, oNavigator.Height));
 
-			if (m_eDropMode == GroupDropMode.DropBefore)
+			if (m_eDropMode == GroupDropMode.DropInfront)
 			{
 				Rectangle oRect = oNavigator.GetGroupRect(m_oDropGroup);
 				int nWidth = oRect.Right;

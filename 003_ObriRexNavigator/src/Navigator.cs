@@ -808,7 +808,7 @@ using System.Windows.Forms;
 				}
 
 				//paint scrollbar for windows xp theme
-				if (Theme == NavigatorTheme.WindowsXP)
+				if (Theme == NavigatorTheme.WindowsXP || Theme == NavigatorTheme.Hotmail)
 					if (oExpandedGroup == null || Groups.Count == 0)
 					{
 						Controls.Remove(m_oScrollBar);

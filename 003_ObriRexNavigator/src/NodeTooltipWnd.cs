@@ -14,6 +14,7 @@ using ObriRex.Navigator.Design;
 
 namespace ObriRex.Navigator
 {
+#if false // the NodeTooltipStyle.cs copy of this converter is the one built
     #region NodeTootipStyleConverter class
 
     /// <summary>
@@ -52,6 +53,7 @@ namespace ObriRex.Navigator
     } // class
 
     #endregion
+#endif
 
 
     #region NodeTooltipWnd class

@@ -79,7 +79,7 @@ namespace ObriRex.Navigator.Design
 				m_Panel.Top = nav.GetGroupRect(nav.SelectedGroup).Bottom;
                 m_Panel.Height = nav.GetGroupDrawingHeight(nav.SelectedGroup) + 1;
 			}
-			else if (nav.Theme == NavigatorTheme.WindowsClassic)
+			else if (nav.Theme == NavigatorTheme.Classic)
 			{
 				m_Panel.Left = nav.GroupSize + 1;
 

@@ -105,7 +105,7 @@ namespace ObriRex.Navigator.Design
 		private Group				m_oDragGroup = null;
 
 		private bool				m_bFirstTime = true;
-		private Cursor				m_oLastCursor = Cursors.Arrow;
+		private Cursor				m_oLastCursor = System.Windows.Forms.Cursors.Arrow;
 
 		#endregion
 
@@ -649,7 +649,7 @@ namespace ObriRex.Navigator.Design
 								// cursor is kept so it can be restored once the pointer leaves the
 								// sub-objects.
 								m_oLastCursor = Cursor.Current;
-								Cursor.Current = Cursors.Arrow;
+								Cursor.Current = System.Windows.Forms.Cursors.Arrow;
 							}
 							else
 								Cursor.Current = m_oLastCursor;
@@ -1483,7 +1483,7 @@ namespace ObriRex.Navigator.Design
 					// 1 = 99 px tall.
 					oPanel.Height = m_oNavigator.GetGroupDrawingHeight(m_oSelectedGroup)/2 - 1;
 				}
-				else if (m_oNavigator.Theme == NavigatorTheme.OfficeXP)
+				else if (m_oNavigator.Theme == NavigatorTheme.Classic)
 				{
 					oPanel.Left = m_oNavigator.GroupSize;
 
@@ -1760,7 +1760,7 @@ namespace ObriRex.Navigator.Design
 				finally
 				{
 					if (oTransaction != null)
-						oTransaction.Dispose();
+						((IDisposable)oTransaction).Dispose();
 				}
 			}
 
@@ -1973,7 +1973,7 @@ namespace ObriRex.Navigator.Design
 				finally
 				{
 					if (oTransaction != null)
-						oTransaction.Dispose();
+						((IDisposable)oTransaction).Dispose();
 				}
 			}
 
