@@ -1,0 +1,249 @@
+namespace EvtaTra
+{
+	/// <summary>
+	/// Read-only view of a project's main fields, shown under the grid of the main view.
+	/// </summary>
+	public class UserControlDetailsProject : System.Windows.Forms.UserControl
+	{
+		private System.Windows.Forms.GroupBox gbProjectDetails;
+		private UserControlEditLabel userControlEditLabelName;
+		private System.Windows.Forms.Label labelName;
+		private UserControlEditLabel userControlEditLabelStartDate;
+		private System.Windows.Forms.Label labelStartDate;
+		private UserControlEditLabel userControlEditLabelEndDate;
+		private System.Windows.Forms.Label labelEndDate;
+		private UserControlEditLabel userControlEditLabelStatus;
+		private System.Windows.Forms.Label labelStatus;
+		private UserControlEditLabel userControlEditLabelPercentCompleted;
+		private System.Windows.Forms.Label labelPercentCompleted;
+		private UserControlEditLabel userControlEditLabelAssignedToList;
+		private System.Windows.Forms.Label labelAssignedToList;
+		private UserControlEditLabel userControlEditLabelDescription;
+		private System.Windows.Forms.Label labelDescription;
+		private System.ComponentModel.Container components = null;
+
+		public UserControlDetailsProject()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.gbProjectDetails = new System.Windows.Forms.GroupBox();
+			this.userControlEditLabelName = new UserControlEditLabel();
+			this.labelName = new System.Windows.Forms.Label();
+			this.userControlEditLabelStartDate = new UserControlEditLabel();
+			this.labelStartDate = new System.Windows.Forms.Label();
+			this.userControlEditLabelEndDate = new UserControlEditLabel();
+			this.labelEndDate = new System.Windows.Forms.Label();
+			this.userControlEditLabelStatus = new UserControlEditLabel();
+			this.labelStatus = new System.Windows.Forms.Label();
+			this.userControlEditLabelPercentCompleted = new UserControlEditLabel();
+			this.labelPercentCompleted = new System.Windows.Forms.Label();
+			this.userControlEditLabelAssignedToList = new UserControlEditLabel();
+			this.labelAssignedToList = new System.Windows.Forms.Label();
+			this.userControlEditLabelDescription = new UserControlEditLabel();
+			this.labelDescription = new System.Windows.Forms.Label();
+			this.gbProjectDetails.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// gbProjectDetails
+			// 
+			this.gbProjectDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.gbProjectDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbProjectDetails.Controls.Add(this.labelName);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelName);
+			this.gbProjectDetails.Controls.Add(this.labelStartDate);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelStartDate);
+			this.gbProjectDetails.Controls.Add(this.labelEndDate);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelEndDate);
+			this.gbProjectDetails.Controls.Add(this.labelStatus);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelStatus);
+			this.gbProjectDetails.Controls.Add(this.labelPercentCompleted);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelPercentCompleted);
+			this.gbProjectDetails.Controls.Add(this.labelAssignedToList);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelAssignedToList);
+			this.gbProjectDetails.Controls.Add(this.labelDescription);
+			this.gbProjectDetails.Controls.Add(this.userControlEditLabelDescription);
+			this.gbProjectDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+			this.gbProjectDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbProjectDetails.Name = "gbProjectDetails";
+			this.gbProjectDetails.Size = new System.Drawing.Size(584, 206);
+			this.gbProjectDetails.TabIndex = 0;
+			this.gbProjectDetails.TabStop = false;
+			this.gbProjectDetails.Text = "Project";
+			// 
+			// labelName
+			// 
+			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.Name = "labelName";
+			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.TabIndex = 0;
+			this.labelName.Text = "Name";
+			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelName
+			// 
+			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.FieldName = "Name";
+			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.Name = "userControlEditLabelName";
+			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.TabIndex = 1;
+			// 
+			// labelStartDate
+			// 
+			this.labelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelStartDate.Location = new System.Drawing.Point(8, 46);
+			this.labelStartDate.Name = "labelStartDate";
+			this.labelStartDate.Size = new System.Drawing.Size(136, 20);
+			this.labelStartDate.TabIndex = 2;
+			this.labelStartDate.Text = "Start Date";
+			this.labelStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelStartDate
+			// 
+			this.userControlEditLabelStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelStartDate.FieldName = "Start Date";
+			this.userControlEditLabelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelStartDate.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelStartDate.Name = "userControlEditLabelStartDate";
+			this.userControlEditLabelStartDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelStartDate.TabIndex = 3;
+			// 
+			// labelEndDate
+			// 
+			this.labelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelEndDate.Location = new System.Drawing.Point(8, 72);
+			this.labelEndDate.Name = "labelEndDate";
+			this.labelEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelEndDate.TabIndex = 4;
+			this.labelEndDate.Text = "End Date";
+			this.labelEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelEndDate
+			// 
+			this.userControlEditLabelEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelEndDate.FieldName = "End Date";
+			this.userControlEditLabelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelEndDate.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelEndDate.Name = "userControlEditLabelEndDate";
+			this.userControlEditLabelEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelEndDate.TabIndex = 5;
+			// 
+			// labelStatus
+			// 
+			this.labelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelStatus.Location = new System.Drawing.Point(8, 98);
+			this.labelStatus.Name = "labelStatus";
+			this.labelStatus.Size = new System.Drawing.Size(136, 20);
+			this.labelStatus.TabIndex = 6;
+			this.labelStatus.Text = "Status";
+			this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelStatus
+			// 
+			this.userControlEditLabelStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelStatus.FieldName = "Status";
+			this.userControlEditLabelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelStatus.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditLabelStatus.Name = "userControlEditLabelStatus";
+			this.userControlEditLabelStatus.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelStatus.TabIndex = 7;
+			// 
+			// labelPercentCompleted
+			// 
+			this.labelPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelPercentCompleted.Location = new System.Drawing.Point(8, 124);
+			this.labelPercentCompleted.Name = "labelPercentCompleted";
+			this.labelPercentCompleted.Size = new System.Drawing.Size(136, 20);
+			this.labelPercentCompleted.TabIndex = 8;
+			this.labelPercentCompleted.Text = "Percent Completed";
+			this.labelPercentCompleted.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelPercentCompleted
+			// 
+			this.userControlEditLabelPercentCompleted.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelPercentCompleted.FieldName = "Percent Completed";
+			this.userControlEditLabelPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelPercentCompleted.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditLabelPercentCompleted.Name = "userControlEditLabelPercentCompleted";
+			this.userControlEditLabelPercentCompleted.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelPercentCompleted.TabIndex = 9;
+			// 
+			// labelAssignedToList
+			// 
+			this.labelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelAssignedToList.Location = new System.Drawing.Point(8, 150);
+			this.labelAssignedToList.Name = "labelAssignedToList";
+			this.labelAssignedToList.Size = new System.Drawing.Size(136, 20);
+			this.labelAssignedToList.TabIndex = 10;
+			this.labelAssignedToList.Text = "Assigned To (List)";
+			this.labelAssignedToList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelAssignedToList
+			// 
+			this.userControlEditLabelAssignedToList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelAssignedToList.FieldName = "Assigned To (List)";
+			this.userControlEditLabelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelAssignedToList.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditLabelAssignedToList.Name = "userControlEditLabelAssignedToList";
+			this.userControlEditLabelAssignedToList.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelAssignedToList.TabIndex = 11;
+			// 
+			// labelDescription
+			// 
+			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelDescription.Location = new System.Drawing.Point(8, 176);
+			this.labelDescription.Name = "labelDescription";
+			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.TabIndex = 12;
+			this.labelDescription.Text = "Description";
+			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditLabelDescription
+			// 
+			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.FieldName = "Description";
+			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 176);
+			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
+			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.TabIndex = 13;
+			// 
+			// UserControlDetailsProject
+			// 
+			this.AutoScroll = true;
+			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.Controls.Add(this.gbProjectDetails);
+			this.Name = "UserControlDetailsProject";
+			this.Size = new System.Drawing.Size(600, 222);
+			this.gbProjectDetails.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,162 @@
+namespace EvtaTra
+{
+	/// <summary>
+	/// Edits a folder: name, type and description.
+	/// </summary>
+	public class UserControlEditFolder : UserControlScreenEdit
+	{
+		private System.Windows.Forms.GroupBox gbFolderIdentifications;
+		private UserControlEditString userControlEditStringName;
+		private System.Windows.Forms.Label labelName;
+		private UserControlEditString userControlEditStringType;
+		private System.Windows.Forms.Label labelType;
+		private System.Windows.Forms.GroupBox gbDescription;
+		private UserControlEditText userControlEditTextDescription;
+		private System.Windows.Forms.Label labelDescription;
+		private System.ComponentModel.Container components = null;
+
+		public UserControlEditFolder()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.gbFolderIdentifications = new System.Windows.Forms.GroupBox();
+			this.userControlEditStringName = new UserControlEditString();
+			this.labelName = new System.Windows.Forms.Label();
+			this.userControlEditStringType = new UserControlEditString();
+			this.labelType = new System.Windows.Forms.Label();
+			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.userControlEditTextDescription = new UserControlEditText();
+			this.labelDescription = new System.Windows.Forms.Label();
+			this.gbFolderIdentifications.SuspendLayout();
+			this.gbDescription.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// gbFolderIdentifications
+			// 
+			this.gbFolderIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.gbFolderIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbFolderIdentifications.Controls.Add(this.labelName);
+			this.gbFolderIdentifications.Controls.Add(this.userControlEditStringName);
+			this.gbFolderIdentifications.Controls.Add(this.labelType);
+			this.gbFolderIdentifications.Controls.Add(this.userControlEditStringType);
+			this.gbFolderIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+			this.gbFolderIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbFolderIdentifications.Name = "gbFolderIdentifications";
+			this.gbFolderIdentifications.Size = new System.Drawing.Size(584, 76);
+			this.gbFolderIdentifications.TabIndex = 0;
+			this.gbFolderIdentifications.TabStop = false;
+			this.gbFolderIdentifications.Text = "Folder";
+			// 
+			// labelName
+			// 
+			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.Name = "labelName";
+			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.TabIndex = 0;
+			this.labelName.Text = "Name";
+			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditStringName
+			// 
+			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.FieldName = "Name";
+			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.Name = "userControlEditStringName";
+			this.userControlEditStringName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringName.TabIndex = 1;
+			// 
+			// labelType
+			// 
+			this.labelType.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelType.Location = new System.Drawing.Point(8, 46);
+			this.labelType.Name = "labelType";
+			this.labelType.Size = new System.Drawing.Size(136, 20);
+			this.labelType.TabIndex = 2;
+			this.labelType.Text = "Type";
+			this.labelType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditStringType
+			// 
+			this.userControlEditStringType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringType.FieldName = "Type";
+			this.userControlEditStringType.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditStringType.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringType.Name = "userControlEditStringType";
+			this.userControlEditStringType.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringType.TabIndex = 3;
+			// 
+			// gbDescription
+			// 
+			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Controls.Add(this.labelDescription);
+			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
+			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+			this.gbDescription.Location = new System.Drawing.Point(8, 92);
+			this.gbDescription.Name = "gbDescription";
+			this.gbDescription.Size = new System.Drawing.Size(584, 94);
+			this.gbDescription.TabIndex = 1;
+			this.gbDescription.TabStop = false;
+			this.gbDescription.Text = "Description";
+			// 
+			// labelDescription
+			// 
+			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.Name = "labelDescription";
+			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.TabIndex = 0;
+			this.labelDescription.Text = "Description";
+			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// userControlEditTextDescription
+			// 
+			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.FieldName = "Description";
+			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
+			this.userControlEditTextDescription.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextDescription.TabIndex = 1;
+			// 
+			// UserControlEditFolder
+			// 
+			this.AutoScroll = true;
+			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.Controls.Add(this.gbFolderIdentifications);
+			this.Controls.Add(this.gbDescription);
+			this.Name = "UserControlEditFolder";
+			this.Size = new System.Drawing.Size(600, 194);
+			this.gbFolderIdentifications.ResumeLayout(false);
+			this.gbDescription.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,204 @@
+using System;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using EvtaTra;
+using Xunit;
+
+/// <summary>
+/// The screen editors and tab panels in the edit dialog, built as Util.Edit builds it, on a data
+/// set filled here: the account, the Everyone group and the signed-in user who manages the account.
+/// </summary>
+public class ScreenEditorTests
+{
+	static readonly DataSetOnProject data = new DataSetOnProject();
+	static readonly DataSetOnProject.EntitiesRow account, everyone;
+
+	static ScreenEditorTests()
+	{
+		// Util.Data and Util.CurrentUser read FormWorkspace.workspace, and FormWorkspace has no
+		// constructor without its window and server: a workspace whose constructor did not run.
+		FormWorkspace workspace = (FormWorkspace)FormatterServices.GetUninitializedObject(typeof(FormWorkspace));
+		GC.SuppressFinalize(workspace);
+		workspace.data = data;
+		FormWorkspace.formWorkspace = workspace;
+		Util.ClearFieldCache();
+
+		field("Name", "String", EntityType.Account, EntityType.UserGroup, EntityType.User, EntityType.Project, EntityType.Document, EntityType.DocumentVersion);
+		field("Start Date", "Date", EntityType.Project);
+		field("E-mail", "String", EntityType.User);
+		field("Comments", "Text", EntityType.DocumentVersion);
+
+		Guid me = Guid.NewGuid();
+		DateTime now = DateTime.UtcNow;
+		account = data.Entities.AddEntitiesRow(new Guid(FormWorkspace.getString("AccountEntityID")), (int)EntityType.Account, me, now, me, now);
+		everyone = data.Entities.AddEntitiesRow(new Guid(FormWorkspace.getString("EveryoneEntityID")), (int)EntityType.UserGroup, me, now, me, now);
+		DataSetOnProject.EntitiesRow user = data.Entities.AddEntitiesRow(me, (int)EntityType.User, me, now, me, now);
+		data.EntityChildren.AddEntityChildrenRow(account, everyone, 1);
+		data.EntityChildren.AddEntityChildrenRow(everyone, user, 1);
+		data.Identities.AddIdentitiesRow(everyone);
+		DataSetOnProject.IdentitiesRow identity = data.Identities.AddIdentitiesRow(user);
+		data.Users.AddUsersRow(identity, "admin", string.Empty);
+		data.Permissions.AddPermissionsRow(account, identity, (int)PermissionType.Manager, 0, (int)PermissionLevelFlags.CurrentItemSubitems);
+		FormLogin.currentUser = me;
+	}
+
+	static void field(string name, string type, params EntityType[] entityTypes)
+	{
+		DataSetOnProject.FieldTypesRow[] types = (DataSetOnProject.FieldTypesRow[])data.FieldTypes.Select("Name='" + type + "'");
+		DataSetOnProject.FieldTypesRow fieldType = types.Length > 0 ? types[0] : data.FieldTypes.AddFieldTypesRow(Guid.NewGuid(), type, null, 0, false);
+		DataSetOnProject.FieldsRow f = data.Fields.AddFieldsRow(Guid.NewGuid(), fieldType, name, null, data.Fields.Rows.Count, true);
+		foreach (EntityType t in entityTypes)
+		{
+			DataSetOnProject.EntityTypeFieldsRow etf = data.EntityTypeFields.NewEntityTypeFieldsRow();
+			etf.IDEntityType = (int)t;
+			etf.FieldsRow = f;
+			etf.Order = data.EntityTypeFields.Rows.Count;
+			data.EntityTypeFields.AddEntityTypeFieldsRow(etf);
+		}
+	}
+
+	static DataSetOnProject.EntitiesRow create(DataSetOnProject.EntitiesRow parent, EntityType type, string name)
+	{
+		DataSetOnProject.EntitiesRow e = Util.CreateEntity(parent, type);
+		Util.SetDisplayValue(e, "Name", name);
+		return e;
+	}
+
+	/// <summary>
+	/// The dialog as Util.Edit sets it up, shown without its modal loop.
+	/// </summary>
+	static FormEditEntity open(DataSetOnProject.EntitiesRow entity)
+	{
+		FormEditEntity form = new FormEditEntity();
+		form.Entity = entity;
+		form.IsNew = false;
+		form.Show();
+		Application.DoEvents();
+		return form;
+	}
+
+	static T find<T>(Control c, Predicate<T> match) where T : Control
+	{
+		foreach (Control d in c.Controls)
+		{
+			T t = d as T;
+			if (t != null && match(t)) return t;
+			t = find(d, match);
+			if (t != null) return t;
+		}
+		return null;
+	}
+
+	static UserControlEdit editor(Control c, string fieldName)
+	{
+		return find<UserControlEdit>(c, e => e.FieldName == fieldName);
+	}
+
+	static void selectTab(FormEditEntity form, string name)
+	{
+		DevComponents.DotNetBar.TabControl tabs = find<DevComponents.DotNetBar.TabControl>(form, t => true);
+		foreach (DevComponents.DotNetBar.TabItem tab in tabs.Tabs)
+		{
+			if (tab.Name == name) tabs.SelectedTab = tab;
+		}
+		Application.DoEvents();
+	}
+
+	/// <summary>
+	/// Presses Save; a warning shown meanwhile is closed and reported.
+	/// </summary>
+	static bool save(FormEditEntity form)
+	{
+		bool warned = false;
+		using (Timer timer = new Timer())
+		{
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f != form && f.Modal)
+					{
+						warned = true;
+						f.Close();
+						break;
+					}
+				}
+			};
+			timer.Start();
+			((IButtonControl)form.AcceptButton).PerformClick();
+			Application.DoEvents();
+		}
+		return warned;
+	}
+
+	static string stored(DataSetOnProject.EntitiesRow e, string fieldName)
+	{
+		foreach (DataSetOnProject.FieldValuesRow fvr in e.GetFieldValuesRows())
+		{
+			if (fvr.FieldsRow.Name == fieldName) return fvr.Value;
+		}
+		return null;
+	}
+
+	[Fact]
+	public void ProjectNameAndStartDateTypedAndSavedLandInItsFieldValues()
+	{
+		DataSetOnProject.EntitiesRow project = Util.CreateEntity(account, EntityType.Project);
+		DateTime start = new DateTime(2026, 3, 2);
+		using (FormEditEntity form = open(project))
+		{
+			Assert.NotNull(find<UserControlEditProject>(form, c => true));
+			editor(form, "Name").Value = "Bridge";
+			editor(form, "Start Date").Value = start;
+			Assert.False(save(form));
+		}
+		Assert.Equal("Bridge", stored(project, "Name"));
+		Assert.NotNull(stored(project, "Start Date"));
+		Assert.Equal(start, Util.GetDisplayValue(project, "Start Date"));
+	}
+
+	[Fact]
+	public void UserEmailThatAnotherUserHasIsRefused()
+	{
+		DataSetOnProject.EntitiesRow ann = create(everyone, EntityType.User, "Ann"), bob = create(everyone, EntityType.User, "Bob");
+		Util.SetDisplayValue(ann, "E-mail", "ann@example.org");
+		Util.SetDisplayValue(bob, "E-mail", "bob@example.org");
+		using (FormEditEntity form = open(bob))
+		{
+			editor(form, "E-mail").Value = "ann@example.org";
+			Assert.True(save(form));
+			Assert.True(form.Visible);
+		}
+		Assert.Equal("bob@example.org", stored(bob, "E-mail"));
+	}
+
+	[Fact]
+	public void DocumentVersionsListShowsItsTwoVersions()
+	{
+		DataSetOnProject.EntitiesRow document = create(account, EntityType.Document, "Plan");
+		create(document, EntityType.DocumentVersion, "first");
+		create(document, EntityType.DocumentVersion, "second");
+		using (FormEditEntity form = open(document))
+		{
+			selectTab(form, "tabItemVersions");
+			ListView list = find<ListView>(find<UserControlVersions>(form, c => true), c => true);
+			Assert.Equal(2, list.Items.Count);
+		}
+	}
+
+	[Fact]
+	public void MemberAddedToAGroupAndSavedIsLinked()
+	{
+		DataSetOnProject.EntitiesRow group = create(account, EntityType.UserGroup, "Engineers");
+		DataSetOnProject.EntitiesRow carl = create(everyone, EntityType.User, "Carl");
+		using (FormEditEntity form = open(group))
+		{
+			selectTab(form, "tabItemMembers");
+			CheckedListBox list = find<CheckedListBox>(find<UserControlMembers>(form, c => true), c => true);
+			list.SetItemChecked(list.Items.IndexOf("Carl"), true);
+			Assert.False(save(form));
+		}
+		Assert.True(Util.GetChildEntities(group).Contains(carl));
+	}
+}
