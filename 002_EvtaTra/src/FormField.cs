@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace EvtaTra
 {
 	/// <summary>
-	/// Creates or edits a custom field of an entity type: its name, its type, and for a choice
-	/// field its choices (a field type of its own, Util.CreateFieldType). OK writes the field;
+	/// Creates or edits a custom fieldRow of an entity type: its name, its type, and for a choice
+	/// fieldRow its choices (a fieldRow type of its own, Util.CreateFieldType). OK writes the fieldRow;
 	/// Cancel leaves it as it was and deletes a new one again (Util.CreateField made it before the
 	/// dialog opened).
 	/// </summary>
@@ -24,8 +24,8 @@ namespace EvtaTra
 
 		private EntityType entityType;
 		private bool isNew;
-		private DataSetOnProject.FieldsRow field;
-		/// <summary>The plain field types offered, in the order of the list; the last item is "Choice list"</summary>
+		private DataSetOnProject.FieldsRow fieldRow;
+		/// <summary>The plain fieldRow types offered, in the order of the list; the last item is "Choice list"</summary>
 		private ArrayList types = new ArrayList();
 		private ArrayList choices = new ArrayList();
 
@@ -88,14 +88,14 @@ namespace EvtaTra
 			this.ResumeLayout(false);
 		}
 
-		/// <summary>The entity type the field belongs to</summary>
+		/// <summary>The entity type the fieldRow belongs to</summary>
 		public EntityType EntityType
 		{
 			get { return entityType; }
 			set { entityType = value; }
 		}
 
-		/// <summary>The field was just made by Util.CreateField: Cancel deletes it</summary>
+		/// <summary>The fieldRow was just made by Util.CreateField: Cancel deletes it</summary>
 		public bool IsNew
 		{
 			get { return isNew; }
@@ -104,8 +104,8 @@ namespace EvtaTra
 
 		public DataSetOnProject.FieldsRow Field
 		{
-			get { return field; }
-			set { field = value; }
+			get { return fieldRow; }
+			set { fieldRow = value; }
 		}
 
 		private static bool isChoiceType(DataSetOnProject.FieldTypesRow ft)
@@ -121,22 +121,20 @@ namespace EvtaTra
 		private void FormField_Load(object sender, EventArgs e)
 		{
 			Text = (isNew ? "New Field: " : "Field: ") + FormWorkspace.getString(entityType.ToString());
-			foreach (DataSetOnProject.FieldTypesRow ft in Util.Data.FieldTypes.Select(string.Empty, "Order"))
+			foreach (DataSetOnProject.FieldTypesRow ft in Util.Data.FieldTypes.Rows)
 			{
-				Console.WriteLine("DBG0 " + (ft == null) + " " + ft.Name + " " + Util.customFieldTypeMark + " " + (ft.GetFieldTypeChoicesRows() == null));
 				if (Util.okRow(ft) && !ft.ReadOnly && !isChoiceType(ft))
 				{
 					types.Add(ft);
 					comboBoxType.Items.Add(FormWorkspace.getString(ft.Name));
 				}
 			}
-			Console.WriteLine("DBG1 " + (field == null) + " " + (textBoxName == null)+ " " + (field.Name == null));
 			comboBoxType.Items.Add("Choice list");
 			// A new field's name starts as "|" and its ID: it is no name for the user.
-			textBoxName.Text = field.Name.StartsWith("|") ? string.Empty : field.Name;
-			if (isChoiceType(field.FieldTypesRow))
+			textBoxName.Text = fieldRow.Name.StartsWith("|") ? string.Empty : fieldRow.Name;
+			if (isChoiceType(fieldRow.FieldTypesRow))
 			{
-				foreach (DataSetOnProject.FieldTypeChoicesRow c in field.FieldTypesRow.GetFieldTypeChoicesRows())
+				foreach (DataSetOnProject.FieldTypeChoicesRow c in fieldRow.FieldTypesRow.GetFieldTypeChoicesRows())
 				{
 					choices.Add(c);
 				}
@@ -149,7 +147,7 @@ namespace EvtaTra
 			}
 			else
 			{
-				comboBoxType.SelectedIndex = Math.Max(types.IndexOf(field.FieldTypesRow), 0);
+				comboBoxType.SelectedIndex = Math.Max(types.IndexOf(fieldRow.FieldTypesRow), 0);
 			}
 			refreshChoices();
 		}
@@ -192,9 +190,9 @@ namespace EvtaTra
 			}
 			foreach (DataSetOnProject.FieldsRow f in Util.GetFields(entityType))
 			{
-				if (f != field && Util.okRow(f) && FormWorkspace.getString(f.Name) == name)
+				if (f != fieldRow && Util.okRow(f) && FormWorkspace.getString(f.Name) == name)
 				{
-					return "A field of this name already exists.";
+					return "A fieldRow of this name already exists.";
 				}
 			}
 			if (choiceSelected && choices.Count == 0)
@@ -210,7 +208,7 @@ namespace EvtaTra
 			{
 				if (isNew)
 				{
-					Util.DeleteField(field);
+					Util.DeleteField(fieldRow);
 				}
 				return;
 			}
@@ -222,17 +220,17 @@ namespace EvtaTra
 				e.Cancel = true;
 				return;
 			}
-			if (field.Name != name)
+			if (fieldRow.Name != name)
 			{
-				field.Name = name;
+				fieldRow.Name = name;
 			}
-			DataSetOnProject.FieldTypesRow old = field.FieldTypesRow;
+			DataSetOnProject.FieldTypesRow old = fieldRow.FieldTypesRow;
 			bool oldOwn = old.Name.StartsWith(Util.customFieldTypeMark) && old.GetFieldsRows().Length == 1;
 			if (!choiceSelected)
 			{
 				if (old != types[comboBoxType.SelectedIndex])
 				{
-					field.FieldTypesRow = (DataSetOnProject.FieldTypesRow)types[comboBoxType.SelectedIndex];
+					fieldRow.FieldTypesRow = (DataSetOnProject.FieldTypesRow)types[comboBoxType.SelectedIndex];
 				}
 			}
 			else if (oldOwn)
@@ -264,9 +262,9 @@ namespace EvtaTra
 			}
 			else
 			{
-				field.FieldTypesRow = Util.CreateFieldType(choices);
+				fieldRow.FieldTypesRow = Util.CreateFieldType(choices);
 			}
-			if (oldOwn && field.FieldTypesRow != old)
+			if (oldOwn && fieldRow.FieldTypesRow != old)
 			{
 				Util.DeleteFieldType(old);
 			}

@@ -193,6 +193,7 @@ namespace EvtaTra
 			this.emails.Name = "emails";
 			this.emails.Size = new System.Drawing.Size(330, 24);
 			this.emails.TabIndex = 0;
+			this.emails.RequireValid = false;
 			// 
 			// phones
 			// 

@@ -1635,7 +1635,7 @@ namespace EvtaTra
 				!Util.CanContain(Util.GetEntity((Guid)tln.GetValue("ID")), Util.GetEntity((Guid)draggedNode.GetValue("ID"))) ||
 				countItems((Guid)tln.GetValue("ID")) > 1 || countItems((Guid)draggedNode.GetValue("ID")) > 1)))
 				e.Effect = DragDropEffects.None;
-			else
+			else if(draggedNode != null) // files dropped from outside keep the drag's effect
       {
 				EntitiesRow[] sels = new EntitiesRow[] {Util.GetEntity((Guid)draggedNode.GetValue("ID"))};
 				if(

@@ -1988,6 +1988,10 @@ namespace EvtaTra
 			{
 				e.Effect = DragDropEffects.None;
 			}
+			else if (draggedNode == null)
+			{
+				// Files dropped from outside keep the drag's effect.
+			}
 			else if (Util.AllowRemove(new ArrayList(new DataSetOnProject.EntitiesRow[] {Util.GetEntity((Guid)draggedNode.GetValue("ID"))})) &&
 					Util.HasPermission(Util.GetEntity((Guid)n.GetValue("ID")), PermissionType.Contributor))
 			{
