@@ -1,0 +1,160 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using EvtaTra;
+using EvtaTra.TorleLioServices;
+using Xunit;
+
+// Util and FormWorkspace hold the client's state in statics: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The client's shared state for the tests: a workspace on the data server's seed data held in
+/// memory, or the data server replacement started on a free loopback port and the program's own
+/// login against it.
+/// </summary>
+static class TestWorkspace
+{
+	public static readonly Guid AdminID = new Guid("0f3c2a10-5b1e-4d7a-9c00-000000000003");
+
+	public static readonly string Root = findRoot();
+
+	static string findRoot()
+	{
+		// the assembly may run from a shadow copy: its code base is where it was built
+		string dir = Path.GetDirectoryName(new Uri(typeof(TestWorkspace).Assembly.CodeBase).LocalPath);
+		while (!File.Exists(Path.Combine(dir, "EvtaTra.sln"))) dir = Path.GetDirectoryName(dir);
+		return dir;
+	}
+
+	static string serverFolder
+	{
+		get { return Path.Combine(Root, "bin", "DataServer"); }
+	}
+
+	/// <summary>
+	/// Makes data the workspace's data set, as FormWorkspace holds it, and forgets Util's caches
+	/// of the previous one.
+	/// </summary>
+	public static void Use(DataSetOnProject data, Guid user)
+	{
+		FormWorkspace workspace = (FormWorkspace)FormatterServices.GetUninitializedObject(typeof(FormWorkspace));
+		GC.SuppressFinalize(workspace);
+		workspace.data = data;
+		FormWorkspace.formWorkspace = workspace;
+		FormWorkspace.FirstLoadComplete = true;
+		FormLogin.currentUser = user;
+		foreach (string cache in new[] { "fieldName", "internalDefaultFields", "internalAllFields", "internalAllFieldTypes" })
+			typeof(Util).GetField(cache, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, null);
+		Util.ClearFieldCache();
+		Util.isAccountManagerComputed = DateTime.MinValue;
+	}
+
+	/// <summary>
+	/// A fresh workspace on the server's first-start data (account, Everyone, the administrator,
+	/// the field catalogue), logged in as the administrator.
+	/// </summary>
+	public static DataSetOnProject InMemory()
+	{
+		DataSetOnProject data = new DataSetOnProject();
+		using (XmlReader reader = XmlReader.Create(Path.Combine(serverFolder, "seed.xml")))
+			data.ReadXml(reader, System.Data.XmlReadMode.IgnoreSchema);
+		data.AcceptChanges();
+		Use(data, AdminID);
+		return data;
+	}
+
+	static Process server;
+	public static string ServerUrl;
+
+	/// <summary>
+	/// The data server replacement, started once for the run with an empty data folder.
+	/// </summary>
+	public static string StartServer()
+	{
+		if (server != null) return ServerUrl;
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		string data = Path.Combine(Path.GetTempPath(), "evtatra-server-" + Guid.NewGuid().ToString("N"));
+		string exe = Path.Combine(serverFolder, "bin", "DataServer.exe");
+		server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 127.0.0.1:{1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
+		AppDomain.CurrentDomain.ProcessExit += delegate { try { server.Kill(); } catch { } };
+		ServerUrl = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", port);
+		for (int i = 0; i < 100; i++)
+		{
+			try
+			{
+				using (WebClient client = new WebClient()) client.DownloadString(ServerUrl);
+				return ServerUrl;
+			}
+			catch (WebException)
+			{
+				Thread.Sleep(300);
+			}
+		}
+		throw new TimeoutException("the data server did not start");
+	}
+
+	/// <summary>
+	/// The proxy as Main makes it, pointed at the test server.
+	/// </summary>
+	public static void NewProxy()
+	{
+		FormWorkspace.dataAccess = new DataAccess();
+		FormWorkspace.dataAccess.Url = StartServer();
+		FormWorkspace.dataAccess.CookieContainer = new CookieContainer();
+	}
+
+	/// <summary>
+	/// The login dialog answered with a user name and password; true when it closed with OK.
+	/// </summary>
+	public static bool LogIn(string username, string password)
+	{
+		FormLogin.isAuthenticated = false;
+		using (FormLogin form = new FormLogin())
+		{
+			field<TextBox>(form, "textBoxUsername").Text = username;
+			field<TextBox>(form, "textBoxPassword").Text = password;
+			form.Show();
+			// A refused login says so in a message box: the test closes it.
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+			closer.Tick += delegate
+			{
+				foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+					if (f != form && f.Modal) f.Close();
+			};
+			closer.Start();
+			field<Button>(form, "buttonOK").PerformClick();
+			closer.Stop();
+			return form.DialogResult == DialogResult.OK;
+		}
+	}
+
+	public static T field<T>(object o, string name)
+	{
+		return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	}
+
+	/// <summary>
+	/// Runs the UI's messages until the condition holds.
+	/// </summary>
+	public static void WaitFor(Func<bool> condition, int seconds = 60)
+	{
+		DateTime end = DateTime.Now.AddSeconds(seconds);
+		while (!condition())
+		{
+			if (DateTime.Now > end) throw new TimeoutException();
+			Application.DoEvents();
+			Thread.Sleep(50);
+		}
+	}
+}
