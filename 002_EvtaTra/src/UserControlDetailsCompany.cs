@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,17 +8,17 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsCompany : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbCompanyDetails;
+		private GroupBox gbCompanyDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelEMail;
-		private System.Windows.Forms.Label labelEMail;
+		private Label labelEMail;
 		private UserControlEditLabel userControlEditLabelWebAddress;
-		private System.Windows.Forms.Label labelWebAddress;
+		private Label labelWebAddress;
 		private UserControlEditLabel userControlEditLabelBusinessPhone;
-		private System.Windows.Forms.Label labelBusinessPhone;
+		private Label labelBusinessPhone;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsCompany()
@@ -46,24 +49,24 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbCompanyDetails = new System.Windows.Forms.GroupBox();
+			this.gbCompanyDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelEMail = new UserControlEditLabel();
-			this.labelEMail = new System.Windows.Forms.Label();
+			this.labelEMail = new Label();
 			this.userControlEditLabelWebAddress = new UserControlEditLabel();
-			this.labelWebAddress = new System.Windows.Forms.Label();
+			this.labelWebAddress = new Label();
 			this.userControlEditLabelBusinessPhone = new UserControlEditLabel();
-			this.labelBusinessPhone = new System.Windows.Forms.Label();
+			this.labelBusinessPhone = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbCompanyDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbCompanyDetails
 			// 
-			this.gbCompanyDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbCompanyDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbCompanyDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbCompanyDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbCompanyDetails.Controls.Add(this.labelName);
 			this.gbCompanyDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbCompanyDetails.Controls.Add(this.labelEMail);
@@ -74,121 +77,121 @@ namespace EvtaTra
 			this.gbCompanyDetails.Controls.Add(this.userControlEditLabelBusinessPhone);
 			this.gbCompanyDetails.Controls.Add(this.labelDescription);
 			this.gbCompanyDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbCompanyDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbCompanyDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbCompanyDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbCompanyDetails.Location = new Point(8, 8);
 			this.gbCompanyDetails.Name = "gbCompanyDetails";
-			this.gbCompanyDetails.Size = new System.Drawing.Size(584, 154);
+			this.gbCompanyDetails.Size = new Size(584, 154);
 			this.gbCompanyDetails.TabIndex = 0;
 			this.gbCompanyDetails.TabStop = false;
 			this.gbCompanyDetails.Text = "Company";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelEMail
 			// 
-			this.labelEMail.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEMail.Location = new System.Drawing.Point(8, 46);
+			this.labelEMail.ForeColor = SystemColors.ControlText;
+			this.labelEMail.Location = new Point(8, 46);
 			this.labelEMail.Name = "labelEMail";
-			this.labelEMail.Size = new System.Drawing.Size(136, 20);
+			this.labelEMail.Size = new Size(136, 20);
 			this.labelEMail.TabIndex = 2;
 			this.labelEMail.Text = "E-mail";
-			this.labelEMail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEMail.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelEMail
 			// 
-			this.userControlEditLabelEMail.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelEMail.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelEMail.FieldName = "E-mail";
-			this.userControlEditLabelEMail.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelEMail.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelEMail.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelEMail.Location = new Point(148, 46);
 			this.userControlEditLabelEMail.Name = "userControlEditLabelEMail";
-			this.userControlEditLabelEMail.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelEMail.Size = new Size(428, 20);
 			this.userControlEditLabelEMail.TabIndex = 3;
 			// 
 			// labelWebAddress
 			// 
-			this.labelWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelWebAddress.Location = new System.Drawing.Point(8, 72);
+			this.labelWebAddress.ForeColor = SystemColors.ControlText;
+			this.labelWebAddress.Location = new Point(8, 72);
 			this.labelWebAddress.Name = "labelWebAddress";
-			this.labelWebAddress.Size = new System.Drawing.Size(136, 20);
+			this.labelWebAddress.Size = new Size(136, 20);
 			this.labelWebAddress.TabIndex = 4;
 			this.labelWebAddress.Text = "Web Address";
-			this.labelWebAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelWebAddress.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelWebAddress
 			// 
-			this.userControlEditLabelWebAddress.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelWebAddress.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelWebAddress.FieldName = "Web Address";
-			this.userControlEditLabelWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelWebAddress.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelWebAddress.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelWebAddress.Location = new Point(148, 72);
 			this.userControlEditLabelWebAddress.Name = "userControlEditLabelWebAddress";
-			this.userControlEditLabelWebAddress.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelWebAddress.Size = new Size(428, 20);
 			this.userControlEditLabelWebAddress.TabIndex = 5;
 			// 
 			// labelBusinessPhone
 			// 
-			this.labelBusinessPhone.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelBusinessPhone.Location = new System.Drawing.Point(8, 98);
+			this.labelBusinessPhone.ForeColor = SystemColors.ControlText;
+			this.labelBusinessPhone.Location = new Point(8, 98);
 			this.labelBusinessPhone.Name = "labelBusinessPhone";
-			this.labelBusinessPhone.Size = new System.Drawing.Size(136, 20);
+			this.labelBusinessPhone.Size = new Size(136, 20);
 			this.labelBusinessPhone.TabIndex = 6;
 			this.labelBusinessPhone.Text = "Business Phone";
-			this.labelBusinessPhone.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelBusinessPhone.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelBusinessPhone
 			// 
-			this.userControlEditLabelBusinessPhone.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelBusinessPhone.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelBusinessPhone.FieldName = "Business Phone";
-			this.userControlEditLabelBusinessPhone.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelBusinessPhone.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditLabelBusinessPhone.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelBusinessPhone.Location = new Point(148, 98);
 			this.userControlEditLabelBusinessPhone.Name = "userControlEditLabelBusinessPhone";
-			this.userControlEditLabelBusinessPhone.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelBusinessPhone.Size = new Size(428, 20);
 			this.userControlEditLabelBusinessPhone.TabIndex = 7;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 124);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 124);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 8;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 124);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 9;
 			// 
 			// UserControlDetailsCompany
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbCompanyDetails);
 			this.Name = "UserControlDetailsCompany";
-			this.Size = new System.Drawing.Size(600, 170);
+			this.Size = new Size(600, 170);
 			this.gbCompanyDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

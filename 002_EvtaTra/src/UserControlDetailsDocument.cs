@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,19 +8,19 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsDocument : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbDocumentDetails;
+		private GroupBox gbDocumentDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelFileType;
-		private System.Windows.Forms.Label labelFileType;
+		private Label labelFileType;
 		private UserControlEditLabel userControlEditLabelVersion;
-		private System.Windows.Forms.Label labelVersion;
+		private Label labelVersion;
 		private UserControlEditLabel userControlEditLabelModifiedBy;
-		private System.Windows.Forms.Label labelModifiedBy;
+		private Label labelModifiedBy;
 		private UserControlEditLabel userControlEditLabelModifiedDate;
-		private System.Windows.Forms.Label labelModifiedDate;
+		private Label labelModifiedDate;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsDocument()
@@ -48,26 +51,26 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbDocumentDetails = new System.Windows.Forms.GroupBox();
+			this.gbDocumentDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelFileType = new UserControlEditLabel();
-			this.labelFileType = new System.Windows.Forms.Label();
+			this.labelFileType = new Label();
 			this.userControlEditLabelVersion = new UserControlEditLabel();
-			this.labelVersion = new System.Windows.Forms.Label();
+			this.labelVersion = new Label();
 			this.userControlEditLabelModifiedBy = new UserControlEditLabel();
-			this.labelModifiedBy = new System.Windows.Forms.Label();
+			this.labelModifiedBy = new Label();
 			this.userControlEditLabelModifiedDate = new UserControlEditLabel();
-			this.labelModifiedDate = new System.Windows.Forms.Label();
+			this.labelModifiedDate = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbDocumentDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbDocumentDetails
 			// 
-			this.gbDocumentDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDocumentDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDocumentDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDocumentDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbDocumentDetails.Controls.Add(this.labelName);
 			this.gbDocumentDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbDocumentDetails.Controls.Add(this.labelFileType);
@@ -80,141 +83,141 @@ namespace EvtaTra
 			this.gbDocumentDetails.Controls.Add(this.userControlEditLabelModifiedDate);
 			this.gbDocumentDetails.Controls.Add(this.labelDescription);
 			this.gbDocumentDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbDocumentDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDocumentDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbDocumentDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbDocumentDetails.Location = new Point(8, 8);
 			this.gbDocumentDetails.Name = "gbDocumentDetails";
-			this.gbDocumentDetails.Size = new System.Drawing.Size(584, 180);
+			this.gbDocumentDetails.Size = new Size(584, 180);
 			this.gbDocumentDetails.TabIndex = 0;
 			this.gbDocumentDetails.TabStop = false;
 			this.gbDocumentDetails.Text = "Document";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelFileType
 			// 
-			this.labelFileType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelFileType.Location = new System.Drawing.Point(8, 46);
+			this.labelFileType.ForeColor = SystemColors.ControlText;
+			this.labelFileType.Location = new Point(8, 46);
 			this.labelFileType.Name = "labelFileType";
-			this.labelFileType.Size = new System.Drawing.Size(136, 20);
+			this.labelFileType.Size = new Size(136, 20);
 			this.labelFileType.TabIndex = 2;
 			this.labelFileType.Text = "File Type";
-			this.labelFileType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelFileType.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelFileType
 			// 
-			this.userControlEditLabelFileType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelFileType.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelFileType.FieldName = "File Type";
-			this.userControlEditLabelFileType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelFileType.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelFileType.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelFileType.Location = new Point(148, 46);
 			this.userControlEditLabelFileType.Name = "userControlEditLabelFileType";
-			this.userControlEditLabelFileType.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelFileType.Size = new Size(428, 20);
 			this.userControlEditLabelFileType.TabIndex = 3;
 			// 
 			// labelVersion
 			// 
-			this.labelVersion.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelVersion.Location = new System.Drawing.Point(8, 72);
+			this.labelVersion.ForeColor = SystemColors.ControlText;
+			this.labelVersion.Location = new Point(8, 72);
 			this.labelVersion.Name = "labelVersion";
-			this.labelVersion.Size = new System.Drawing.Size(136, 20);
+			this.labelVersion.Size = new Size(136, 20);
 			this.labelVersion.TabIndex = 4;
 			this.labelVersion.Text = "Version";
-			this.labelVersion.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelVersion.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelVersion
 			// 
-			this.userControlEditLabelVersion.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelVersion.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelVersion.FieldName = "Version";
-			this.userControlEditLabelVersion.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelVersion.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelVersion.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelVersion.Location = new Point(148, 72);
 			this.userControlEditLabelVersion.Name = "userControlEditLabelVersion";
-			this.userControlEditLabelVersion.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelVersion.Size = new Size(428, 20);
 			this.userControlEditLabelVersion.TabIndex = 5;
 			// 
 			// labelModifiedBy
 			// 
-			this.labelModifiedBy.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelModifiedBy.Location = new System.Drawing.Point(8, 98);
+			this.labelModifiedBy.ForeColor = SystemColors.ControlText;
+			this.labelModifiedBy.Location = new Point(8, 98);
 			this.labelModifiedBy.Name = "labelModifiedBy";
-			this.labelModifiedBy.Size = new System.Drawing.Size(136, 20);
+			this.labelModifiedBy.Size = new Size(136, 20);
 			this.labelModifiedBy.TabIndex = 6;
 			this.labelModifiedBy.Text = "Modified By";
-			this.labelModifiedBy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelModifiedBy.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelModifiedBy
 			// 
-			this.userControlEditLabelModifiedBy.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelModifiedBy.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelModifiedBy.FieldName = "Modified By";
-			this.userControlEditLabelModifiedBy.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelModifiedBy.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditLabelModifiedBy.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelModifiedBy.Location = new Point(148, 98);
 			this.userControlEditLabelModifiedBy.Name = "userControlEditLabelModifiedBy";
-			this.userControlEditLabelModifiedBy.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelModifiedBy.Size = new Size(428, 20);
 			this.userControlEditLabelModifiedBy.TabIndex = 7;
 			// 
 			// labelModifiedDate
 			// 
-			this.labelModifiedDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelModifiedDate.Location = new System.Drawing.Point(8, 124);
+			this.labelModifiedDate.ForeColor = SystemColors.ControlText;
+			this.labelModifiedDate.Location = new Point(8, 124);
 			this.labelModifiedDate.Name = "labelModifiedDate";
-			this.labelModifiedDate.Size = new System.Drawing.Size(136, 20);
+			this.labelModifiedDate.Size = new Size(136, 20);
 			this.labelModifiedDate.TabIndex = 8;
 			this.labelModifiedDate.Text = "Modified Date";
-			this.labelModifiedDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelModifiedDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelModifiedDate
 			// 
-			this.userControlEditLabelModifiedDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelModifiedDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelModifiedDate.FieldName = "Modified Date";
-			this.userControlEditLabelModifiedDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelModifiedDate.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditLabelModifiedDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelModifiedDate.Location = new Point(148, 124);
 			this.userControlEditLabelModifiedDate.Name = "userControlEditLabelModifiedDate";
-			this.userControlEditLabelModifiedDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelModifiedDate.Size = new Size(428, 20);
 			this.userControlEditLabelModifiedDate.TabIndex = 9;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 150);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 150);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 10;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 150);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 11;
 			// 
 			// UserControlDetailsDocument
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbDocumentDetails);
 			this.Name = "UserControlDetailsDocument";
-			this.Size = new System.Drawing.Size(600, 196);
+			this.Size = new Size(600, 196);
 			this.gbDocumentDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

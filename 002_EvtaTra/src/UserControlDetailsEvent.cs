@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,17 +8,17 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsEvent : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbEventDetails;
+		private GroupBox gbEventDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelType;
-		private System.Windows.Forms.Label labelType;
+		private Label labelType;
 		private UserControlEditLabel userControlEditLabelStartDate;
-		private System.Windows.Forms.Label labelStartDate;
+		private Label labelStartDate;
 		private UserControlEditLabel userControlEditLabelEndDate;
-		private System.Windows.Forms.Label labelEndDate;
+		private Label labelEndDate;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsEvent()
@@ -46,24 +49,24 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbEventDetails = new System.Windows.Forms.GroupBox();
+			this.gbEventDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelType = new UserControlEditLabel();
-			this.labelType = new System.Windows.Forms.Label();
+			this.labelType = new Label();
 			this.userControlEditLabelStartDate = new UserControlEditLabel();
-			this.labelStartDate = new System.Windows.Forms.Label();
+			this.labelStartDate = new Label();
 			this.userControlEditLabelEndDate = new UserControlEditLabel();
-			this.labelEndDate = new System.Windows.Forms.Label();
+			this.labelEndDate = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbEventDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbEventDetails
 			// 
-			this.gbEventDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbEventDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbEventDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbEventDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbEventDetails.Controls.Add(this.labelName);
 			this.gbEventDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbEventDetails.Controls.Add(this.labelType);
@@ -74,121 +77,121 @@ namespace EvtaTra
 			this.gbEventDetails.Controls.Add(this.userControlEditLabelEndDate);
 			this.gbEventDetails.Controls.Add(this.labelDescription);
 			this.gbEventDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbEventDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbEventDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbEventDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbEventDetails.Location = new Point(8, 8);
 			this.gbEventDetails.Name = "gbEventDetails";
-			this.gbEventDetails.Size = new System.Drawing.Size(584, 154);
+			this.gbEventDetails.Size = new Size(584, 154);
 			this.gbEventDetails.TabIndex = 0;
 			this.gbEventDetails.TabStop = false;
 			this.gbEventDetails.Text = "Event";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelType
 			// 
-			this.labelType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelType.Location = new System.Drawing.Point(8, 46);
+			this.labelType.ForeColor = SystemColors.ControlText;
+			this.labelType.Location = new Point(8, 46);
 			this.labelType.Name = "labelType";
-			this.labelType.Size = new System.Drawing.Size(136, 20);
+			this.labelType.Size = new Size(136, 20);
 			this.labelType.TabIndex = 2;
 			this.labelType.Text = "Type";
-			this.labelType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelType.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelType
 			// 
-			this.userControlEditLabelType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelType.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelType.FieldName = "Type";
-			this.userControlEditLabelType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelType.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelType.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelType.Location = new Point(148, 46);
 			this.userControlEditLabelType.Name = "userControlEditLabelType";
-			this.userControlEditLabelType.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelType.Size = new Size(428, 20);
 			this.userControlEditLabelType.TabIndex = 3;
 			// 
 			// labelStartDate
 			// 
-			this.labelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStartDate.Location = new System.Drawing.Point(8, 72);
+			this.labelStartDate.ForeColor = SystemColors.ControlText;
+			this.labelStartDate.Location = new Point(8, 72);
 			this.labelStartDate.Name = "labelStartDate";
-			this.labelStartDate.Size = new System.Drawing.Size(136, 20);
+			this.labelStartDate.Size = new Size(136, 20);
 			this.labelStartDate.TabIndex = 4;
 			this.labelStartDate.Text = "Start Date";
-			this.labelStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStartDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelStartDate
 			// 
-			this.userControlEditLabelStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelStartDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelStartDate.FieldName = "Start Date";
-			this.userControlEditLabelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelStartDate.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelStartDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelStartDate.Location = new Point(148, 72);
 			this.userControlEditLabelStartDate.Name = "userControlEditLabelStartDate";
-			this.userControlEditLabelStartDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelStartDate.Size = new Size(428, 20);
 			this.userControlEditLabelStartDate.TabIndex = 5;
 			// 
 			// labelEndDate
 			// 
-			this.labelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEndDate.Location = new System.Drawing.Point(8, 98);
+			this.labelEndDate.ForeColor = SystemColors.ControlText;
+			this.labelEndDate.Location = new Point(8, 98);
 			this.labelEndDate.Name = "labelEndDate";
-			this.labelEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelEndDate.Size = new Size(136, 20);
 			this.labelEndDate.TabIndex = 6;
 			this.labelEndDate.Text = "End Date";
-			this.labelEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEndDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelEndDate
 			// 
-			this.userControlEditLabelEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelEndDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelEndDate.FieldName = "End Date";
-			this.userControlEditLabelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelEndDate.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditLabelEndDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelEndDate.Location = new Point(148, 98);
 			this.userControlEditLabelEndDate.Name = "userControlEditLabelEndDate";
-			this.userControlEditLabelEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelEndDate.Size = new Size(428, 20);
 			this.userControlEditLabelEndDate.TabIndex = 7;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 124);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 124);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 8;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 124);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 9;
 			// 
 			// UserControlDetailsEvent
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbEventDetails);
 			this.Name = "UserControlDetailsEvent";
-			this.Size = new System.Drawing.Size(600, 170);
+			this.Size = new Size(600, 170);
 			this.gbEventDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,13 +8,13 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsFolder : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbFolderDetails;
+		private GroupBox gbFolderDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelType;
-		private System.Windows.Forms.Label labelType;
+		private Label labelType;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsFolder()
@@ -42,101 +45,101 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbFolderDetails = new System.Windows.Forms.GroupBox();
+			this.gbFolderDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelType = new UserControlEditLabel();
-			this.labelType = new System.Windows.Forms.Label();
+			this.labelType = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbFolderDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbFolderDetails
 			// 
-			this.gbFolderDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbFolderDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbFolderDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbFolderDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbFolderDetails.Controls.Add(this.labelName);
 			this.gbFolderDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbFolderDetails.Controls.Add(this.labelType);
 			this.gbFolderDetails.Controls.Add(this.userControlEditLabelType);
 			this.gbFolderDetails.Controls.Add(this.labelDescription);
 			this.gbFolderDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbFolderDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbFolderDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbFolderDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbFolderDetails.Location = new Point(8, 8);
 			this.gbFolderDetails.Name = "gbFolderDetails";
-			this.gbFolderDetails.Size = new System.Drawing.Size(584, 102);
+			this.gbFolderDetails.Size = new Size(584, 102);
 			this.gbFolderDetails.TabIndex = 0;
 			this.gbFolderDetails.TabStop = false;
 			this.gbFolderDetails.Text = "Folder";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelType
 			// 
-			this.labelType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelType.Location = new System.Drawing.Point(8, 46);
+			this.labelType.ForeColor = SystemColors.ControlText;
+			this.labelType.Location = new Point(8, 46);
 			this.labelType.Name = "labelType";
-			this.labelType.Size = new System.Drawing.Size(136, 20);
+			this.labelType.Size = new Size(136, 20);
 			this.labelType.TabIndex = 2;
 			this.labelType.Text = "Type";
-			this.labelType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelType.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelType
 			// 
-			this.userControlEditLabelType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelType.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelType.FieldName = "Type";
-			this.userControlEditLabelType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelType.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelType.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelType.Location = new Point(148, 46);
 			this.userControlEditLabelType.Name = "userControlEditLabelType";
-			this.userControlEditLabelType.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelType.Size = new Size(428, 20);
 			this.userControlEditLabelType.TabIndex = 3;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 72);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 72);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 4;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 72);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 5;
 			// 
 			// UserControlDetailsFolder
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbFolderDetails);
 			this.Name = "UserControlDetailsFolder";
-			this.Size = new System.Drawing.Size(600, 118);
+			this.Size = new Size(600, 118);
 			this.gbFolderDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

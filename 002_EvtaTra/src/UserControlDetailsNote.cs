@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,11 +8,11 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsNote : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbNoteDetails;
+		private GroupBox gbNoteDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsNote()
@@ -40,77 +43,77 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbNoteDetails = new System.Windows.Forms.GroupBox();
+			this.gbNoteDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbNoteDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbNoteDetails
 			// 
-			this.gbNoteDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbNoteDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbNoteDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbNoteDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbNoteDetails.Controls.Add(this.labelName);
 			this.gbNoteDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbNoteDetails.Controls.Add(this.labelDescription);
 			this.gbNoteDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbNoteDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbNoteDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbNoteDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbNoteDetails.Location = new Point(8, 8);
 			this.gbNoteDetails.Name = "gbNoteDetails";
-			this.gbNoteDetails.Size = new System.Drawing.Size(584, 76);
+			this.gbNoteDetails.Size = new Size(584, 76);
 			this.gbNoteDetails.TabIndex = 0;
 			this.gbNoteDetails.TabStop = false;
 			this.gbNoteDetails.Text = "Note";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 46);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 46);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 2;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 46);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 3;
 			// 
 			// UserControlDetailsNote
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbNoteDetails);
 			this.Name = "UserControlDetailsNote";
-			this.Size = new System.Drawing.Size(600, 92);
+			this.Size = new Size(600, 92);
 			this.gbNoteDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,21 +8,21 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlDetailsProject : System.Windows.Forms.UserControl
 	{
-		private System.Windows.Forms.GroupBox gbProjectDetails;
+		private GroupBox gbProjectDetails;
 		private UserControlEditLabel userControlEditLabelName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditLabel userControlEditLabelStartDate;
-		private System.Windows.Forms.Label labelStartDate;
+		private Label labelStartDate;
 		private UserControlEditLabel userControlEditLabelEndDate;
-		private System.Windows.Forms.Label labelEndDate;
+		private Label labelEndDate;
 		private UserControlEditLabel userControlEditLabelStatus;
-		private System.Windows.Forms.Label labelStatus;
+		private Label labelStatus;
 		private UserControlEditLabel userControlEditLabelPercentCompleted;
-		private System.Windows.Forms.Label labelPercentCompleted;
+		private Label labelPercentCompleted;
 		private UserControlEditLabel userControlEditLabelAssignedToList;
-		private System.Windows.Forms.Label labelAssignedToList;
+		private Label labelAssignedToList;
 		private UserControlEditLabel userControlEditLabelDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlDetailsProject()
@@ -50,28 +53,28 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbProjectDetails = new System.Windows.Forms.GroupBox();
+			this.gbProjectDetails = new GroupBox();
 			this.userControlEditLabelName = new UserControlEditLabel();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditLabelStartDate = new UserControlEditLabel();
-			this.labelStartDate = new System.Windows.Forms.Label();
+			this.labelStartDate = new Label();
 			this.userControlEditLabelEndDate = new UserControlEditLabel();
-			this.labelEndDate = new System.Windows.Forms.Label();
+			this.labelEndDate = new Label();
 			this.userControlEditLabelStatus = new UserControlEditLabel();
-			this.labelStatus = new System.Windows.Forms.Label();
+			this.labelStatus = new Label();
 			this.userControlEditLabelPercentCompleted = new UserControlEditLabel();
-			this.labelPercentCompleted = new System.Windows.Forms.Label();
+			this.labelPercentCompleted = new Label();
 			this.userControlEditLabelAssignedToList = new UserControlEditLabel();
-			this.labelAssignedToList = new System.Windows.Forms.Label();
+			this.labelAssignedToList = new Label();
 			this.userControlEditLabelDescription = new UserControlEditLabel();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbProjectDetails.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbProjectDetails
 			// 
-			this.gbProjectDetails.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbProjectDetails.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbProjectDetails.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbProjectDetails.BackColor = SystemColors.ControlLightLight;
 			this.gbProjectDetails.Controls.Add(this.labelName);
 			this.gbProjectDetails.Controls.Add(this.userControlEditLabelName);
 			this.gbProjectDetails.Controls.Add(this.labelStartDate);
@@ -86,161 +89,161 @@ namespace EvtaTra
 			this.gbProjectDetails.Controls.Add(this.userControlEditLabelAssignedToList);
 			this.gbProjectDetails.Controls.Add(this.labelDescription);
 			this.gbProjectDetails.Controls.Add(this.userControlEditLabelDescription);
-			this.gbProjectDetails.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbProjectDetails.Location = new System.Drawing.Point(8, 8);
+			this.gbProjectDetails.ForeColor = SystemColors.ActiveCaption;
+			this.gbProjectDetails.Location = new Point(8, 8);
 			this.gbProjectDetails.Name = "gbProjectDetails";
-			this.gbProjectDetails.Size = new System.Drawing.Size(584, 206);
+			this.gbProjectDetails.Size = new Size(584, 206);
 			this.gbProjectDetails.TabIndex = 0;
 			this.gbProjectDetails.TabStop = false;
 			this.gbProjectDetails.Text = "Project";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelName
 			// 
-			this.userControlEditLabelName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelName.FieldName = "Name";
-			this.userControlEditLabelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditLabelName.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelName.Location = new Point(148, 20);
 			this.userControlEditLabelName.Name = "userControlEditLabelName";
-			this.userControlEditLabelName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelName.Size = new Size(428, 20);
 			this.userControlEditLabelName.TabIndex = 1;
 			// 
 			// labelStartDate
 			// 
-			this.labelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStartDate.Location = new System.Drawing.Point(8, 46);
+			this.labelStartDate.ForeColor = SystemColors.ControlText;
+			this.labelStartDate.Location = new Point(8, 46);
 			this.labelStartDate.Name = "labelStartDate";
-			this.labelStartDate.Size = new System.Drawing.Size(136, 20);
+			this.labelStartDate.Size = new Size(136, 20);
 			this.labelStartDate.TabIndex = 2;
 			this.labelStartDate.Text = "Start Date";
-			this.labelStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStartDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelStartDate
 			// 
-			this.userControlEditLabelStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelStartDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelStartDate.FieldName = "Start Date";
-			this.userControlEditLabelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelStartDate.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditLabelStartDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelStartDate.Location = new Point(148, 46);
 			this.userControlEditLabelStartDate.Name = "userControlEditLabelStartDate";
-			this.userControlEditLabelStartDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelStartDate.Size = new Size(428, 20);
 			this.userControlEditLabelStartDate.TabIndex = 3;
 			// 
 			// labelEndDate
 			// 
-			this.labelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEndDate.Location = new System.Drawing.Point(8, 72);
+			this.labelEndDate.ForeColor = SystemColors.ControlText;
+			this.labelEndDate.Location = new Point(8, 72);
 			this.labelEndDate.Name = "labelEndDate";
-			this.labelEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelEndDate.Size = new Size(136, 20);
 			this.labelEndDate.TabIndex = 4;
 			this.labelEndDate.Text = "End Date";
-			this.labelEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEndDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelEndDate
 			// 
-			this.userControlEditLabelEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelEndDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelEndDate.FieldName = "End Date";
-			this.userControlEditLabelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelEndDate.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelEndDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelEndDate.Location = new Point(148, 72);
 			this.userControlEditLabelEndDate.Name = "userControlEditLabelEndDate";
-			this.userControlEditLabelEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelEndDate.Size = new Size(428, 20);
 			this.userControlEditLabelEndDate.TabIndex = 5;
 			// 
 			// labelStatus
 			// 
-			this.labelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStatus.Location = new System.Drawing.Point(8, 98);
+			this.labelStatus.ForeColor = SystemColors.ControlText;
+			this.labelStatus.Location = new Point(8, 98);
 			this.labelStatus.Name = "labelStatus";
-			this.labelStatus.Size = new System.Drawing.Size(136, 20);
+			this.labelStatus.Size = new Size(136, 20);
 			this.labelStatus.TabIndex = 6;
 			this.labelStatus.Text = "Status";
-			this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStatus.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelStatus
 			// 
-			this.userControlEditLabelStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelStatus.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelStatus.FieldName = "Status";
-			this.userControlEditLabelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelStatus.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditLabelStatus.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelStatus.Location = new Point(148, 98);
 			this.userControlEditLabelStatus.Name = "userControlEditLabelStatus";
-			this.userControlEditLabelStatus.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelStatus.Size = new Size(428, 20);
 			this.userControlEditLabelStatus.TabIndex = 7;
 			// 
 			// labelPercentCompleted
 			// 
-			this.labelPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelPercentCompleted.Location = new System.Drawing.Point(8, 124);
+			this.labelPercentCompleted.ForeColor = SystemColors.ControlText;
+			this.labelPercentCompleted.Location = new Point(8, 124);
 			this.labelPercentCompleted.Name = "labelPercentCompleted";
-			this.labelPercentCompleted.Size = new System.Drawing.Size(136, 20);
+			this.labelPercentCompleted.Size = new Size(136, 20);
 			this.labelPercentCompleted.TabIndex = 8;
 			this.labelPercentCompleted.Text = "Percent Completed";
-			this.labelPercentCompleted.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelPercentCompleted.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelPercentCompleted
 			// 
-			this.userControlEditLabelPercentCompleted.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelPercentCompleted.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelPercentCompleted.FieldName = "Percent Completed";
-			this.userControlEditLabelPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelPercentCompleted.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditLabelPercentCompleted.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelPercentCompleted.Location = new Point(148, 124);
 			this.userControlEditLabelPercentCompleted.Name = "userControlEditLabelPercentCompleted";
-			this.userControlEditLabelPercentCompleted.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelPercentCompleted.Size = new Size(428, 20);
 			this.userControlEditLabelPercentCompleted.TabIndex = 9;
 			// 
 			// labelAssignedToList
 			// 
-			this.labelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelAssignedToList.Location = new System.Drawing.Point(8, 150);
+			this.labelAssignedToList.ForeColor = SystemColors.ControlText;
+			this.labelAssignedToList.Location = new Point(8, 150);
 			this.labelAssignedToList.Name = "labelAssignedToList";
-			this.labelAssignedToList.Size = new System.Drawing.Size(136, 20);
+			this.labelAssignedToList.Size = new Size(136, 20);
 			this.labelAssignedToList.TabIndex = 10;
 			this.labelAssignedToList.Text = "Assigned To (List)";
-			this.labelAssignedToList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelAssignedToList.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelAssignedToList
 			// 
-			this.userControlEditLabelAssignedToList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelAssignedToList.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelAssignedToList.FieldName = "Assigned To (List)";
-			this.userControlEditLabelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelAssignedToList.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditLabelAssignedToList.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelAssignedToList.Location = new Point(148, 150);
 			this.userControlEditLabelAssignedToList.Name = "userControlEditLabelAssignedToList";
-			this.userControlEditLabelAssignedToList.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelAssignedToList.Size = new Size(428, 20);
 			this.userControlEditLabelAssignedToList.TabIndex = 11;
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 176);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 176);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 12;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelDescription
 			// 
-			this.userControlEditLabelDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelDescription.FieldName = "Description";
-			this.userControlEditLabelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelDescription.Location = new System.Drawing.Point(148, 176);
+			this.userControlEditLabelDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelDescription.Location = new Point(148, 176);
 			this.userControlEditLabelDescription.Name = "userControlEditLabelDescription";
-			this.userControlEditLabelDescription.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelDescription.Size = new Size(428, 20);
 			this.userControlEditLabelDescription.TabIndex = 13;
 			// 
 			// UserControlDetailsProject
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbProjectDetails);
 			this.Name = "UserControlDetailsProject";
-			this.Size = new System.Drawing.Size(600, 222);
+			this.Size = new Size(600, 222);
 			this.gbProjectDetails.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

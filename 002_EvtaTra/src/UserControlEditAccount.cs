@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,17 +8,17 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditAccount : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbAccountIdentifications;
+		private GroupBox gbAccountIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
-		private System.Windows.Forms.GroupBox gbUpdateByEmail;
+		private Label labelName;
+		private GroupBox gbUpdateByEmail;
 		private UserControlEditString userControlEditStringUpdateByEmailFromAddress;
-		private System.Windows.Forms.Label labelUpdateByEmailFromAddress;
+		private Label labelUpdateByEmailFromAddress;
 		private UserControlEditString userControlEditStringUpdateByEmailSubjectPassword;
-		private System.Windows.Forms.Label labelUpdateByEmailSubjectPassword;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private Label labelUpdateByEmailSubjectPassword;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditAccount()
@@ -46,17 +49,17 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbAccountIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbAccountIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
-			this.gbUpdateByEmail = new System.Windows.Forms.GroupBox();
+			this.labelName = new Label();
+			this.gbUpdateByEmail = new GroupBox();
 			this.userControlEditStringUpdateByEmailFromAddress = new UserControlEditString();
-			this.labelUpdateByEmailFromAddress = new System.Windows.Forms.Label();
+			this.labelUpdateByEmailFromAddress = new Label();
 			this.userControlEditStringUpdateByEmailSubjectPassword = new UserControlEditString();
-			this.labelUpdateByEmailSubjectPassword = new System.Windows.Forms.Label();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.labelUpdateByEmailSubjectPassword = new Label();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbAccountIdentifications.SuspendLayout();
 			this.gbUpdateByEmail.SuspendLayout();
 			this.gbDescription.SuspendLayout();
@@ -64,138 +67,138 @@ namespace EvtaTra
 			// 
 			// gbAccountIdentifications
 			// 
-			this.gbAccountIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbAccountIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbAccountIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbAccountIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbAccountIdentifications.Controls.Add(this.labelName);
 			this.gbAccountIdentifications.Controls.Add(this.userControlEditStringName);
-			this.gbAccountIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbAccountIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbAccountIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbAccountIdentifications.Location = new Point(8, 8);
 			this.gbAccountIdentifications.Name = "gbAccountIdentifications";
-			this.gbAccountIdentifications.Size = new System.Drawing.Size(584, 50);
+			this.gbAccountIdentifications.Size = new Size(584, 50);
 			this.gbAccountIdentifications.TabIndex = 0;
 			this.gbAccountIdentifications.TabStop = false;
 			this.gbAccountIdentifications.Text = "Account";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringName.Size = new Size(428, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// gbUpdateByEmail
 			// 
-			this.gbUpdateByEmail.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbUpdateByEmail.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbUpdateByEmail.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbUpdateByEmail.BackColor = SystemColors.ControlLightLight;
 			this.gbUpdateByEmail.Controls.Add(this.labelUpdateByEmailFromAddress);
 			this.gbUpdateByEmail.Controls.Add(this.userControlEditStringUpdateByEmailFromAddress);
 			this.gbUpdateByEmail.Controls.Add(this.labelUpdateByEmailSubjectPassword);
 			this.gbUpdateByEmail.Controls.Add(this.userControlEditStringUpdateByEmailSubjectPassword);
-			this.gbUpdateByEmail.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbUpdateByEmail.Location = new System.Drawing.Point(8, 66);
+			this.gbUpdateByEmail.ForeColor = SystemColors.ActiveCaption;
+			this.gbUpdateByEmail.Location = new Point(8, 66);
 			this.gbUpdateByEmail.Name = "gbUpdateByEmail";
-			this.gbUpdateByEmail.Size = new System.Drawing.Size(584, 76);
+			this.gbUpdateByEmail.Size = new Size(584, 76);
 			this.gbUpdateByEmail.TabIndex = 1;
 			this.gbUpdateByEmail.TabStop = false;
 			this.gbUpdateByEmail.Text = "Update by E-mail";
 			// 
 			// labelUpdateByEmailFromAddress
 			// 
-			this.labelUpdateByEmailFromAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelUpdateByEmailFromAddress.Location = new System.Drawing.Point(8, 20);
+			this.labelUpdateByEmailFromAddress.ForeColor = SystemColors.ControlText;
+			this.labelUpdateByEmailFromAddress.Location = new Point(8, 20);
 			this.labelUpdateByEmailFromAddress.Name = "labelUpdateByEmailFromAddress";
-			this.labelUpdateByEmailFromAddress.Size = new System.Drawing.Size(136, 20);
+			this.labelUpdateByEmailFromAddress.Size = new Size(136, 20);
 			this.labelUpdateByEmailFromAddress.TabIndex = 0;
 			this.labelUpdateByEmailFromAddress.Text = "Update by Email From Address";
-			this.labelUpdateByEmailFromAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelUpdateByEmailFromAddress.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringUpdateByEmailFromAddress
 			// 
-			this.userControlEditStringUpdateByEmailFromAddress.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringUpdateByEmailFromAddress.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringUpdateByEmailFromAddress.FieldName = "Update by Email From Address";
-			this.userControlEditStringUpdateByEmailFromAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringUpdateByEmailFromAddress.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringUpdateByEmailFromAddress.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringUpdateByEmailFromAddress.Location = new Point(148, 20);
 			this.userControlEditStringUpdateByEmailFromAddress.Name = "userControlEditStringUpdateByEmailFromAddress";
-			this.userControlEditStringUpdateByEmailFromAddress.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringUpdateByEmailFromAddress.Size = new Size(428, 20);
 			this.userControlEditStringUpdateByEmailFromAddress.TabIndex = 1;
 			// 
 			// labelUpdateByEmailSubjectPassword
 			// 
-			this.labelUpdateByEmailSubjectPassword.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelUpdateByEmailSubjectPassword.Location = new System.Drawing.Point(8, 46);
+			this.labelUpdateByEmailSubjectPassword.ForeColor = SystemColors.ControlText;
+			this.labelUpdateByEmailSubjectPassword.Location = new Point(8, 46);
 			this.labelUpdateByEmailSubjectPassword.Name = "labelUpdateByEmailSubjectPassword";
-			this.labelUpdateByEmailSubjectPassword.Size = new System.Drawing.Size(136, 20);
+			this.labelUpdateByEmailSubjectPassword.Size = new Size(136, 20);
 			this.labelUpdateByEmailSubjectPassword.TabIndex = 2;
 			this.labelUpdateByEmailSubjectPassword.Text = "Update by Email Subject Password";
-			this.labelUpdateByEmailSubjectPassword.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelUpdateByEmailSubjectPassword.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringUpdateByEmailSubjectPassword
 			// 
-			this.userControlEditStringUpdateByEmailSubjectPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringUpdateByEmailSubjectPassword.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringUpdateByEmailSubjectPassword.FieldName = "Update by Email Subject Password";
-			this.userControlEditStringUpdateByEmailSubjectPassword.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringUpdateByEmailSubjectPassword.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringUpdateByEmailSubjectPassword.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringUpdateByEmailSubjectPassword.Location = new Point(148, 46);
 			this.userControlEditStringUpdateByEmailSubjectPassword.Name = "userControlEditStringUpdateByEmailSubjectPassword";
 			this.userControlEditStringUpdateByEmailSubjectPassword.PasswordValue = true;
-			this.userControlEditStringUpdateByEmailSubjectPassword.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringUpdateByEmailSubjectPassword.Size = new Size(428, 20);
 			this.userControlEditStringUpdateByEmailSubjectPassword.TabIndex = 3;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 150);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 150);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(584, 94);
+			this.gbDescription.Size = new Size(584, 94);
 			this.gbDescription.TabIndex = 2;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextDescription.Size = new Size(428, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// UserControlEditAccount
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbAccountIdentifications);
 			this.Controls.Add(this.gbUpdateByEmail);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditAccount";
-			this.Size = new System.Drawing.Size(600, 252);
+			this.Size = new Size(600, 252);
 			this.gbAccountIdentifications.ResumeLayout(false);
 			this.gbUpdateByEmail.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);

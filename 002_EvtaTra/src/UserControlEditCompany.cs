@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,18 +8,18 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditCompany : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbCompanyIdentifications;
+		private GroupBox gbCompanyIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditString userControlEditStringWebAddress;
-		private System.Windows.Forms.Label labelWebAddress;
-		private System.Windows.Forms.GroupBox gbContacts;
+		private Label labelWebAddress;
+		private GroupBox gbContacts;
 		private Emails emails;
 		private Phones phones;
 		private Address address;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditCompany()
@@ -47,18 +50,18 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbCompanyIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbCompanyIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditStringWebAddress = new UserControlEditString();
-			this.labelWebAddress = new System.Windows.Forms.Label();
-			this.gbContacts = new System.Windows.Forms.GroupBox();
+			this.labelWebAddress = new Label();
+			this.gbContacts = new GroupBox();
 			this.emails = new Emails();
 			this.phones = new Phones();
 			this.address = new Address();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbCompanyIdentifications.SuspendLayout();
 			this.gbContacts.SuspendLayout();
 			this.gbDescription.SuspendLayout();
@@ -66,140 +69,140 @@ namespace EvtaTra
 			// 
 			// gbCompanyIdentifications
 			// 
-			this.gbCompanyIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbCompanyIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbCompanyIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbCompanyIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbCompanyIdentifications.Controls.Add(this.labelName);
 			this.gbCompanyIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbCompanyIdentifications.Controls.Add(this.labelWebAddress);
 			this.gbCompanyIdentifications.Controls.Add(this.userControlEditStringWebAddress);
-			this.gbCompanyIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbCompanyIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbCompanyIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbCompanyIdentifications.Location = new Point(8, 8);
 			this.gbCompanyIdentifications.Name = "gbCompanyIdentifications";
-			this.gbCompanyIdentifications.Size = new System.Drawing.Size(664, 76);
+			this.gbCompanyIdentifications.Size = new Size(664, 76);
 			this.gbCompanyIdentifications.TabIndex = 0;
 			this.gbCompanyIdentifications.TabStop = false;
 			this.gbCompanyIdentifications.Text = "Company";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringName.Size = new Size(508, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelWebAddress
 			// 
-			this.labelWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelWebAddress.Location = new System.Drawing.Point(8, 46);
+			this.labelWebAddress.ForeColor = SystemColors.ControlText;
+			this.labelWebAddress.Location = new Point(8, 46);
 			this.labelWebAddress.Name = "labelWebAddress";
-			this.labelWebAddress.Size = new System.Drawing.Size(136, 20);
+			this.labelWebAddress.Size = new Size(136, 20);
 			this.labelWebAddress.TabIndex = 2;
 			this.labelWebAddress.Text = "Web Address";
-			this.labelWebAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelWebAddress.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringWebAddress
 			// 
-			this.userControlEditStringWebAddress.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringWebAddress.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringWebAddress.FieldName = "Web Address";
-			this.userControlEditStringWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringWebAddress.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringWebAddress.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringWebAddress.Location = new Point(148, 46);
 			this.userControlEditStringWebAddress.Name = "userControlEditStringWebAddress";
-			this.userControlEditStringWebAddress.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringWebAddress.Size = new Size(508, 20);
 			this.userControlEditStringWebAddress.TabIndex = 3;
 			// 
 			// gbContacts
 			// 
-			this.gbContacts.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbContacts.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbContacts.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbContacts.BackColor = SystemColors.ControlLightLight;
 			this.gbContacts.Controls.Add(this.emails);
 			this.gbContacts.Controls.Add(this.phones);
 			this.gbContacts.Controls.Add(this.address);
-			this.gbContacts.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbContacts.Location = new System.Drawing.Point(8, 92);
+			this.gbContacts.ForeColor = SystemColors.ActiveCaption;
+			this.gbContacts.Location = new Point(8, 92);
 			this.gbContacts.Name = "gbContacts";
-			this.gbContacts.Size = new System.Drawing.Size(664, 248);
+			this.gbContacts.Size = new Size(664, 248);
 			this.gbContacts.TabIndex = 1;
 			this.gbContacts.TabStop = false;
 			this.gbContacts.Text = "E-mail, Phones and Address";
 			// 
 			// emails
 			// 
-			this.emails.Location = new System.Drawing.Point(8, 20);
+			this.emails.Location = new Point(8, 20);
 			this.emails.Name = "emails";
-			this.emails.Size = new System.Drawing.Size(330, 24);
+			this.emails.Size = new Size(330, 24);
 			this.emails.TabIndex = 0;
 			this.emails.RequireValid = false;
 			// 
 			// phones
 			// 
-			this.phones.Location = new System.Drawing.Point(8, 50);
+			this.phones.Location = new Point(8, 50);
 			this.phones.Name = "phones";
-			this.phones.Size = new System.Drawing.Size(320, 92);
+			this.phones.Size = new Size(320, 92);
 			this.phones.TabIndex = 1;
 			// 
 			// address
 			// 
-			this.address.Location = new System.Drawing.Point(8, 148);
+			this.address.Location = new Point(8, 148);
 			this.address.Name = "address";
-			this.address.Size = new System.Drawing.Size(330, 90);
+			this.address.Size = new Size(330, 90);
 			this.address.TabIndex = 2;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 348);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 348);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(664, 94);
+			this.gbDescription.Size = new Size(664, 94);
 			this.gbDescription.TabIndex = 2;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(508, 64);
+			this.userControlEditTextDescription.Size = new Size(508, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// UserControlEditCompany
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbCompanyIdentifications);
 			this.Controls.Add(this.gbContacts);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditCompany";
-			this.Size = new System.Drawing.Size(680, 450);
+			this.Size = new Size(680, 450);
 			this.gbCompanyIdentifications.ResumeLayout(false);
 			this.gbContacts.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,22 +8,22 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditContact : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbContactIdentifications;
+		private GroupBox gbContactIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditString userControlEditStringFirstName;
-		private System.Windows.Forms.Label labelFirstName;
+		private Label labelFirstName;
 		private UserControlEditString userControlEditStringLastName;
-		private System.Windows.Forms.Label labelLastName;
+		private Label labelLastName;
 		private UserControlEditString userControlEditStringWebAddress;
-		private System.Windows.Forms.Label labelWebAddress;
-		private System.Windows.Forms.GroupBox gbContacts;
+		private Label labelWebAddress;
+		private GroupBox gbContacts;
 		private Emails emails;
 		private Phones phones;
 		private Address address;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditContact()
@@ -51,22 +54,22 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbContactIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbContactIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditStringFirstName = new UserControlEditString();
-			this.labelFirstName = new System.Windows.Forms.Label();
+			this.labelFirstName = new Label();
 			this.userControlEditStringLastName = new UserControlEditString();
-			this.labelLastName = new System.Windows.Forms.Label();
+			this.labelLastName = new Label();
 			this.userControlEditStringWebAddress = new UserControlEditString();
-			this.labelWebAddress = new System.Windows.Forms.Label();
-			this.gbContacts = new System.Windows.Forms.GroupBox();
+			this.labelWebAddress = new Label();
+			this.gbContacts = new GroupBox();
 			this.emails = new Emails();
 			this.phones = new Phones();
 			this.address = new Address();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbContactIdentifications.SuspendLayout();
 			this.gbContacts.SuspendLayout();
 			this.gbDescription.SuspendLayout();
@@ -74,8 +77,8 @@ namespace EvtaTra
 			// 
 			// gbContactIdentifications
 			// 
-			this.gbContactIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbContactIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbContactIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbContactIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbContactIdentifications.Controls.Add(this.labelName);
 			this.gbContactIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbContactIdentifications.Controls.Add(this.labelFirstName);
@@ -84,174 +87,174 @@ namespace EvtaTra
 			this.gbContactIdentifications.Controls.Add(this.userControlEditStringLastName);
 			this.gbContactIdentifications.Controls.Add(this.labelWebAddress);
 			this.gbContactIdentifications.Controls.Add(this.userControlEditStringWebAddress);
-			this.gbContactIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbContactIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbContactIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbContactIdentifications.Location = new Point(8, 8);
 			this.gbContactIdentifications.Name = "gbContactIdentifications";
-			this.gbContactIdentifications.Size = new System.Drawing.Size(664, 128);
+			this.gbContactIdentifications.Size = new Size(664, 128);
 			this.gbContactIdentifications.TabIndex = 0;
 			this.gbContactIdentifications.TabStop = false;
 			this.gbContactIdentifications.Text = "Contact";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringName.Size = new Size(508, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelFirstName
 			// 
-			this.labelFirstName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelFirstName.Location = new System.Drawing.Point(8, 46);
+			this.labelFirstName.ForeColor = SystemColors.ControlText;
+			this.labelFirstName.Location = new Point(8, 46);
 			this.labelFirstName.Name = "labelFirstName";
-			this.labelFirstName.Size = new System.Drawing.Size(136, 20);
+			this.labelFirstName.Size = new Size(136, 20);
 			this.labelFirstName.TabIndex = 2;
 			this.labelFirstName.Text = "First Name";
-			this.labelFirstName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelFirstName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringFirstName
 			// 
-			this.userControlEditStringFirstName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringFirstName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringFirstName.FieldName = "First Name";
-			this.userControlEditStringFirstName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringFirstName.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringFirstName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringFirstName.Location = new Point(148, 46);
 			this.userControlEditStringFirstName.Name = "userControlEditStringFirstName";
-			this.userControlEditStringFirstName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringFirstName.Size = new Size(508, 20);
 			this.userControlEditStringFirstName.TabIndex = 3;
 			// 
 			// labelLastName
 			// 
-			this.labelLastName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelLastName.Location = new System.Drawing.Point(8, 72);
+			this.labelLastName.ForeColor = SystemColors.ControlText;
+			this.labelLastName.Location = new Point(8, 72);
 			this.labelLastName.Name = "labelLastName";
-			this.labelLastName.Size = new System.Drawing.Size(136, 20);
+			this.labelLastName.Size = new Size(136, 20);
 			this.labelLastName.TabIndex = 4;
 			this.labelLastName.Text = "Last Name";
-			this.labelLastName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelLastName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringLastName
 			// 
-			this.userControlEditStringLastName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringLastName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringLastName.FieldName = "Last Name";
-			this.userControlEditStringLastName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringLastName.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditStringLastName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringLastName.Location = new Point(148, 72);
 			this.userControlEditStringLastName.Name = "userControlEditStringLastName";
-			this.userControlEditStringLastName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringLastName.Size = new Size(508, 20);
 			this.userControlEditStringLastName.TabIndex = 5;
 			// 
 			// labelWebAddress
 			// 
-			this.labelWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelWebAddress.Location = new System.Drawing.Point(8, 98);
+			this.labelWebAddress.ForeColor = SystemColors.ControlText;
+			this.labelWebAddress.Location = new Point(8, 98);
 			this.labelWebAddress.Name = "labelWebAddress";
-			this.labelWebAddress.Size = new System.Drawing.Size(136, 20);
+			this.labelWebAddress.Size = new Size(136, 20);
 			this.labelWebAddress.TabIndex = 6;
 			this.labelWebAddress.Text = "Web Address";
-			this.labelWebAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelWebAddress.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringWebAddress
 			// 
-			this.userControlEditStringWebAddress.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringWebAddress.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringWebAddress.FieldName = "Web Address";
-			this.userControlEditStringWebAddress.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringWebAddress.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditStringWebAddress.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringWebAddress.Location = new Point(148, 98);
 			this.userControlEditStringWebAddress.Name = "userControlEditStringWebAddress";
-			this.userControlEditStringWebAddress.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringWebAddress.Size = new Size(508, 20);
 			this.userControlEditStringWebAddress.TabIndex = 7;
 			// 
 			// gbContacts
 			// 
-			this.gbContacts.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbContacts.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbContacts.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbContacts.BackColor = SystemColors.ControlLightLight;
 			this.gbContacts.Controls.Add(this.emails);
 			this.gbContacts.Controls.Add(this.phones);
 			this.gbContacts.Controls.Add(this.address);
-			this.gbContacts.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbContacts.Location = new System.Drawing.Point(8, 144);
+			this.gbContacts.ForeColor = SystemColors.ActiveCaption;
+			this.gbContacts.Location = new Point(8, 144);
 			this.gbContacts.Name = "gbContacts";
-			this.gbContacts.Size = new System.Drawing.Size(664, 248);
+			this.gbContacts.Size = new Size(664, 248);
 			this.gbContacts.TabIndex = 1;
 			this.gbContacts.TabStop = false;
 			this.gbContacts.Text = "E-mail, Phones and Address";
 			// 
 			// emails
 			// 
-			this.emails.Location = new System.Drawing.Point(8, 20);
+			this.emails.Location = new Point(8, 20);
 			this.emails.Name = "emails";
-			this.emails.Size = new System.Drawing.Size(330, 24);
+			this.emails.Size = new Size(330, 24);
 			this.emails.TabIndex = 0;
 			this.emails.RequireValid = false;
 			// 
 			// phones
 			// 
-			this.phones.Location = new System.Drawing.Point(8, 50);
+			this.phones.Location = new Point(8, 50);
 			this.phones.Name = "phones";
-			this.phones.Size = new System.Drawing.Size(320, 92);
+			this.phones.Size = new Size(320, 92);
 			this.phones.TabIndex = 1;
 			// 
 			// address
 			// 
-			this.address.Location = new System.Drawing.Point(8, 148);
+			this.address.Location = new Point(8, 148);
 			this.address.Name = "address";
-			this.address.Size = new System.Drawing.Size(330, 90);
+			this.address.Size = new Size(330, 90);
 			this.address.TabIndex = 2;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 400);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 400);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(664, 94);
+			this.gbDescription.Size = new Size(664, 94);
 			this.gbDescription.TabIndex = 2;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(508, 64);
+			this.userControlEditTextDescription.Size = new Size(508, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// UserControlEditContact
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbContactIdentifications);
 			this.Controls.Add(this.gbContacts);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditContact";
-			this.Size = new System.Drawing.Size(680, 502);
+			this.Size = new Size(680, 502);
 			this.gbContactIdentifications.ResumeLayout(false);
 			this.gbContacts.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);

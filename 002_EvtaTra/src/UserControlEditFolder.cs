@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,14 +8,14 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditFolder : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbFolderIdentifications;
+		private GroupBox gbFolderIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditString userControlEditStringType;
-		private System.Windows.Forms.Label labelType;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private Label labelType;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditFolder()
@@ -43,116 +46,116 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbFolderIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbFolderIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditStringType = new UserControlEditString();
-			this.labelType = new System.Windows.Forms.Label();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.labelType = new Label();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbFolderIdentifications.SuspendLayout();
 			this.gbDescription.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbFolderIdentifications
 			// 
-			this.gbFolderIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbFolderIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbFolderIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbFolderIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbFolderIdentifications.Controls.Add(this.labelName);
 			this.gbFolderIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbFolderIdentifications.Controls.Add(this.labelType);
 			this.gbFolderIdentifications.Controls.Add(this.userControlEditStringType);
-			this.gbFolderIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbFolderIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbFolderIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbFolderIdentifications.Location = new Point(8, 8);
 			this.gbFolderIdentifications.Name = "gbFolderIdentifications";
-			this.gbFolderIdentifications.Size = new System.Drawing.Size(584, 76);
+			this.gbFolderIdentifications.Size = new Size(584, 76);
 			this.gbFolderIdentifications.TabIndex = 0;
 			this.gbFolderIdentifications.TabStop = false;
 			this.gbFolderIdentifications.Text = "Folder";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringName.Size = new Size(428, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelType
 			// 
-			this.labelType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelType.Location = new System.Drawing.Point(8, 46);
+			this.labelType.ForeColor = SystemColors.ControlText;
+			this.labelType.Location = new Point(8, 46);
 			this.labelType.Name = "labelType";
-			this.labelType.Size = new System.Drawing.Size(136, 20);
+			this.labelType.Size = new Size(136, 20);
 			this.labelType.TabIndex = 2;
 			this.labelType.Text = "Type";
-			this.labelType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelType.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringType
 			// 
-			this.userControlEditStringType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringType.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringType.FieldName = "Type";
-			this.userControlEditStringType.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringType.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringType.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringType.Location = new Point(148, 46);
 			this.userControlEditStringType.Name = "userControlEditStringType";
-			this.userControlEditStringType.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringType.Size = new Size(428, 20);
 			this.userControlEditStringType.TabIndex = 3;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 92);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 92);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(584, 94);
+			this.gbDescription.Size = new Size(584, 94);
 			this.gbDescription.TabIndex = 1;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextDescription.Size = new Size(428, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// UserControlEditFolder
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbFolderIdentifications);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditFolder";
-			this.Size = new System.Drawing.Size(600, 194);
+			this.Size = new Size(600, 194);
 			this.gbFolderIdentifications.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,26 +8,26 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditIssue : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbIssueIdentifications;
+		private GroupBox gbIssueIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditEnum userControlEditEnumStatus;
-		private System.Windows.Forms.Label labelStatus;
+		private Label labelStatus;
 		private UserControlEditString userControlEditStringCategory;
-		private System.Windows.Forms.Label labelCategory;
+		private Label labelCategory;
 		private UserControlEditEnum userControlEditEnumPriority;
-		private System.Windows.Forms.Label labelPriority;
+		private Label labelPriority;
 		private UserControlEditDate userControlEditDateEndDate;
-		private System.Windows.Forms.Label labelEndDate;
+		private Label labelEndDate;
 		private UserControlEditString userControlEditStringAssignedToList;
-		private System.Windows.Forms.Label labelAssignedToList;
+		private Label labelAssignedToList;
 		private UserControlEditBoolean userControlEditBooleanLocked;
-		private System.Windows.Forms.Label labelLocked;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private Label labelLocked;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private UserControlEditText userControlEditTextComments;
-		private System.Windows.Forms.Label labelComments;
+		private Label labelComments;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditIssue()
@@ -55,34 +58,34 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbIssueIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbIssueIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditEnumStatus = new UserControlEditEnum();
-			this.labelStatus = new System.Windows.Forms.Label();
+			this.labelStatus = new Label();
 			this.userControlEditStringCategory = new UserControlEditString();
-			this.labelCategory = new System.Windows.Forms.Label();
+			this.labelCategory = new Label();
 			this.userControlEditEnumPriority = new UserControlEditEnum();
-			this.labelPriority = new System.Windows.Forms.Label();
+			this.labelPriority = new Label();
 			this.userControlEditDateEndDate = new UserControlEditDate();
-			this.labelEndDate = new System.Windows.Forms.Label();
+			this.labelEndDate = new Label();
 			this.userControlEditStringAssignedToList = new UserControlEditString();
-			this.labelAssignedToList = new System.Windows.Forms.Label();
+			this.labelAssignedToList = new Label();
 			this.userControlEditBooleanLocked = new UserControlEditBoolean();
-			this.labelLocked = new System.Windows.Forms.Label();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.labelLocked = new Label();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.userControlEditTextComments = new UserControlEditText();
-			this.labelComments = new System.Windows.Forms.Label();
+			this.labelComments = new Label();
 			this.gbIssueIdentifications.SuspendLayout();
 			this.gbDescription.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// gbIssueIdentifications
 			// 
-			this.gbIssueIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbIssueIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbIssueIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbIssueIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbIssueIdentifications.Controls.Add(this.labelName);
 			this.gbIssueIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbIssueIdentifications.Controls.Add(this.labelStatus);
@@ -97,218 +100,218 @@ namespace EvtaTra
 			this.gbIssueIdentifications.Controls.Add(this.userControlEditStringAssignedToList);
 			this.gbIssueIdentifications.Controls.Add(this.labelLocked);
 			this.gbIssueIdentifications.Controls.Add(this.userControlEditBooleanLocked);
-			this.gbIssueIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbIssueIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbIssueIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbIssueIdentifications.Location = new Point(8, 8);
 			this.gbIssueIdentifications.Name = "gbIssueIdentifications";
-			this.gbIssueIdentifications.Size = new System.Drawing.Size(584, 206);
+			this.gbIssueIdentifications.Size = new Size(584, 206);
 			this.gbIssueIdentifications.TabIndex = 0;
 			this.gbIssueIdentifications.TabStop = false;
 			this.gbIssueIdentifications.Text = "Issue";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringName.Size = new Size(428, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelStatus
 			// 
-			this.labelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStatus.Location = new System.Drawing.Point(8, 46);
+			this.labelStatus.ForeColor = SystemColors.ControlText;
+			this.labelStatus.Location = new Point(8, 46);
 			this.labelStatus.Name = "labelStatus";
-			this.labelStatus.Size = new System.Drawing.Size(136, 20);
+			this.labelStatus.Size = new Size(136, 20);
 			this.labelStatus.TabIndex = 2;
 			this.labelStatus.Text = "Status";
-			this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStatus.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditEnumStatus
 			// 
-			this.userControlEditEnumStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditEnumStatus.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditEnumStatus.FieldName = "Status";
-			this.userControlEditEnumStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditEnumStatus.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditEnumStatus.ForeColor = SystemColors.ControlText;
+			this.userControlEditEnumStatus.Location = new Point(148, 46);
 			this.userControlEditEnumStatus.Name = "userControlEditEnumStatus";
-			this.userControlEditEnumStatus.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditEnumStatus.Size = new Size(428, 20);
 			this.userControlEditEnumStatus.TabIndex = 3;
 			// 
 			// labelCategory
 			// 
-			this.labelCategory.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelCategory.Location = new System.Drawing.Point(8, 72);
+			this.labelCategory.ForeColor = SystemColors.ControlText;
+			this.labelCategory.Location = new Point(8, 72);
 			this.labelCategory.Name = "labelCategory";
-			this.labelCategory.Size = new System.Drawing.Size(136, 20);
+			this.labelCategory.Size = new Size(136, 20);
 			this.labelCategory.TabIndex = 4;
 			this.labelCategory.Text = "Category";
-			this.labelCategory.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelCategory.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringCategory
 			// 
-			this.userControlEditStringCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringCategory.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringCategory.FieldName = "Category";
-			this.userControlEditStringCategory.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringCategory.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditStringCategory.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringCategory.Location = new Point(148, 72);
 			this.userControlEditStringCategory.Name = "userControlEditStringCategory";
-			this.userControlEditStringCategory.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringCategory.Size = new Size(428, 20);
 			this.userControlEditStringCategory.TabIndex = 5;
 			// 
 			// labelPriority
 			// 
-			this.labelPriority.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelPriority.Location = new System.Drawing.Point(8, 98);
+			this.labelPriority.ForeColor = SystemColors.ControlText;
+			this.labelPriority.Location = new Point(8, 98);
 			this.labelPriority.Name = "labelPriority";
-			this.labelPriority.Size = new System.Drawing.Size(136, 20);
+			this.labelPriority.Size = new Size(136, 20);
 			this.labelPriority.TabIndex = 6;
 			this.labelPriority.Text = "Priority";
-			this.labelPriority.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelPriority.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditEnumPriority
 			// 
-			this.userControlEditEnumPriority.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditEnumPriority.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditEnumPriority.FieldName = "Priority";
-			this.userControlEditEnumPriority.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditEnumPriority.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditEnumPriority.ForeColor = SystemColors.ControlText;
+			this.userControlEditEnumPriority.Location = new Point(148, 98);
 			this.userControlEditEnumPriority.Name = "userControlEditEnumPriority";
-			this.userControlEditEnumPriority.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditEnumPriority.Size = new Size(428, 20);
 			this.userControlEditEnumPriority.TabIndex = 7;
 			// 
 			// labelEndDate
 			// 
-			this.labelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEndDate.Location = new System.Drawing.Point(8, 124);
+			this.labelEndDate.ForeColor = SystemColors.ControlText;
+			this.labelEndDate.Location = new Point(8, 124);
 			this.labelEndDate.Name = "labelEndDate";
-			this.labelEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelEndDate.Size = new Size(136, 20);
 			this.labelEndDate.TabIndex = 8;
 			this.labelEndDate.Text = "End Date";
-			this.labelEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEndDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDateEndDate
 			// 
-			this.userControlEditDateEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDateEndDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDateEndDate.FieldName = "End Date";
-			this.userControlEditDateEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDateEndDate.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditDateEndDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditDateEndDate.Location = new Point(148, 124);
 			this.userControlEditDateEndDate.Name = "userControlEditDateEndDate";
-			this.userControlEditDateEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDateEndDate.Size = new Size(428, 20);
 			this.userControlEditDateEndDate.TabIndex = 9;
 			// 
 			// labelAssignedToList
 			// 
-			this.labelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelAssignedToList.Location = new System.Drawing.Point(8, 150);
+			this.labelAssignedToList.ForeColor = SystemColors.ControlText;
+			this.labelAssignedToList.Location = new Point(8, 150);
 			this.labelAssignedToList.Name = "labelAssignedToList";
-			this.labelAssignedToList.Size = new System.Drawing.Size(136, 20);
+			this.labelAssignedToList.Size = new Size(136, 20);
 			this.labelAssignedToList.TabIndex = 10;
 			this.labelAssignedToList.Text = "Assigned To (List)";
-			this.labelAssignedToList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelAssignedToList.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringAssignedToList
 			// 
-			this.userControlEditStringAssignedToList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringAssignedToList.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringAssignedToList.FieldName = "Assigned To (List)";
-			this.userControlEditStringAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringAssignedToList.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditStringAssignedToList.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringAssignedToList.Location = new Point(148, 150);
 			this.userControlEditStringAssignedToList.Name = "userControlEditStringAssignedToList";
-			this.userControlEditStringAssignedToList.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringAssignedToList.Size = new Size(428, 20);
 			this.userControlEditStringAssignedToList.TabIndex = 11;
 			// 
 			// labelLocked
 			// 
-			this.labelLocked.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelLocked.Location = new System.Drawing.Point(8, 176);
+			this.labelLocked.ForeColor = SystemColors.ControlText;
+			this.labelLocked.Location = new Point(8, 176);
 			this.labelLocked.Name = "labelLocked";
-			this.labelLocked.Size = new System.Drawing.Size(136, 20);
+			this.labelLocked.Size = new Size(136, 20);
 			this.labelLocked.TabIndex = 12;
 			this.labelLocked.Text = "Locked";
-			this.labelLocked.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelLocked.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditBooleanLocked
 			// 
-			this.userControlEditBooleanLocked.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditBooleanLocked.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditBooleanLocked.FieldName = "Locked";
-			this.userControlEditBooleanLocked.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditBooleanLocked.Location = new System.Drawing.Point(148, 176);
+			this.userControlEditBooleanLocked.ForeColor = SystemColors.ControlText;
+			this.userControlEditBooleanLocked.Location = new Point(148, 176);
 			this.userControlEditBooleanLocked.Name = "userControlEditBooleanLocked";
-			this.userControlEditBooleanLocked.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditBooleanLocked.Size = new Size(428, 20);
 			this.userControlEditBooleanLocked.TabIndex = 13;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
 			this.gbDescription.Controls.Add(this.labelComments);
 			this.gbDescription.Controls.Add(this.userControlEditTextComments);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 222);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 222);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(584, 164);
+			this.gbDescription.Size = new Size(584, 164);
 			this.gbDescription.TabIndex = 1;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextDescription.Size = new Size(428, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// labelComments
 			// 
-			this.labelComments.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelComments.Location = new System.Drawing.Point(8, 90);
+			this.labelComments.ForeColor = SystemColors.ControlText;
+			this.labelComments.Location = new Point(8, 90);
 			this.labelComments.Name = "labelComments";
-			this.labelComments.Size = new System.Drawing.Size(136, 20);
+			this.labelComments.Size = new Size(136, 20);
 			this.labelComments.TabIndex = 2;
 			this.labelComments.Text = "Comments";
-			this.labelComments.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelComments.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextComments
 			// 
-			this.userControlEditTextComments.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextComments.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextComments.FieldName = "Comments";
-			this.userControlEditTextComments.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextComments.Location = new System.Drawing.Point(148, 90);
+			this.userControlEditTextComments.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextComments.Location = new Point(148, 90);
 			this.userControlEditTextComments.Name = "userControlEditTextComments";
-			this.userControlEditTextComments.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextComments.Size = new Size(428, 64);
 			this.userControlEditTextComments.TabIndex = 3;
 			// 
 			// UserControlEditIssue
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbIssueIdentifications);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditIssue";
-			this.Size = new System.Drawing.Size(600, 394);
+			this.Size = new Size(600, 394);
 			this.gbIssueIdentifications.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);
 			this.ResumeLayout(false);

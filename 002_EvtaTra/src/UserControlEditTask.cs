@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,39 +8,39 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditTask : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbTaskIdentifications;
+		private GroupBox gbTaskIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditEnum userControlEditEnumStatus;
-		private System.Windows.Forms.Label labelStatus;
+		private Label labelStatus;
 		private UserControlEditLabel userControlEditLabelAssignedToList;
-		private System.Windows.Forms.Label labelAssignedToList;
+		private Label labelAssignedToList;
 		private UserControlEditColor userControlEditColorDisplayColor;
-		private System.Windows.Forms.Label labelDisplayColor;
+		private Label labelDisplayColor;
 		private UserControlEditBoolean userControlEditBooleanLocked;
-		private System.Windows.Forms.Label labelLocked;
-		private System.Windows.Forms.GroupBox gbSchedule;
+		private Label labelLocked;
+		private GroupBox gbSchedule;
 		private UserControlEditDate userControlEditDateStartDate;
-		private System.Windows.Forms.Label labelStartDate;
+		private Label labelStartDate;
 		private UserControlEditDate userControlEditDateEndDate;
-		private System.Windows.Forms.Label labelEndDate;
+		private Label labelEndDate;
 		private UserControlEditDate userControlEditDateActualStartDate;
-		private System.Windows.Forms.Label labelActualStartDate;
+		private Label labelActualStartDate;
 		private UserControlEditDate userControlEditDateActualEndDate;
-		private System.Windows.Forms.Label labelActualEndDate;
+		private Label labelActualEndDate;
 		private UserControlEditDecimal userControlEditDecimalDuration;
-		private System.Windows.Forms.Label labelDuration;
+		private Label labelDuration;
 		private UserControlEditDecimal userControlEditDecimalRequiredEffort;
-		private System.Windows.Forms.Label labelRequiredEffort;
+		private Label labelRequiredEffort;
 		private UserControlEditPercent userControlEditPercentPercentCompleted;
-		private System.Windows.Forms.Label labelPercentCompleted;
+		private Label labelPercentCompleted;
 		private UserControlEditBoolean userControlEditBooleanOnSchedule;
-		private System.Windows.Forms.Label labelOnSchedule;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private Label labelOnSchedule;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private UserControlEditText userControlEditTextComments;
-		private System.Windows.Forms.Label labelComments;
+		private Label labelComments;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditTask()
@@ -68,39 +71,39 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbTaskIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbTaskIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditEnumStatus = new UserControlEditEnum();
-			this.labelStatus = new System.Windows.Forms.Label();
+			this.labelStatus = new Label();
 			this.userControlEditLabelAssignedToList = new UserControlEditLabel();
-			this.labelAssignedToList = new System.Windows.Forms.Label();
+			this.labelAssignedToList = new Label();
 			this.userControlEditColorDisplayColor = new UserControlEditColor();
-			this.labelDisplayColor = new System.Windows.Forms.Label();
+			this.labelDisplayColor = new Label();
 			this.userControlEditBooleanLocked = new UserControlEditBoolean();
-			this.labelLocked = new System.Windows.Forms.Label();
-			this.gbSchedule = new System.Windows.Forms.GroupBox();
+			this.labelLocked = new Label();
+			this.gbSchedule = new GroupBox();
 			this.userControlEditDateStartDate = new UserControlEditDate();
-			this.labelStartDate = new System.Windows.Forms.Label();
+			this.labelStartDate = new Label();
 			this.userControlEditDateEndDate = new UserControlEditDate();
-			this.labelEndDate = new System.Windows.Forms.Label();
+			this.labelEndDate = new Label();
 			this.userControlEditDateActualStartDate = new UserControlEditDate();
-			this.labelActualStartDate = new System.Windows.Forms.Label();
+			this.labelActualStartDate = new Label();
 			this.userControlEditDateActualEndDate = new UserControlEditDate();
-			this.labelActualEndDate = new System.Windows.Forms.Label();
+			this.labelActualEndDate = new Label();
 			this.userControlEditDecimalDuration = new UserControlEditDecimal();
-			this.labelDuration = new System.Windows.Forms.Label();
+			this.labelDuration = new Label();
 			this.userControlEditDecimalRequiredEffort = new UserControlEditDecimal();
-			this.labelRequiredEffort = new System.Windows.Forms.Label();
+			this.labelRequiredEffort = new Label();
 			this.userControlEditPercentPercentCompleted = new UserControlEditPercent();
-			this.labelPercentCompleted = new System.Windows.Forms.Label();
+			this.labelPercentCompleted = new Label();
 			this.userControlEditBooleanOnSchedule = new UserControlEditBoolean();
-			this.labelOnSchedule = new System.Windows.Forms.Label();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.labelOnSchedule = new Label();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.userControlEditTextComments = new UserControlEditText();
-			this.labelComments = new System.Windows.Forms.Label();
+			this.labelComments = new Label();
 			this.gbTaskIdentifications.SuspendLayout();
 			this.gbSchedule.SuspendLayout();
 			this.gbDescription.SuspendLayout();
@@ -108,8 +111,8 @@ namespace EvtaTra
 			// 
 			// gbTaskIdentifications
 			// 
-			this.gbTaskIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbTaskIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbTaskIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbTaskIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbTaskIdentifications.Controls.Add(this.labelName);
 			this.gbTaskIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbTaskIdentifications.Controls.Add(this.labelStatus);
@@ -120,118 +123,118 @@ namespace EvtaTra
 			this.gbTaskIdentifications.Controls.Add(this.userControlEditColorDisplayColor);
 			this.gbTaskIdentifications.Controls.Add(this.labelLocked);
 			this.gbTaskIdentifications.Controls.Add(this.userControlEditBooleanLocked);
-			this.gbTaskIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbTaskIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbTaskIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbTaskIdentifications.Location = new Point(8, 8);
 			this.gbTaskIdentifications.Name = "gbTaskIdentifications";
-			this.gbTaskIdentifications.Size = new System.Drawing.Size(584, 154);
+			this.gbTaskIdentifications.Size = new Size(584, 154);
 			this.gbTaskIdentifications.TabIndex = 0;
 			this.gbTaskIdentifications.TabStop = false;
 			this.gbTaskIdentifications.Text = "Task";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditStringName.Size = new Size(428, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelStatus
 			// 
-			this.labelStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStatus.Location = new System.Drawing.Point(8, 46);
+			this.labelStatus.ForeColor = SystemColors.ControlText;
+			this.labelStatus.Location = new Point(8, 46);
 			this.labelStatus.Name = "labelStatus";
-			this.labelStatus.Size = new System.Drawing.Size(136, 20);
+			this.labelStatus.Size = new Size(136, 20);
 			this.labelStatus.TabIndex = 2;
 			this.labelStatus.Text = "Status";
-			this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStatus.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditEnumStatus
 			// 
-			this.userControlEditEnumStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditEnumStatus.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditEnumStatus.FieldName = "Status";
-			this.userControlEditEnumStatus.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditEnumStatus.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditEnumStatus.ForeColor = SystemColors.ControlText;
+			this.userControlEditEnumStatus.Location = new Point(148, 46);
 			this.userControlEditEnumStatus.Name = "userControlEditEnumStatus";
-			this.userControlEditEnumStatus.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditEnumStatus.Size = new Size(428, 20);
 			this.userControlEditEnumStatus.TabIndex = 3;
 			// 
 			// labelAssignedToList
 			// 
-			this.labelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelAssignedToList.Location = new System.Drawing.Point(8, 72);
+			this.labelAssignedToList.ForeColor = SystemColors.ControlText;
+			this.labelAssignedToList.Location = new Point(8, 72);
 			this.labelAssignedToList.Name = "labelAssignedToList";
-			this.labelAssignedToList.Size = new System.Drawing.Size(136, 20);
+			this.labelAssignedToList.Size = new Size(136, 20);
 			this.labelAssignedToList.TabIndex = 4;
 			this.labelAssignedToList.Text = "Assigned To (List)";
-			this.labelAssignedToList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelAssignedToList.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditLabelAssignedToList
 			// 
-			this.userControlEditLabelAssignedToList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditLabelAssignedToList.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditLabelAssignedToList.FieldName = "Assigned To (List)";
-			this.userControlEditLabelAssignedToList.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditLabelAssignedToList.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditLabelAssignedToList.ForeColor = SystemColors.ControlText;
+			this.userControlEditLabelAssignedToList.Location = new Point(148, 72);
 			this.userControlEditLabelAssignedToList.Name = "userControlEditLabelAssignedToList";
-			this.userControlEditLabelAssignedToList.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditLabelAssignedToList.Size = new Size(428, 20);
 			this.userControlEditLabelAssignedToList.TabIndex = 5;
 			// 
 			// labelDisplayColor
 			// 
-			this.labelDisplayColor.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDisplayColor.Location = new System.Drawing.Point(8, 98);
+			this.labelDisplayColor.ForeColor = SystemColors.ControlText;
+			this.labelDisplayColor.Location = new Point(8, 98);
 			this.labelDisplayColor.Name = "labelDisplayColor";
-			this.labelDisplayColor.Size = new System.Drawing.Size(136, 20);
+			this.labelDisplayColor.Size = new Size(136, 20);
 			this.labelDisplayColor.TabIndex = 6;
 			this.labelDisplayColor.Text = "Display Color";
-			this.labelDisplayColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDisplayColor.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditColorDisplayColor
 			// 
-			this.userControlEditColorDisplayColor.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditColorDisplayColor.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditColorDisplayColor.FieldName = "Display Color";
-			this.userControlEditColorDisplayColor.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditColorDisplayColor.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditColorDisplayColor.ForeColor = SystemColors.ControlText;
+			this.userControlEditColorDisplayColor.Location = new Point(148, 98);
 			this.userControlEditColorDisplayColor.Name = "userControlEditColorDisplayColor";
-			this.userControlEditColorDisplayColor.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditColorDisplayColor.Size = new Size(428, 20);
 			this.userControlEditColorDisplayColor.TabIndex = 7;
 			// 
 			// labelLocked
 			// 
-			this.labelLocked.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelLocked.Location = new System.Drawing.Point(8, 124);
+			this.labelLocked.ForeColor = SystemColors.ControlText;
+			this.labelLocked.Location = new Point(8, 124);
 			this.labelLocked.Name = "labelLocked";
-			this.labelLocked.Size = new System.Drawing.Size(136, 20);
+			this.labelLocked.Size = new Size(136, 20);
 			this.labelLocked.TabIndex = 8;
 			this.labelLocked.Text = "Locked";
-			this.labelLocked.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelLocked.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditBooleanLocked
 			// 
-			this.userControlEditBooleanLocked.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditBooleanLocked.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditBooleanLocked.FieldName = "Locked";
-			this.userControlEditBooleanLocked.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditBooleanLocked.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditBooleanLocked.ForeColor = SystemColors.ControlText;
+			this.userControlEditBooleanLocked.Location = new Point(148, 124);
 			this.userControlEditBooleanLocked.Name = "userControlEditBooleanLocked";
-			this.userControlEditBooleanLocked.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditBooleanLocked.Size = new Size(428, 20);
 			this.userControlEditBooleanLocked.TabIndex = 9;
 			// 
 			// gbSchedule
 			// 
-			this.gbSchedule.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbSchedule.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbSchedule.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbSchedule.BackColor = SystemColors.ControlLightLight;
 			this.gbSchedule.Controls.Add(this.labelStartDate);
 			this.gbSchedule.Controls.Add(this.userControlEditDateStartDate);
 			this.gbSchedule.Controls.Add(this.labelEndDate);
@@ -248,239 +251,239 @@ namespace EvtaTra
 			this.gbSchedule.Controls.Add(this.userControlEditPercentPercentCompleted);
 			this.gbSchedule.Controls.Add(this.labelOnSchedule);
 			this.gbSchedule.Controls.Add(this.userControlEditBooleanOnSchedule);
-			this.gbSchedule.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbSchedule.Location = new System.Drawing.Point(8, 170);
+			this.gbSchedule.ForeColor = SystemColors.ActiveCaption;
+			this.gbSchedule.Location = new Point(8, 170);
 			this.gbSchedule.Name = "gbSchedule";
-			this.gbSchedule.Size = new System.Drawing.Size(584, 232);
+			this.gbSchedule.Size = new Size(584, 232);
 			this.gbSchedule.TabIndex = 1;
 			this.gbSchedule.TabStop = false;
 			this.gbSchedule.Text = "Schedule";
 			// 
 			// labelStartDate
 			// 
-			this.labelStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelStartDate.Location = new System.Drawing.Point(8, 20);
+			this.labelStartDate.ForeColor = SystemColors.ControlText;
+			this.labelStartDate.Location = new Point(8, 20);
 			this.labelStartDate.Name = "labelStartDate";
-			this.labelStartDate.Size = new System.Drawing.Size(136, 20);
+			this.labelStartDate.Size = new Size(136, 20);
 			this.labelStartDate.TabIndex = 0;
 			this.labelStartDate.Text = "Start Date";
-			this.labelStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelStartDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDateStartDate
 			// 
-			this.userControlEditDateStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDateStartDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDateStartDate.FieldName = "Start Date";
-			this.userControlEditDateStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDateStartDate.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditDateStartDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditDateStartDate.Location = new Point(148, 20);
 			this.userControlEditDateStartDate.Name = "userControlEditDateStartDate";
-			this.userControlEditDateStartDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDateStartDate.Size = new Size(428, 20);
 			this.userControlEditDateStartDate.TabIndex = 1;
 			// 
 			// labelEndDate
 			// 
-			this.labelEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEndDate.Location = new System.Drawing.Point(8, 46);
+			this.labelEndDate.ForeColor = SystemColors.ControlText;
+			this.labelEndDate.Location = new Point(8, 46);
 			this.labelEndDate.Name = "labelEndDate";
-			this.labelEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelEndDate.Size = new Size(136, 20);
 			this.labelEndDate.TabIndex = 2;
 			this.labelEndDate.Text = "End Date";
-			this.labelEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEndDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDateEndDate
 			// 
-			this.userControlEditDateEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDateEndDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDateEndDate.FieldName = "End Date";
-			this.userControlEditDateEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDateEndDate.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditDateEndDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditDateEndDate.Location = new Point(148, 46);
 			this.userControlEditDateEndDate.Name = "userControlEditDateEndDate";
-			this.userControlEditDateEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDateEndDate.Size = new Size(428, 20);
 			this.userControlEditDateEndDate.TabIndex = 3;
 			// 
 			// labelActualStartDate
 			// 
-			this.labelActualStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelActualStartDate.Location = new System.Drawing.Point(8, 72);
+			this.labelActualStartDate.ForeColor = SystemColors.ControlText;
+			this.labelActualStartDate.Location = new Point(8, 72);
 			this.labelActualStartDate.Name = "labelActualStartDate";
-			this.labelActualStartDate.Size = new System.Drawing.Size(136, 20);
+			this.labelActualStartDate.Size = new Size(136, 20);
 			this.labelActualStartDate.TabIndex = 4;
 			this.labelActualStartDate.Text = "Actual Start Date";
-			this.labelActualStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelActualStartDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDateActualStartDate
 			// 
-			this.userControlEditDateActualStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDateActualStartDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDateActualStartDate.FieldName = "Actual Start Date";
-			this.userControlEditDateActualStartDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDateActualStartDate.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditDateActualStartDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditDateActualStartDate.Location = new Point(148, 72);
 			this.userControlEditDateActualStartDate.Name = "userControlEditDateActualStartDate";
-			this.userControlEditDateActualStartDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDateActualStartDate.Size = new Size(428, 20);
 			this.userControlEditDateActualStartDate.TabIndex = 5;
 			// 
 			// labelActualEndDate
 			// 
-			this.labelActualEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelActualEndDate.Location = new System.Drawing.Point(8, 98);
+			this.labelActualEndDate.ForeColor = SystemColors.ControlText;
+			this.labelActualEndDate.Location = new Point(8, 98);
 			this.labelActualEndDate.Name = "labelActualEndDate";
-			this.labelActualEndDate.Size = new System.Drawing.Size(136, 20);
+			this.labelActualEndDate.Size = new Size(136, 20);
 			this.labelActualEndDate.TabIndex = 6;
 			this.labelActualEndDate.Text = "Actual End Date";
-			this.labelActualEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelActualEndDate.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDateActualEndDate
 			// 
-			this.userControlEditDateActualEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDateActualEndDate.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDateActualEndDate.FieldName = "Actual End Date";
-			this.userControlEditDateActualEndDate.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDateActualEndDate.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditDateActualEndDate.ForeColor = SystemColors.ControlText;
+			this.userControlEditDateActualEndDate.Location = new Point(148, 98);
 			this.userControlEditDateActualEndDate.Name = "userControlEditDateActualEndDate";
-			this.userControlEditDateActualEndDate.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDateActualEndDate.Size = new Size(428, 20);
 			this.userControlEditDateActualEndDate.TabIndex = 7;
 			// 
 			// labelDuration
 			// 
-			this.labelDuration.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDuration.Location = new System.Drawing.Point(8, 124);
+			this.labelDuration.ForeColor = SystemColors.ControlText;
+			this.labelDuration.Location = new Point(8, 124);
 			this.labelDuration.Name = "labelDuration";
-			this.labelDuration.Size = new System.Drawing.Size(136, 20);
+			this.labelDuration.Size = new Size(136, 20);
 			this.labelDuration.TabIndex = 8;
 			this.labelDuration.Text = "Duration";
-			this.labelDuration.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDuration.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDecimalDuration
 			// 
-			this.userControlEditDecimalDuration.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDecimalDuration.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDecimalDuration.FieldName = "Duration";
-			this.userControlEditDecimalDuration.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDecimalDuration.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditDecimalDuration.ForeColor = SystemColors.ControlText;
+			this.userControlEditDecimalDuration.Location = new Point(148, 124);
 			this.userControlEditDecimalDuration.Name = "userControlEditDecimalDuration";
-			this.userControlEditDecimalDuration.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDecimalDuration.Size = new Size(428, 20);
 			this.userControlEditDecimalDuration.TabIndex = 9;
 			// 
 			// labelRequiredEffort
 			// 
-			this.labelRequiredEffort.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelRequiredEffort.Location = new System.Drawing.Point(8, 150);
+			this.labelRequiredEffort.ForeColor = SystemColors.ControlText;
+			this.labelRequiredEffort.Location = new Point(8, 150);
 			this.labelRequiredEffort.Name = "labelRequiredEffort";
-			this.labelRequiredEffort.Size = new System.Drawing.Size(136, 20);
+			this.labelRequiredEffort.Size = new Size(136, 20);
 			this.labelRequiredEffort.TabIndex = 10;
 			this.labelRequiredEffort.Text = "Required Effort";
-			this.labelRequiredEffort.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelRequiredEffort.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditDecimalRequiredEffort
 			// 
-			this.userControlEditDecimalRequiredEffort.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditDecimalRequiredEffort.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditDecimalRequiredEffort.FieldName = "Required Effort";
-			this.userControlEditDecimalRequiredEffort.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditDecimalRequiredEffort.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditDecimalRequiredEffort.ForeColor = SystemColors.ControlText;
+			this.userControlEditDecimalRequiredEffort.Location = new Point(148, 150);
 			this.userControlEditDecimalRequiredEffort.Name = "userControlEditDecimalRequiredEffort";
-			this.userControlEditDecimalRequiredEffort.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditDecimalRequiredEffort.Size = new Size(428, 20);
 			this.userControlEditDecimalRequiredEffort.TabIndex = 11;
 			// 
 			// labelPercentCompleted
 			// 
-			this.labelPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelPercentCompleted.Location = new System.Drawing.Point(8, 176);
+			this.labelPercentCompleted.ForeColor = SystemColors.ControlText;
+			this.labelPercentCompleted.Location = new Point(8, 176);
 			this.labelPercentCompleted.Name = "labelPercentCompleted";
-			this.labelPercentCompleted.Size = new System.Drawing.Size(136, 20);
+			this.labelPercentCompleted.Size = new Size(136, 20);
 			this.labelPercentCompleted.TabIndex = 12;
 			this.labelPercentCompleted.Text = "Percent Completed";
-			this.labelPercentCompleted.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelPercentCompleted.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditPercentPercentCompleted
 			// 
-			this.userControlEditPercentPercentCompleted.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditPercentPercentCompleted.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditPercentPercentCompleted.FieldName = "Percent Completed";
-			this.userControlEditPercentPercentCompleted.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditPercentPercentCompleted.Location = new System.Drawing.Point(148, 176);
+			this.userControlEditPercentPercentCompleted.ForeColor = SystemColors.ControlText;
+			this.userControlEditPercentPercentCompleted.Location = new Point(148, 176);
 			this.userControlEditPercentPercentCompleted.Name = "userControlEditPercentPercentCompleted";
-			this.userControlEditPercentPercentCompleted.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditPercentPercentCompleted.Size = new Size(428, 20);
 			this.userControlEditPercentPercentCompleted.TabIndex = 13;
 			// 
 			// labelOnSchedule
 			// 
-			this.labelOnSchedule.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelOnSchedule.Location = new System.Drawing.Point(8, 202);
+			this.labelOnSchedule.ForeColor = SystemColors.ControlText;
+			this.labelOnSchedule.Location = new Point(8, 202);
 			this.labelOnSchedule.Name = "labelOnSchedule";
-			this.labelOnSchedule.Size = new System.Drawing.Size(136, 20);
+			this.labelOnSchedule.Size = new Size(136, 20);
 			this.labelOnSchedule.TabIndex = 14;
 			this.labelOnSchedule.Text = "On Schedule";
-			this.labelOnSchedule.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelOnSchedule.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditBooleanOnSchedule
 			// 
-			this.userControlEditBooleanOnSchedule.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditBooleanOnSchedule.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditBooleanOnSchedule.FieldName = "On Schedule";
-			this.userControlEditBooleanOnSchedule.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditBooleanOnSchedule.Location = new System.Drawing.Point(148, 202);
+			this.userControlEditBooleanOnSchedule.ForeColor = SystemColors.ControlText;
+			this.userControlEditBooleanOnSchedule.Location = new Point(148, 202);
 			this.userControlEditBooleanOnSchedule.Name = "userControlEditBooleanOnSchedule";
-			this.userControlEditBooleanOnSchedule.Size = new System.Drawing.Size(428, 20);
+			this.userControlEditBooleanOnSchedule.Size = new Size(428, 20);
 			this.userControlEditBooleanOnSchedule.TabIndex = 15;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
 			this.gbDescription.Controls.Add(this.labelComments);
 			this.gbDescription.Controls.Add(this.userControlEditTextComments);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 410);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 410);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(584, 164);
+			this.gbDescription.Size = new Size(584, 164);
 			this.gbDescription.TabIndex = 2;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextDescription.Size = new Size(428, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// labelComments
 			// 
-			this.labelComments.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelComments.Location = new System.Drawing.Point(8, 90);
+			this.labelComments.ForeColor = SystemColors.ControlText;
+			this.labelComments.Location = new Point(8, 90);
 			this.labelComments.Name = "labelComments";
-			this.labelComments.Size = new System.Drawing.Size(136, 20);
+			this.labelComments.Size = new Size(136, 20);
 			this.labelComments.TabIndex = 2;
 			this.labelComments.Text = "Comments";
-			this.labelComments.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelComments.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextComments
 			// 
-			this.userControlEditTextComments.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextComments.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextComments.FieldName = "Comments";
-			this.userControlEditTextComments.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextComments.Location = new System.Drawing.Point(148, 90);
+			this.userControlEditTextComments.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextComments.Location = new Point(148, 90);
 			this.userControlEditTextComments.Name = "userControlEditTextComments";
-			this.userControlEditTextComments.Size = new System.Drawing.Size(428, 64);
+			this.userControlEditTextComments.Size = new Size(428, 64);
 			this.userControlEditTextComments.TabIndex = 3;
 			// 
 			// UserControlEditTask
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbTaskIdentifications);
 			this.Controls.Add(this.gbSchedule);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditTask";
-			this.Size = new System.Drawing.Size(600, 582);
+			this.Size = new Size(600, 582);
 			this.gbTaskIdentifications.ResumeLayout(false);
 			this.gbSchedule.ResumeLayout(false);
 			this.gbDescription.ResumeLayout(false);

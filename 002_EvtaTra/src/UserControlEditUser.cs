@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace EvtaTra
 {
 	/// <summary>
@@ -5,31 +8,31 @@ namespace EvtaTra
 	/// </summary>
 	public class UserControlEditUser : UserControlScreenEdit
 	{
-		private System.Windows.Forms.GroupBox gbUserIdentifications;
+		private GroupBox gbUserIdentifications;
 		private UserControlEditString userControlEditStringName;
-		private System.Windows.Forms.Label labelName;
+		private Label labelName;
 		private UserControlEditString userControlEditStringFirstName;
-		private System.Windows.Forms.Label labelFirstName;
+		private Label labelFirstName;
 		private UserControlEditString userControlEditStringLastName;
-		private System.Windows.Forms.Label labelLastName;
+		private Label labelLastName;
 		private UserControlEditString userControlEditStringUsername;
-		private System.Windows.Forms.Label labelUsername;
+		private Label labelUsername;
 		private UserControlEditString userControlEditStringPassword;
-		private System.Windows.Forms.Label labelPassword;
+		private Label labelPassword;
 		private UserControlEditColor userControlEditColorDisplayColor;
-		private System.Windows.Forms.Label labelDisplayColor;
-		private System.Windows.Forms.GroupBox gbContacts;
+		private Label labelDisplayColor;
+		private GroupBox gbContacts;
 		private Emails emails;
 		private Phones phones;
 		private Address address;
-		private System.Windows.Forms.GroupBox gbNotifications;
+		private GroupBox gbNotifications;
 		private UserControlEditBoolean userControlEditBooleanEmailNotification;
-		private System.Windows.Forms.Label labelEmailNotification;
+		private Label labelEmailNotification;
 		private UserControlEditBoolean userControlEditBooleanLimitNotificationsToFavorites;
-		private System.Windows.Forms.Label labelLimitNotificationsToFavorites;
-		private System.Windows.Forms.GroupBox gbDescription;
+		private Label labelLimitNotificationsToFavorites;
+		private GroupBox gbDescription;
 		private UserControlEditText userControlEditTextDescription;
-		private System.Windows.Forms.Label labelDescription;
+		private Label labelDescription;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlEditUser()
@@ -60,31 +63,31 @@ namespace EvtaTra
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.gbUserIdentifications = new System.Windows.Forms.GroupBox();
+			this.gbUserIdentifications = new GroupBox();
 			this.userControlEditStringName = new UserControlEditString();
-			this.labelName = new System.Windows.Forms.Label();
+			this.labelName = new Label();
 			this.userControlEditStringFirstName = new UserControlEditString();
-			this.labelFirstName = new System.Windows.Forms.Label();
+			this.labelFirstName = new Label();
 			this.userControlEditStringLastName = new UserControlEditString();
-			this.labelLastName = new System.Windows.Forms.Label();
+			this.labelLastName = new Label();
 			this.userControlEditStringUsername = new UserControlEditString();
-			this.labelUsername = new System.Windows.Forms.Label();
+			this.labelUsername = new Label();
 			this.userControlEditStringPassword = new UserControlEditString();
-			this.labelPassword = new System.Windows.Forms.Label();
+			this.labelPassword = new Label();
 			this.userControlEditColorDisplayColor = new UserControlEditColor();
-			this.labelDisplayColor = new System.Windows.Forms.Label();
-			this.gbContacts = new System.Windows.Forms.GroupBox();
+			this.labelDisplayColor = new Label();
+			this.gbContacts = new GroupBox();
 			this.emails = new Emails();
 			this.phones = new Phones();
 			this.address = new Address();
-			this.gbNotifications = new System.Windows.Forms.GroupBox();
+			this.gbNotifications = new GroupBox();
 			this.userControlEditBooleanEmailNotification = new UserControlEditBoolean();
-			this.labelEmailNotification = new System.Windows.Forms.Label();
+			this.labelEmailNotification = new Label();
 			this.userControlEditBooleanLimitNotificationsToFavorites = new UserControlEditBoolean();
-			this.labelLimitNotificationsToFavorites = new System.Windows.Forms.Label();
-			this.gbDescription = new System.Windows.Forms.GroupBox();
+			this.labelLimitNotificationsToFavorites = new Label();
+			this.gbDescription = new GroupBox();
 			this.userControlEditTextDescription = new UserControlEditText();
-			this.labelDescription = new System.Windows.Forms.Label();
+			this.labelDescription = new Label();
 			this.gbUserIdentifications.SuspendLayout();
 			this.gbContacts.SuspendLayout();
 			this.gbNotifications.SuspendLayout();
@@ -93,8 +96,8 @@ namespace EvtaTra
 			// 
 			// gbUserIdentifications
 			// 
-			this.gbUserIdentifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbUserIdentifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbUserIdentifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbUserIdentifications.BackColor = SystemColors.ControlLightLight;
 			this.gbUserIdentifications.Controls.Add(this.labelName);
 			this.gbUserIdentifications.Controls.Add(this.userControlEditStringName);
 			this.gbUserIdentifications.Controls.Add(this.labelFirstName);
@@ -107,271 +110,271 @@ namespace EvtaTra
 			this.gbUserIdentifications.Controls.Add(this.userControlEditStringPassword);
 			this.gbUserIdentifications.Controls.Add(this.labelDisplayColor);
 			this.gbUserIdentifications.Controls.Add(this.userControlEditColorDisplayColor);
-			this.gbUserIdentifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbUserIdentifications.Location = new System.Drawing.Point(8, 8);
+			this.gbUserIdentifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbUserIdentifications.Location = new Point(8, 8);
 			this.gbUserIdentifications.Name = "gbUserIdentifications";
-			this.gbUserIdentifications.Size = new System.Drawing.Size(664, 180);
+			this.gbUserIdentifications.Size = new Size(664, 180);
 			this.gbUserIdentifications.TabIndex = 0;
 			this.gbUserIdentifications.TabStop = false;
 			this.gbUserIdentifications.Text = "User";
 			// 
 			// labelName
 			// 
-			this.labelName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelName.Location = new System.Drawing.Point(8, 20);
+			this.labelName.ForeColor = SystemColors.ControlText;
+			this.labelName.Location = new Point(8, 20);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(136, 20);
+			this.labelName.Size = new Size(136, 20);
 			this.labelName.TabIndex = 0;
 			this.labelName.Text = "Name";
-			this.labelName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringName
 			// 
-			this.userControlEditStringName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringName.FieldName = "Name";
-			this.userControlEditStringName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringName.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditStringName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringName.Location = new Point(148, 20);
 			this.userControlEditStringName.Name = "userControlEditStringName";
-			this.userControlEditStringName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringName.Size = new Size(508, 20);
 			this.userControlEditStringName.TabIndex = 1;
 			// 
 			// labelFirstName
 			// 
-			this.labelFirstName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelFirstName.Location = new System.Drawing.Point(8, 46);
+			this.labelFirstName.ForeColor = SystemColors.ControlText;
+			this.labelFirstName.Location = new Point(8, 46);
 			this.labelFirstName.Name = "labelFirstName";
-			this.labelFirstName.Size = new System.Drawing.Size(136, 20);
+			this.labelFirstName.Size = new Size(136, 20);
 			this.labelFirstName.TabIndex = 2;
 			this.labelFirstName.Text = "First Name";
-			this.labelFirstName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelFirstName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringFirstName
 			// 
-			this.userControlEditStringFirstName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringFirstName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringFirstName.FieldName = "First Name";
-			this.userControlEditStringFirstName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringFirstName.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditStringFirstName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringFirstName.Location = new Point(148, 46);
 			this.userControlEditStringFirstName.Name = "userControlEditStringFirstName";
-			this.userControlEditStringFirstName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringFirstName.Size = new Size(508, 20);
 			this.userControlEditStringFirstName.TabIndex = 3;
 			// 
 			// labelLastName
 			// 
-			this.labelLastName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelLastName.Location = new System.Drawing.Point(8, 72);
+			this.labelLastName.ForeColor = SystemColors.ControlText;
+			this.labelLastName.Location = new Point(8, 72);
 			this.labelLastName.Name = "labelLastName";
-			this.labelLastName.Size = new System.Drawing.Size(136, 20);
+			this.labelLastName.Size = new Size(136, 20);
 			this.labelLastName.TabIndex = 4;
 			this.labelLastName.Text = "Last Name";
-			this.labelLastName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelLastName.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringLastName
 			// 
-			this.userControlEditStringLastName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringLastName.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringLastName.FieldName = "Last Name";
-			this.userControlEditStringLastName.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringLastName.Location = new System.Drawing.Point(148, 72);
+			this.userControlEditStringLastName.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringLastName.Location = new Point(148, 72);
 			this.userControlEditStringLastName.Name = "userControlEditStringLastName";
-			this.userControlEditStringLastName.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringLastName.Size = new Size(508, 20);
 			this.userControlEditStringLastName.TabIndex = 5;
 			// 
 			// labelUsername
 			// 
-			this.labelUsername.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelUsername.Location = new System.Drawing.Point(8, 98);
+			this.labelUsername.ForeColor = SystemColors.ControlText;
+			this.labelUsername.Location = new Point(8, 98);
 			this.labelUsername.Name = "labelUsername";
-			this.labelUsername.Size = new System.Drawing.Size(136, 20);
+			this.labelUsername.Size = new Size(136, 20);
 			this.labelUsername.TabIndex = 6;
 			this.labelUsername.Text = "Username";
-			this.labelUsername.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelUsername.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringUsername
 			// 
-			this.userControlEditStringUsername.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringUsername.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringUsername.FieldName = "Username";
-			this.userControlEditStringUsername.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringUsername.Location = new System.Drawing.Point(148, 98);
+			this.userControlEditStringUsername.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringUsername.Location = new Point(148, 98);
 			this.userControlEditStringUsername.Name = "userControlEditStringUsername";
-			this.userControlEditStringUsername.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringUsername.Size = new Size(508, 20);
 			this.userControlEditStringUsername.TabIndex = 7;
 			// 
 			// labelPassword
 			// 
-			this.labelPassword.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelPassword.Location = new System.Drawing.Point(8, 124);
+			this.labelPassword.ForeColor = SystemColors.ControlText;
+			this.labelPassword.Location = new Point(8, 124);
 			this.labelPassword.Name = "labelPassword";
-			this.labelPassword.Size = new System.Drawing.Size(136, 20);
+			this.labelPassword.Size = new Size(136, 20);
 			this.labelPassword.TabIndex = 8;
 			this.labelPassword.Text = "Password";
-			this.labelPassword.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelPassword.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditStringPassword
 			// 
-			this.userControlEditStringPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditStringPassword.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditStringPassword.FieldName = "Password";
-			this.userControlEditStringPassword.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditStringPassword.Location = new System.Drawing.Point(148, 124);
+			this.userControlEditStringPassword.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringPassword.Location = new Point(148, 124);
 			this.userControlEditStringPassword.Name = "userControlEditStringPassword";
 			this.userControlEditStringPassword.PasswordValue = true;
-			this.userControlEditStringPassword.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditStringPassword.Size = new Size(508, 20);
 			this.userControlEditStringPassword.TabIndex = 9;
 			// 
 			// labelDisplayColor
 			// 
-			this.labelDisplayColor.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDisplayColor.Location = new System.Drawing.Point(8, 150);
+			this.labelDisplayColor.ForeColor = SystemColors.ControlText;
+			this.labelDisplayColor.Location = new Point(8, 150);
 			this.labelDisplayColor.Name = "labelDisplayColor";
-			this.labelDisplayColor.Size = new System.Drawing.Size(136, 20);
+			this.labelDisplayColor.Size = new Size(136, 20);
 			this.labelDisplayColor.TabIndex = 10;
 			this.labelDisplayColor.Text = "Display Color";
-			this.labelDisplayColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDisplayColor.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditColorDisplayColor
 			// 
-			this.userControlEditColorDisplayColor.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditColorDisplayColor.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditColorDisplayColor.FieldName = "Display Color";
-			this.userControlEditColorDisplayColor.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditColorDisplayColor.Location = new System.Drawing.Point(148, 150);
+			this.userControlEditColorDisplayColor.ForeColor = SystemColors.ControlText;
+			this.userControlEditColorDisplayColor.Location = new Point(148, 150);
 			this.userControlEditColorDisplayColor.Name = "userControlEditColorDisplayColor";
-			this.userControlEditColorDisplayColor.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditColorDisplayColor.Size = new Size(508, 20);
 			this.userControlEditColorDisplayColor.TabIndex = 11;
 			// 
 			// gbContacts
 			// 
-			this.gbContacts.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbContacts.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbContacts.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbContacts.BackColor = SystemColors.ControlLightLight;
 			this.gbContacts.Controls.Add(this.emails);
 			this.gbContacts.Controls.Add(this.phones);
 			this.gbContacts.Controls.Add(this.address);
-			this.gbContacts.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbContacts.Location = new System.Drawing.Point(8, 196);
+			this.gbContacts.ForeColor = SystemColors.ActiveCaption;
+			this.gbContacts.Location = new Point(8, 196);
 			this.gbContacts.Name = "gbContacts";
-			this.gbContacts.Size = new System.Drawing.Size(664, 248);
+			this.gbContacts.Size = new Size(664, 248);
 			this.gbContacts.TabIndex = 1;
 			this.gbContacts.TabStop = false;
 			this.gbContacts.Text = "E-mail, Phones and Address";
 			// 
 			// emails
 			// 
-			this.emails.Location = new System.Drawing.Point(8, 20);
+			this.emails.Location = new Point(8, 20);
 			this.emails.Name = "emails";
-			this.emails.Size = new System.Drawing.Size(330, 24);
+			this.emails.Size = new Size(330, 24);
 			this.emails.TabIndex = 0;
 			// 
 			// phones
 			// 
-			this.phones.Location = new System.Drawing.Point(8, 50);
+			this.phones.Location = new Point(8, 50);
 			this.phones.Name = "phones";
-			this.phones.Size = new System.Drawing.Size(320, 92);
+			this.phones.Size = new Size(320, 92);
 			this.phones.TabIndex = 1;
 			// 
 			// address
 			// 
-			this.address.Location = new System.Drawing.Point(8, 148);
+			this.address.Location = new Point(8, 148);
 			this.address.Name = "address";
-			this.address.Size = new System.Drawing.Size(330, 90);
+			this.address.Size = new Size(330, 90);
 			this.address.TabIndex = 2;
 			// 
 			// gbNotifications
 			// 
-			this.gbNotifications.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbNotifications.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbNotifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbNotifications.BackColor = SystemColors.ControlLightLight;
 			this.gbNotifications.Controls.Add(this.labelEmailNotification);
 			this.gbNotifications.Controls.Add(this.userControlEditBooleanEmailNotification);
 			this.gbNotifications.Controls.Add(this.labelLimitNotificationsToFavorites);
 			this.gbNotifications.Controls.Add(this.userControlEditBooleanLimitNotificationsToFavorites);
-			this.gbNotifications.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbNotifications.Location = new System.Drawing.Point(8, 452);
+			this.gbNotifications.ForeColor = SystemColors.ActiveCaption;
+			this.gbNotifications.Location = new Point(8, 452);
 			this.gbNotifications.Name = "gbNotifications";
-			this.gbNotifications.Size = new System.Drawing.Size(664, 76);
+			this.gbNotifications.Size = new Size(664, 76);
 			this.gbNotifications.TabIndex = 2;
 			this.gbNotifications.TabStop = false;
 			this.gbNotifications.Text = "Notifications";
 			// 
 			// labelEmailNotification
 			// 
-			this.labelEmailNotification.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelEmailNotification.Location = new System.Drawing.Point(8, 20);
+			this.labelEmailNotification.ForeColor = SystemColors.ControlText;
+			this.labelEmailNotification.Location = new Point(8, 20);
 			this.labelEmailNotification.Name = "labelEmailNotification";
-			this.labelEmailNotification.Size = new System.Drawing.Size(136, 20);
+			this.labelEmailNotification.Size = new Size(136, 20);
 			this.labelEmailNotification.TabIndex = 0;
 			this.labelEmailNotification.Text = "Email Notification";
-			this.labelEmailNotification.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelEmailNotification.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditBooleanEmailNotification
 			// 
-			this.userControlEditBooleanEmailNotification.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditBooleanEmailNotification.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditBooleanEmailNotification.FieldName = "Email Notification";
-			this.userControlEditBooleanEmailNotification.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditBooleanEmailNotification.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditBooleanEmailNotification.ForeColor = SystemColors.ControlText;
+			this.userControlEditBooleanEmailNotification.Location = new Point(148, 20);
 			this.userControlEditBooleanEmailNotification.Name = "userControlEditBooleanEmailNotification";
-			this.userControlEditBooleanEmailNotification.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditBooleanEmailNotification.Size = new Size(508, 20);
 			this.userControlEditBooleanEmailNotification.TabIndex = 1;
 			// 
 			// labelLimitNotificationsToFavorites
 			// 
-			this.labelLimitNotificationsToFavorites.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelLimitNotificationsToFavorites.Location = new System.Drawing.Point(8, 46);
+			this.labelLimitNotificationsToFavorites.ForeColor = SystemColors.ControlText;
+			this.labelLimitNotificationsToFavorites.Location = new Point(8, 46);
 			this.labelLimitNotificationsToFavorites.Name = "labelLimitNotificationsToFavorites";
-			this.labelLimitNotificationsToFavorites.Size = new System.Drawing.Size(136, 20);
+			this.labelLimitNotificationsToFavorites.Size = new Size(136, 20);
 			this.labelLimitNotificationsToFavorites.TabIndex = 2;
 			this.labelLimitNotificationsToFavorites.Text = "Limit Notifications to Favorites";
-			this.labelLimitNotificationsToFavorites.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelLimitNotificationsToFavorites.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditBooleanLimitNotificationsToFavorites
 			// 
-			this.userControlEditBooleanLimitNotificationsToFavorites.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditBooleanLimitNotificationsToFavorites.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditBooleanLimitNotificationsToFavorites.FieldName = "Limit Notifications to Favorites";
-			this.userControlEditBooleanLimitNotificationsToFavorites.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditBooleanLimitNotificationsToFavorites.Location = new System.Drawing.Point(148, 46);
+			this.userControlEditBooleanLimitNotificationsToFavorites.ForeColor = SystemColors.ControlText;
+			this.userControlEditBooleanLimitNotificationsToFavorites.Location = new Point(148, 46);
 			this.userControlEditBooleanLimitNotificationsToFavorites.Name = "userControlEditBooleanLimitNotificationsToFavorites";
-			this.userControlEditBooleanLimitNotificationsToFavorites.Size = new System.Drawing.Size(508, 20);
+			this.userControlEditBooleanLimitNotificationsToFavorites.Size = new Size(508, 20);
 			this.userControlEditBooleanLimitNotificationsToFavorites.TabIndex = 3;
 			// 
 			// gbDescription
 			// 
-			this.gbDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-			this.gbDescription.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.gbDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.gbDescription.BackColor = SystemColors.ControlLightLight;
 			this.gbDescription.Controls.Add(this.labelDescription);
 			this.gbDescription.Controls.Add(this.userControlEditTextDescription);
-			this.gbDescription.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.gbDescription.Location = new System.Drawing.Point(8, 536);
+			this.gbDescription.ForeColor = SystemColors.ActiveCaption;
+			this.gbDescription.Location = new Point(8, 536);
 			this.gbDescription.Name = "gbDescription";
-			this.gbDescription.Size = new System.Drawing.Size(664, 94);
+			this.gbDescription.Size = new Size(664, 94);
 			this.gbDescription.TabIndex = 3;
 			this.gbDescription.TabStop = false;
 			this.gbDescription.Text = "Description";
 			// 
 			// labelDescription
 			// 
-			this.labelDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.labelDescription.Location = new System.Drawing.Point(8, 20);
+			this.labelDescription.ForeColor = SystemColors.ControlText;
+			this.labelDescription.Location = new Point(8, 20);
 			this.labelDescription.Name = "labelDescription";
-			this.labelDescription.Size = new System.Drawing.Size(136, 20);
+			this.labelDescription.Size = new Size(136, 20);
 			this.labelDescription.TabIndex = 0;
 			this.labelDescription.Text = "Description";
-			this.labelDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelDescription.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// userControlEditTextDescription
 			// 
-			this.userControlEditTextDescription.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+			this.userControlEditTextDescription.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.userControlEditTextDescription.FieldName = "Description";
-			this.userControlEditTextDescription.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.userControlEditTextDescription.Location = new System.Drawing.Point(148, 20);
+			this.userControlEditTextDescription.ForeColor = SystemColors.ControlText;
+			this.userControlEditTextDescription.Location = new Point(148, 20);
 			this.userControlEditTextDescription.Name = "userControlEditTextDescription";
-			this.userControlEditTextDescription.Size = new System.Drawing.Size(508, 64);
+			this.userControlEditTextDescription.Size = new Size(508, 64);
 			this.userControlEditTextDescription.TabIndex = 1;
 			// 
 			// UserControlEditUser
 			// 
 			this.AutoScroll = true;
-			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.BackColor = SystemColors.ControlLightLight;
 			this.Controls.Add(this.gbUserIdentifications);
 			this.Controls.Add(this.gbContacts);
 			this.Controls.Add(this.gbNotifications);
 			this.Controls.Add(this.gbDescription);
 			this.Name = "UserControlEditUser";
-			this.Size = new System.Drawing.Size(680, 638);
+			this.Size = new Size(680, 638);
 			this.gbUserIdentifications.ResumeLayout(false);
 			this.gbContacts.ResumeLayout(false);
 			this.gbNotifications.ResumeLayout(false);

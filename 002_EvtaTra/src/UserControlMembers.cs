@@ -87,7 +87,6 @@ namespace EvtaTra
 		/// </summary>
 		public DataSetOnProject.EntitiesRow Entity
 		{
-			get { return entity; }
 			set
 			{
 				entity = value;
@@ -101,7 +100,7 @@ namespace EvtaTra
 				{
 					if (candidates.Contains(c) || !members.Contains(c) && !Util.CanContain(entity, c)) continue;
 					candidates.Add(c);
-					checkedListBoxMembers.Items.Add(Util.GetDisplayValue(c, Util.FieldName).ToString(), members.Contains(c));
+					checkedListBoxMembers.Items.Add(Util.GetDisplayValue(c, FormWorkspace.getString("Name")).ToString(), members.Contains(c));
 				}
 				checkedListBoxMembers.Enabled = entity != Util.Everyone && Util.HasPermission(entity, PermissionType.Manager);
 			}

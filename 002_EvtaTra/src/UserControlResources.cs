@@ -83,7 +83,6 @@ namespace EvtaTra
 
 		public DataSetOnProject.EntitiesRow Entity
 		{
-			get { return entity; }
 			set
 			{
 				entity = value;
@@ -94,7 +93,7 @@ namespace EvtaTra
 				foreach (DataSetOnProject.EntitiesRow user in Util.GetAllChildEntities(Util.Everyone, EntityType.User, false))
 				{
 					users.Add(user);
-					checkedListBoxUsers.Items.Add(Util.GetDisplayValue(user, Util.FieldName).ToString(), assigned.Contains(user));
+					checkedListBoxUsers.Items.Add(Util.GetDisplayValue(user, FormWorkspace.getString("Name")).ToString(), assigned.Contains(user));
 				}
 				checkedListBoxUsers.Enabled = Util.HasPermission(entity, PermissionType.Contributor);
 			}

@@ -12,7 +12,6 @@ namespace EvtaTra
 		private System.Windows.Forms.ListView listViewFigures;
 		private System.Windows.Forms.ColumnHeader columnHeaderFigure;
 		private System.Windows.Forms.ColumnHeader columnHeaderValue;
-		private DataSetOnProject.EntitiesRow entity;
 		private System.ComponentModel.Container components = null;
 
 		public UserControlScreenStatistics()
@@ -83,15 +82,13 @@ namespace EvtaTra
 
 		public DataSetOnProject.EntitiesRow Entity
 		{
-			get { return entity; }
 			set
 			{
-				entity = value;
 				listViewFigures.BeginUpdate();
 				listViewFigures.Items.Clear();
-				if (Util.okRow(entity))
+				if (Util.okRow(value))
 				{
-					AddFigures(entity);
+					AddFigures(value);
 				}
 				listViewFigures.EndUpdate();
 			}

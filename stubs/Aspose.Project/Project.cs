@@ -15,6 +15,8 @@ namespace Aspose.Project
 		{
 			XElement root = XDocument.Load(fileName).Root;
 			XNamespace ns = root.Name.Namespace;
+			// Durations are work time; they are given in days of the project's working day.
+			double hoursPerDay = ((double?)root.Element(ns + "MinutesPerDay") ?? 480) / 60;
 			Dictionary<int, Resource> resources = new Dictionary<int, Resource>();
 			foreach (XElement x in root.Elements(ns + "Resources").Elements(ns + "Resource"))
 			{
@@ -36,7 +38,7 @@ namespace Aspose.Project
 					ID = (int?)x.Element(ns + "ID") ?? 0,
 					Name = (string)x.Element(ns + "Name"),
 					Start = (DateTime?)x.Element(ns + "Start"),
-					Duration = (TimeSpan?)x.Element(ns + "Duration"),
+					Duration = ((TimeSpan?)x.Element(ns + "Duration"))?.TotalHours / hoursPerDay,
 					Milestone = (bool?)x.Element(ns + "Milestone") ?? false,
 					Notes = (string)x.Element(ns + "Notes"),
 				};
@@ -69,7 +71,7 @@ namespace Aspose.Project
 		public string Name { get; internal set; }
 		public Task ParentTask { get; internal set; }
 		public DateTime? Start { get; internal set; }
-		public TimeSpan? Duration { get; internal set; }
+		public double? Duration { get; internal set; }
 		public bool Milestone { get; internal set; }
 		public string Notes { get; internal set; }
 		public ResourceAssignments ResourceAssignments { get; } = new ResourceAssignments();

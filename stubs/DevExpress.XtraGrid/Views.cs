@@ -394,6 +394,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (updating > 0 || GridControl == null)
 				return;
 			DataView v = DataView;
+			if (v != null && v.Table == null)
+				v = null;
 			if (v != null && Columns.Count == 0)
 			{
 				BeginUpdate();

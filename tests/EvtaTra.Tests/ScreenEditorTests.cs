@@ -1,34 +1,26 @@
 using System;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using EvtaTra;
 using Xunit;
 
 /// <summary>
 /// The screen editors and tab panels in the edit dialog, built as Util.Edit builds it, on a data
-/// set filled here: the account, the Everyone group and the signed-in user who manages the account.
+/// set filled here: the account, the Everyone group, the signed-in user who manages the account,
+/// and the fields the tests use.
 /// </summary>
 public class ScreenEditorTests
 {
 	static readonly DataSetOnProject data = new DataSetOnProject();
+	static readonly Guid me = Guid.NewGuid();
 	static readonly DataSetOnProject.EntitiesRow account, everyone;
 
 	static ScreenEditorTests()
 	{
-		// Util.Data and Util.CurrentUser read FormWorkspace.workspace, and FormWorkspace has no
-		// constructor without its window and server: a workspace whose constructor did not run.
-		FormWorkspace workspace = (FormWorkspace)FormatterServices.GetUninitializedObject(typeof(FormWorkspace));
-		GC.SuppressFinalize(workspace);
-		workspace.data = data;
-		FormWorkspace.formWorkspace = workspace;
-		Util.ClearFieldCache();
-
 		field("Name", "String", EntityType.Account, EntityType.UserGroup, EntityType.User, EntityType.Project, EntityType.Document, EntityType.DocumentVersion);
 		field("Start Date", "Date", EntityType.Project);
 		field("E-mail", "String", EntityType.User);
 		field("Comments", "Text", EntityType.DocumentVersion);
 
-		Guid me = Guid.NewGuid();
 		DateTime now = DateTime.UtcNow;
 		account = data.Entities.AddEntitiesRow(new Guid(FormWorkspace.getString("AccountEntityID")), (int)EntityType.Account, me, now, me, now);
 		everyone = data.Entities.AddEntitiesRow(new Guid(FormWorkspace.getString("EveryoneEntityID")), (int)EntityType.UserGroup, me, now, me, now);
@@ -39,7 +31,11 @@ public class ScreenEditorTests
 		DataSetOnProject.IdentitiesRow identity = data.Identities.AddIdentitiesRow(user);
 		data.Users.AddUsersRow(identity, "admin", string.Empty);
 		data.Permissions.AddPermissionsRow(account, identity, (int)PermissionType.Manager, 0, (int)PermissionLevelFlags.CurrentItemSubitems);
-		FormLogin.currentUser = me;
+	}
+
+	public ScreenEditorTests()
+	{
+		TestWorkspace.Use(data, me);
 	}
 
 	static void field(string name, string type, params EntityType[] entityTypes)

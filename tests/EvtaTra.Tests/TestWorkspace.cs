@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
+using System.Data;
 using System.Xml;
 using EvtaTra;
 using EvtaTra.TorleLioServices;
@@ -63,9 +64,15 @@ static class TestWorkspace
 	/// </summary>
 	public static DataSetOnProject InMemory()
 	{
+		// the seed stores the columns as attributes, as the server reads it
+		DataSetOnProject seed = new DataSetOnProject();
+		seed.EnforceConstraints = false;
+		foreach (DataTable table in seed.Tables)
+			foreach (DataColumn column in table.Columns)
+				column.ColumnMapping = MappingType.Attribute;
+		seed.ReadXml(Path.Combine(serverFolder, "seed.xml"), XmlReadMode.IgnoreSchema);
 		DataSetOnProject data = new DataSetOnProject();
-		using (XmlReader reader = XmlReader.Create(Path.Combine(serverFolder, "seed.xml")))
-			data.ReadXml(reader, System.Data.XmlReadMode.IgnoreSchema);
+		data.Merge(seed);
 		data.AcceptChanges();
 		Use(data, AdminID);
 		return data;
@@ -86,7 +93,12 @@ static class TestWorkspace
 		probe.Stop();
 		string data = Path.Combine(Path.GetTempPath(), "evtatra-server-" + Guid.NewGuid().ToString("N"));
 		string exe = Path.Combine(serverFolder, "bin", "DataServer.exe");
-		server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 127.0.0.1:{1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true });
+		server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 127.0.0.1:{1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+		// its output is read and dropped: it must hold no pipe of the test run's open
+		server.OutputDataReceived += delegate { };
+		server.ErrorDataReceived += delegate { };
+		server.BeginOutputReadLine();
+		server.BeginErrorReadLine();
 		AppDomain.CurrentDomain.ProcessExit += delegate { try { server.Kill(); } catch { } };
 		ServerUrl = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", port);
 		for (int i = 0; i < 100; i++)
