@@ -144,7 +144,8 @@ public void Dispose() {
 				}
 			}
 		}
-		private bool enabled = true;
+		// false until the constructor starts the core, so that Start() runs its thread
+		private bool enabled = false;
 		#endregion
 
 		#region CacheEnabled

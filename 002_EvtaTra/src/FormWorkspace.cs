@@ -56,10 +56,8 @@ namespace EvtaTra
 			Size = new System.Drawing.Size(1024, 720);
 			StartPosition = FormStartPosition.CenterScreen;
 
-			// Core starts itself in its constructor; the workspace turns it on once its controls
-			// have loaded.
+			// Core starts in its constructor; its thread waits for the data set, the proxy and the login.
 			Util.Core = new Core();
-			Util.Core.Enabled = false;
 			Util.Core.DataSet = data;
 			Util.Core.WebService = dataAccess;
 			Util.Core.SynchronizeInvoke = this;

@@ -70,7 +70,7 @@ public class ImportExportTests
 		FormWorkspace.formWorkspace.userControlWorkspace = workspace;
 		System.Windows.Forms.Timer timer = Answer(file);
 		Util.Import(parent, type);
-		TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetAllChildEntities(parent, EntityType.Task).Count == count && Application.OpenForms.Count == 0);
+		TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetAllChildEntities(parent, EntityType.Task).Count == count && !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
 		timer.Stop();
 	}
 

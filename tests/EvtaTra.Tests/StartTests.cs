@@ -1,5 +1,6 @@
 using System;
 using EvtaTra;
+using EvtaTra.TorleLioServices;
 using Xunit;
 
 /// <summary>
@@ -18,5 +19,33 @@ public class StartTests
 		Assert.Equal(TestWorkspace.AdminID, FormLogin.currentUser);
 		// the session works: the account comes with the data
 		Assert.NotNull(FormWorkspace.dataAccess.Get().Tables["Entities"].Select("ID='" + FormWorkspace.getString("AccountEntityID") + "'")[0]);
+	}
+}
+
+[Collection("live")]
+public class WorkspaceStartTests
+{
+	readonly LiveWorkspace live;
+
+	public WorkspaceStartTests(LiveWorkspace live)
+	{
+		this.live = live;
+	}
+
+	[Fact]
+	public void MainWindowLoadsTheAccountAndSendsNewEntities()
+	{
+		live.Do(delegate
+		{
+			Assert.True(FormWorkspace.FirstLoadComplete);
+			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
+			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
+			// a fresh login of another proxy sees it once Core has sent it
+			DataAccess other = new DataAccess();
+			other.Url = FormWorkspace.dataAccess.Url;
+			other.CookieContainer = new System.Net.CookieContainer();
+			Assert.NotEqual(Guid.Empty, other.Login(new byte[0], Util.Account.ID, "admin", "admin"));
+			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
+		});
 	}
 }

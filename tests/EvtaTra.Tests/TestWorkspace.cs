@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,8 +14,18 @@ using EvtaTra;
 using EvtaTra.TorleLioServices;
 using Xunit;
 
-// Util and FormWorkspace hold the client's state in statics: one test at a time.
+// Util and FormWorkspace hold the client's state in statics: one test at a time, and the tests
+// that run the whole program first, before the others leave their data in the controls' caches.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("LiveFirst", "EvtaTra.Tests")]
+
+public class LiveFirst : ITestCollectionOrderer
+{
+	public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+	{
+		return System.Linq.Enumerable.OrderBy(collections, c => c.DisplayName == "live" ? 0 : 1);
+	}
+}
 
 /// <summary>
 /// The client's shared state for the tests: a workspace on the data server's seed data held in
@@ -50,12 +61,21 @@ static class TestWorkspace
 		GC.SuppressFinalize(workspace);
 		workspace.data = data;
 		FormWorkspace.formWorkspace = workspace;
-		FormWorkspace.FirstLoadComplete = true;
 		FormLogin.currentUser = user;
+		ForgetCaches();
+		FormWorkspace.FirstLoadComplete = true;
+	}
+
+	/// <summary>
+	/// Util's caches of rows and the first-load flag, as a fresh start of the program has them.
+	/// </summary>
+	public static void ForgetCaches()
+	{
 		foreach (string cache in new[] { "fieldName", "internalDefaultFields", "internalAllFields", "internalAllFieldTypes" })
 			typeof(Util).GetField(cache, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, null);
 		Util.ClearFieldCache();
 		Util.isAccountManagerComputed = DateTime.MinValue;
+		FormWorkspace.FirstLoadComplete = false;
 	}
 
 	/// <summary>
@@ -168,5 +188,83 @@ static class TestWorkspace
 			Application.DoEvents();
 			Thread.Sleep(50);
 		}
+	}
+}
+
+/// <summary>
+/// The tests that run the whole program share one: they run one after another, and the other
+/// tests before or after them.
+/// </summary>
+[CollectionDefinition("live")]
+public class LiveCollection : ICollectionFixture<LiveWorkspace>
+{
+}
+
+/// <summary>
+/// The workspace as Main starts it: the login dialog against the data server replacement, the
+/// main window, its first load; on a UI thread of its own that keeps its messages, closed when the
+/// tests that use it are done.
+/// </summary>
+public class LiveWorkspace : IDisposable
+{
+	readonly Control ui;
+	FormWorkspace workspace;
+	Exception startFailure;
+
+	public LiveWorkspace()
+	{
+		ManualResetEvent ready = new ManualResetEvent(false);
+		Control c = null;
+		Thread thread = new Thread(delegate ()
+		{
+			c = new Control();
+			IntPtr handle = c.Handle;
+			ready.Set();
+			Application.Run();
+		});
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.IsBackground = true;
+		thread.Start();
+		ready.WaitOne();
+		ui = c;
+		ui.Invoke((MethodInvoker)delegate
+		{
+			try
+			{
+				TestWorkspace.NewProxy();
+				Assert.True(TestWorkspace.LogIn("admin", "admin"));
+				workspace = new FormWorkspace();
+				workspace.Show();
+				TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+			}
+			catch (Exception e) { startFailure = e; }
+		});
+	}
+
+	/// <summary>
+	/// Runs the action on the workspace's thread, the workspace's data in Util.
+	/// </summary>
+	public void Do(Action action)
+	{
+		if (startFailure != null) ExceptionDispatchInfo.Capture(startFailure).Throw();
+		Exception error = null;
+		ui.Invoke((MethodInvoker)delegate
+		{
+			try
+			{
+				action();
+			}
+			catch (Exception e) { error = e; }
+		});
+		if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+	}
+
+	public void Dispose()
+	{
+		ui.Invoke((MethodInvoker)delegate
+		{
+			if (workspace != null) workspace.Close();
+			Application.ExitThread();
+		});
 	}
 }

@@ -1,0 +1,206 @@
+using System;
+using System.Net;
+using System.Runtime.ExceptionServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using EvtaTra;
+using EvtaTra.TorleLioServices;
+using Xunit;
+
+// The dialog jobs as the program runs them, each dialog answered (its values and result set) when
+// it opens: "Assign To" and "Users" from the menus of the workspace (LiveWorkspace); the field
+// and address editors on the seed data in memory (DialogEditorTests).
+[Collection("live")]
+public class DialogTests
+{
+	readonly LiveWorkspace fixture;
+
+	public DialogTests(LiveWorkspace fixture)
+	{
+		this.fixture = fixture;
+	}
+
+	internal static T[] All<T>(Control parent) where T : Control
+	{
+		System.Collections.Generic.List<T> found = new System.Collections.Generic.List<T>();
+		foreach (Control c in parent.Controls)
+		{
+			if (c is T) found.Add((T)c);
+			found.AddRange(All<T>(c));
+		}
+		return found.ToArray();
+	}
+
+	// Lets a window that was just shown finish loading, as the user sees it before clicking.
+	internal static void Settle()
+	{
+		for (int i = 0; i < 20; i++)
+		{
+			Application.DoEvents();
+			Thread.Sleep(50);
+		}
+	}
+
+	// Answers the next dialog of type T once it shows.
+	internal static void Answer<T>(Action<T> answer) where T : Form
+	{
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+		timer.Interval = 100;
+		timer.Tick += delegate
+		{
+			foreach (Form f in Application.OpenForms)
+			{
+				if (f is T && f.Visible)
+				{
+					timer.Stop();
+					answer((T)f);
+					return;
+				}
+			}
+		};
+		timer.Start();
+	}
+
+	// Clicks a workspace menu item as the user does: its menus open first (they enable their items).
+	static void Click(string barItemName)
+	{
+		foreach (ToolStrip strip in All<ToolStrip>(FormWorkspace.formWorkspace))
+		{
+			foreach (ToolStripItem item in strip.Items)
+			{
+				if (click(item, barItemName)) return;
+			}
+		}
+		Assert.True(false, barItemName + " is in no menu");
+	}
+
+	static bool click(ToolStripItem item, string barItemName)
+	{
+		DevExpress.XtraBars.LinkPersistInfo link = item.Tag as DevExpress.XtraBars.LinkPersistInfo;
+		if (link != null && link.Item.Name == barItemName)
+		{
+			item.PerformClick();
+			return true;
+		}
+		ToolStripDropDownItem menu = item as ToolStripDropDownItem;
+		if (menu == null) return false;
+		menu.ShowDropDown();
+		menu.HideDropDown();
+		foreach (ToolStripItem sub in menu.DropDownItems)
+		{
+			if (click(sub, barItemName)) return true;
+		}
+		return false;
+	}
+
+	[Fact]
+	public void UserAddedThroughUsersLogsIn()
+	{
+		fixture.Do(delegate
+		{
+			Answer<Users>(f =>
+			{
+				f.Controls.Find("textBoxName", true)[0].Text = "Bob";
+				f.Controls.Find("textBoxUsername", true)[0].Text = "bob";
+				f.Controls.Find("textBoxPassword", true)[0].Text = "secret";
+				((Button)f.Controls.Find("buttonAddUser", true)[0]).PerformClick();
+				f.DialogResult = DialogResult.OK;
+			});
+			Click("barButtonItemUsers");
+			Guid account = new Guid(FormWorkspace.getString("AccountEntityID"));
+			byte[] client = Encoding.UTF8.GetBytes(Environment.MachineName);
+			DataAccess other = new DataAccess();
+			other.Url = TestWorkspace.ServerUrl;
+			other.CookieContainer = new CookieContainer();
+			// the workspace's synchronisation sends the new user on its interval
+			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Login(client, account, "bob", "secret") != Guid.Empty; }, 90);
+			Assert.Equal(Guid.Empty, other.Login(client, account, "bob", "wrong"));
+		});
+	}
+}
+
+public class DialogEditorTests
+{
+	[Fact]
+	public void PermissionGrantedThroughGrantPermissionReachesPermissions()
+	{
+		TestWorkspace.InMemory();
+		DataSetOnProject.EntitiesRow project = Util.CreateEntity(Util.Account, EntityType.Project);
+		using (GrantPermission f = new GrantPermission())
+		{
+			// the dialog's answer, then what "Assign To" does with it (UserControlWorkspace.2.Designer.cs)
+			f.Identity = Util.Everyone;
+			f.PermissionType = PermissionType.Contributor;
+			f.PermissionLevelFlags = PermissionLevelFlags.CurrentItem;
+			DataSetOnProject.IdentitiesRow identity = Util.Data.Identities.FindByIDEntity(f.Identity.ID);
+			Util.AddPermission(project, identity, f.PermissionType, f.PermissionLevelFlags, null);
+		}
+		Assert.Single(Util.Data.Permissions.Select(string.Format("IDEntity = '{0}' AND IDIdentity = '{1}' AND IDPermissionType = {2} AND Level = {3}",
+			project.ID, Util.Everyone.ID, (int)PermissionType.Contributor, (int)PermissionLevelFlags.CurrentItem)));
+	}
+
+	[Fact]
+	public void CustomFieldCreatedThroughFormFieldHasItsChoices()
+	{
+		TestWorkspace.InMemory();
+		DataSetOnProject.EntitiesRow task = Util.CreateEntity(Util.Account, EntityType.Task);
+		using (Form host = new Form())
+		{
+			UserControlFieldValues values = new UserControlFieldValues();
+			values.Dock = DockStyle.Fill;
+			host.Controls.Add(values);
+			host.Show();
+			values.Entity = task;
+			DialogTests.Settle();
+			DialogTests.Answer<FormField>(f =>
+			{
+				f.Controls["textBoxName"].Text = "Colour";
+				ComboBox type = (ComboBox)f.Controls["comboBoxType"];
+				type.SelectedIndex = type.Items.Count - 1;
+				DialogTests.Answer<FieldTypeChoices>(c =>
+				{
+					c.Values.Clear();
+					c.Values.Add("Red");
+					c.Values.Add("Green");
+					c.DialogResult = DialogResult.OK;
+				});
+				((Button)f.Controls["buttonChoices"]).PerformClick();
+				f.DialogResult = DialogResult.OK;
+			});
+			((Button)values.Controls.Find("btnNew", true)[0]).PerformClick();
+		}
+		DataSetOnProject.FieldsRow colour = Util.GetField(EntityType.Task, "Colour");
+		Assert.NotNull(colour);
+		Assert.Equal(new string[] { "Red", "Green" }, (string[])Util.GetFieldTypeChoices(colour).ToArray(typeof(string)));
+	}
+
+	[Fact]
+	public void AddressEditedThroughAddressEditIsSaved()
+	{
+		TestWorkspace.InMemory();
+		DataSetOnProject.EntitiesRow contact = Util.CreateEntity(Util.Account, EntityType.Contact);
+		using (Form host = new Form())
+		{
+			Address address = new Address();
+			host.Controls.Add(address);
+			host.Show();
+			Util.SetEntity(address, contact);
+			DialogTests.Settle();
+			DialogTests.Answer<AddressEdit>(f =>
+			{
+				f.Street = "1 Main Street";
+				f.City = "Springfield";
+				f.ZIP = "12345";
+				f.DialogResult = DialogResult.OK;
+			});
+			// the type button shows "Home..." until another type is chosen
+			((Button)address.Controls.Find("btnType", true)[0]).PerformClick();
+			Util.Save(address);
+		}
+		Assert.Equal("1 Main Street", Util.GetDisplayValue(contact, "Home Address Street"));
+		Assert.Equal("Springfield", Util.GetDisplayValue(contact, "Home Address City"));
+		Assert.Equal("12345", Util.GetDisplayValue(contact, "Home Address Zip"));
+	}
+}
+
