@@ -878,6 +878,8 @@ namespace EvtaTra
 
 			Util.Core.FirstLoadComplete += new EventHandler(Core_Load);
 			Util.Core.SynchronizationGet += new EventHandler(Core_Load);
+			if(FormWorkspace.FirstLoadComplete)
+				Core_Load(this, null);
 
 			if(InitCompletedEvent != null)
 				InitCompletedEvent(this, null);

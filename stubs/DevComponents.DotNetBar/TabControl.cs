@@ -56,7 +56,22 @@ namespace DevComponents.DotNetBar
 				container.Add(this);
 		}
 
-		public Control AttachedControl { get; set; }
+		Control attached;
+
+		// A panel attached to the tab already selected shows at once.
+		public Control AttachedControl
+		{
+			get { return attached; }
+			set
+			{
+				attached = value;
+				if (value != null && Owner != null && Owner.SelectedTab == this)
+				{
+					value.Visible = true;
+					value.BringToFront();
+				}
+			}
+		}
 		public string Name { get; set; }
 		public object Tag { get; set; }
 		public string Tooltip { get; set; }

@@ -397,6 +397,9 @@ namespace DevExpress.XtraEditors
 
 		public bool Checked { get { return EditValue is bool && (bool)EditValue; } set { EditValue = value; } }
 
+		// A check box's text is its caption, not its value.
+		public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; checkBox.Text = value; } }
+
 		protected override void ApplyProperties()
 		{
 			RepositoryItemCheckEdit p = Properties;

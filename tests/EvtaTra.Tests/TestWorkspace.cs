@@ -213,6 +213,8 @@ public class LiveWorkspace : IDisposable
 
 	public LiveWorkspace()
 	{
+		// a fresh start: no local caches of earlier runs (their columns may differ)
+		System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForDomain().Remove();
 		ManualResetEvent ready = new ManualResetEvent(false);
 		Control c = null;
 		Thread thread = new Thread(delegate ()
