@@ -377,8 +377,24 @@ namespace EvtaTra
 		{
 			get
 			{
-				if (Clipboard.GetDataObject().GetDataPresent(typeof(string)))
-					return (string)Clipboard.GetDataObject().GetData(typeof(string));
+				IDataObject data = clipboardData();
+				if (data != null && data.GetDataPresent(typeof(string)))
+					return (string)data.GetData(typeof(string));
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Mono's clipboard gives no data object, or fails, while nothing is on it.
+		/// </summary>
+		private static IDataObject clipboardData()
+		{
+			try
+			{
+				return Clipboard.GetDataObject();
+			}
+			catch (NullReferenceException)
+			{
 				return null;
 			}
 		}
@@ -391,9 +407,10 @@ namespace EvtaTra
 		{
 			get
 			{
-				if (Clipboard.GetDataObject().GetDataPresent(DataFormats.FileDrop))
+				IDataObject data = clipboardData();
+				if (data != null && data.GetDataPresent(DataFormats.FileDrop))
 				{
-					string[] fileList = (string[])Clipboard.GetDataObject().GetData(DataFormats.FileDrop);
+					string[] fileList = (string[])data.GetData(DataFormats.FileDrop);
 					if (fileList.Length > 0)
 					{
 						return String.Join("|", fileList);
