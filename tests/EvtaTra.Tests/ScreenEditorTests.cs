@@ -75,14 +75,7 @@ public class ScreenEditorTests
 
 	static T find<T>(Control c, Predicate<T> match) where T : Control
 	{
-		foreach (Control d in c.Controls)
-		{
-			T t = d as T;
-			if (t != null && match(t)) return t;
-			t = find(d, match);
-			if (t != null) return t;
-		}
-		return null;
+		return Array.Find(DialogTests.All<T>(c), match);
 	}
 
 	static UserControlEdit editor(Control c, string fieldName)
