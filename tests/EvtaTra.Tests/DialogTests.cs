@@ -62,19 +62,20 @@ public class DialogTests
 		timer.Start();
 	}
 
-	// Clicks a workspace menu item as the user does: its menus open first (they enable their items).
-	static void Click(string barItemName)
+	// Clicks a workspace menu item as the user does.
+	internal static void Click(string barItemName)
 	{
-		foreach (ToolStrip strip in All<ToolStrip>(FormWorkspace.formWorkspace))
+		foreach (ToolStrip strip in DialogTests.All<ToolStrip>(FormWorkspace.formWorkspace))
 		{
 			foreach (ToolStripItem item in strip.Items)
 			{
 				if (click(item, barItemName)) return;
 			}
 		}
-		Assert.True(false, barItemName + " is in no menu");
+		Assert.Fail(barItemName + " is in no menu");
 	}
 
+	// Only the menus on the way to the item open (each enables its items), as the user opens them.
 	static bool click(ToolStripItem item, string barItemName)
 	{
 		DevExpress.XtraBars.LinkPersistInfo link = item.Tag as DevExpress.XtraBars.LinkPersistInfo;
@@ -84,12 +85,23 @@ public class DialogTests
 			return true;
 		}
 		ToolStripDropDownItem menu = item as ToolStripDropDownItem;
-		if (menu == null) return false;
+		if (menu == null || !holds(menu, barItemName)) return false;
 		menu.ShowDropDown();
 		menu.HideDropDown();
 		foreach (ToolStripItem sub in menu.DropDownItems)
 		{
 			if (click(sub, barItemName)) return true;
+		}
+		return false;
+	}
+
+	static bool holds(ToolStripDropDownItem menu, string barItemName)
+	{
+		foreach (ToolStripItem sub in menu.DropDownItems)
+		{
+			DevExpress.XtraBars.LinkPersistInfo link = sub.Tag as DevExpress.XtraBars.LinkPersistInfo;
+			if (link != null && link.Item.Name == barItemName) return true;
+			if (sub is ToolStripDropDownItem && holds((ToolStripDropDownItem)sub, barItemName)) return true;
 		}
 		return false;
 	}

@@ -23,49 +23,6 @@ public class JobTests
 		get { return FormWorkspace.formWorkspace.userControlWorkspace; }
 	}
 
-	static void Click(string barItemName)
-	{
-		foreach (ToolStrip strip in DialogTests.All<ToolStrip>(FormWorkspace.formWorkspace))
-		{
-			foreach (ToolStripItem item in strip.Items)
-			{
-				if (click(item, barItemName)) return;
-			}
-		}
-		Assert.Fail(barItemName + " is in no menu");
-	}
-
-	// Only the menus on the way to the item open (each enables its items), as the user opens them.
-	static bool click(ToolStripItem item, string barItemName)
-	{
-		DevExpress.XtraBars.LinkPersistInfo link = item.Tag as DevExpress.XtraBars.LinkPersistInfo;
-		if (link != null && link.Item.Name == barItemName)
-		{
-			item.PerformClick();
-			return true;
-		}
-		ToolStripDropDownItem menu = item as ToolStripDropDownItem;
-		if (menu == null || !holds(menu, barItemName)) return false;
-		menu.ShowDropDown();
-		menu.HideDropDown();
-		foreach (ToolStripItem sub in menu.DropDownItems)
-		{
-			if (click(sub, barItemName)) return true;
-		}
-		return false;
-	}
-
-	static bool holds(ToolStripDropDownItem menu, string barItemName)
-	{
-		foreach (ToolStripItem sub in menu.DropDownItems)
-		{
-			DevExpress.XtraBars.LinkPersistInfo link = sub.Tag as DevExpress.XtraBars.LinkPersistInfo;
-			if (link != null && link.Item.Name == barItemName) return true;
-			if (sub is ToolStripDropDownItem && holds((ToolStripDropDownItem)sub, barItemName)) return true;
-		}
-		return false;
-	}
-
 	// Selects the entity in the hierarchy tree as a click on its node does, the tree focused.
 	static void Select(Guid id)
 	{
@@ -103,7 +60,7 @@ public class JobTests
 		Select(parent);
 		int before = Util.Data.Entities.Count;
 		DialogTests.Answer<FormEditEntity>(f => ((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick());
-		Click(menuItem);
+		DialogTests.Click(menuItem);
 		TestWorkspace.WaitFor(() => Util.Data.Entities.Count > before, 30);
 		return Util.Data.Entities.Rows.Cast<Entity>().Last();
 	}
@@ -159,9 +116,9 @@ public class JobTests
 			Guid parent = NewFolder().ID;
 			Entity note = New("barButtonItemNewNote", parent);
 			Focus(note.ID, parent);
-			Click("barButtonItemFavorite");
+			DialogTests.Click("barButtonItemFavorite");
 			Assert.Contains(note, Util.GetFavorites().Cast<Entity>());
-			Click("barButtonItemUndo");
+			DialogTests.Click("barButtonItemUndo");
 			Assert.DoesNotContain(note, Util.GetFavorites().Cast<Entity>());
 		});
 	}
@@ -191,7 +148,7 @@ public class JobTests
 			Guid parent = NewFolder().ID;
 			Entity folder = New("barButtonItemNewNote", parent);
 			Focus(folder.ID, parent);
-			Click("barButtonItemFavorite");
+			DialogTests.Click("barButtonItemFavorite");
 			Assert.Contains(folder, Util.GetFavorites().Cast<Entity>());
 		});
 	}
@@ -217,8 +174,9 @@ public class JobTests
 				}
 			};
 			yes.Start();
-			Click("barButtonItemDelete");
-			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null, 30);
+			DialogTests.Click("barButtonItemDelete");
+			// the delete thread ends by unmarking the account (the menus stay disabled until then)
+			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.markedEntities.Count == 0, 30);
 		});
 	}
 }
