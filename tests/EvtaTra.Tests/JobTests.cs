@@ -18,13 +18,13 @@ public class JobTests
 		this.live = live;
 	}
 
-	static UserControlWorkspace W
+	internal static UserControlWorkspace W
 	{
 		get { return FormWorkspace.formWorkspace.userControlWorkspace; }
 	}
 
 	// Selects the entity in the hierarchy tree as a click on its node does, the tree focused.
-	static void Select(Guid id)
+	internal static void Select(Guid id)
 	{
 		UserControlTree tree = W.userControlTreeAllItems;
 		TestWorkspace.WaitFor(() => tree.treeList.Nodes.Count > 0, 30);
@@ -34,7 +34,7 @@ public class JobTests
 	}
 
 	// Clicks the entity's row in the grid of the account's items.
-	static void Focus(Guid id, Guid parent)
+	internal static void Focus(Guid id, Guid parent)
 	{
 		Select(parent);
 		W.userControlMainView.SelectedEntityType = EntityType.Note;
@@ -45,17 +45,17 @@ public class JobTests
 	}
 
 	// A new folder under the account, through File > New > Folder, its edit dialog saved.
-	static Entity NewFolder()
+	internal static Entity NewFolder()
 	{
 		return New("barButtonItemNewFolder");
 	}
 
-	static Entity New(string menuItem)
+	internal static Entity New(string menuItem)
 	{
 		return New(menuItem, Util.Account.ID);
 	}
 
-	static Entity New(string menuItem, Guid parent)
+	internal static Entity New(string menuItem, Guid parent)
 	{
 		Select(parent);
 		int before = Util.Data.Entities.Count;
@@ -88,7 +88,7 @@ public class JobTests
 	}
 
 	// The View menu's handlers as its items call them.
-	static void Handler(string name)
+	internal static void Handler(string name)
 	{
 		typeof(UserControlWorkspace).GetMethod(name + "_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(W, new object[] { null, null });
 	}
