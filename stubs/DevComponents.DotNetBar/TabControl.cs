@@ -258,7 +258,8 @@ namespace DevComponents.DotNetBar
 		}
 	}
 
-	public class TabControl : Panel, ISupportInitialize
+	// A container control: focus inside a tab makes the tab control the ActiveControl of its container, as callers test.
+	public class TabControl : ContainerControl, ISupportInitialize
 	{
 		readonly TabStrip strip;
 		TabItem selected;

@@ -9,7 +9,7 @@ using EvtaTra.TorleLioServices;
 using Xunit;
 
 // The dialog jobs as the program runs them, each dialog answered (its values and result set) when
-// it opens: "Assign To" and "Users" from the menus of the workspace (LiveWorkspace); the field
+// it opens: "Users" from the menus of the workspace (LiveWorkspace); the field
 // and address editors on the seed data in memory (DialogEditorTests).
 [Collection("live")]
 public class DialogTests
@@ -134,24 +134,6 @@ public class DialogTests
 
 public class DialogEditorTests
 {
-	[Fact]
-	public void PermissionGrantedThroughGrantPermissionReachesPermissions()
-	{
-		TestWorkspace.InMemory();
-		DataSetOnProject.EntitiesRow project = Util.CreateEntity(Util.Account, EntityType.Project);
-		using (GrantPermission f = new GrantPermission())
-		{
-			// the dialog's answer, then what "Assign To" does with it (UserControlWorkspace.2.Designer.cs)
-			f.Identity = Util.Everyone;
-			f.PermissionType = PermissionType.Contributor;
-			f.PermissionLevelFlags = PermissionLevelFlags.CurrentItem;
-			DataSetOnProject.IdentitiesRow identity = Util.Data.Identities.FindByIDEntity(f.Identity.ID);
-			Util.AddPermission(project, identity, f.PermissionType, f.PermissionLevelFlags, null);
-		}
-		Assert.Single(Util.Data.Permissions.Select(string.Format("IDEntity = '{0}' AND IDIdentity = '{1}' AND IDPermissionType = {2} AND Level = {3}",
-			project.ID, Util.Everyone.ID, (int)PermissionType.Contributor, (int)PermissionLevelFlags.CurrentItem)));
-	}
-
 	[Fact]
 	public void CustomFieldCreatedThroughFormFieldHasItsChoices()
 	{

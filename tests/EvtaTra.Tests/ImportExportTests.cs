@@ -29,7 +29,7 @@ public class ImportExportTests
 	}
 
 	// Answers the file dialog with the path and closes every message box until stopped.
-	static System.Windows.Forms.Timer Answer(string file)
+	internal static System.Windows.Forms.Timer Answer(string file)
 	{
 		messages = 0;
 		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };

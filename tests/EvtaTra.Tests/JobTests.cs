@@ -33,15 +33,16 @@ public class JobTests
 		DialogTests.Settle();
 	}
 
-	// Clicks the entity's row in the grid of the account's items.
-	internal static void Focus(Guid id, Guid parent)
+	// Clicks the entity's row in the grid of the parent's items of the type.
+	internal static void Focus(Guid id, Guid parent, EntityType type = EntityType.Note)
 	{
 		Select(parent);
-		W.userControlMainView.SelectedEntityType = EntityType.Note;
+		W.userControlMainView.SelectedEntityType = type;
 		FilteredDataView view = W.userControlMainView.userControlTable.dataView;
 		int row = -1;
 		TestWorkspace.WaitFor(() => { for (row = view.Count - 1; row >= 0 && (Guid)view[row]["ID"] != id; row--) ; return row >= 0; }, 30);
 		W.userControlMainView.userControlTable.gridView.FocusedRowHandle = row;
+		W.userControlMainView.userControlTable.gridControl.Focus();
 	}
 
 	// A new folder under the account, through File > New > Folder, its edit dialog saved.
