@@ -301,8 +301,10 @@ namespace DevComponents.DotNetBar
 					return;
 				TabItem old = selected;
 				selected = value;
-				ShowSelected(true);
+				// the handlers fill the new tab's panel before it shows
+				ShowSelected(false);
 				SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(value, old));
+				ShowSelected(true);
 			}
 		}
 

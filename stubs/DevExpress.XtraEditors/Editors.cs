@@ -244,10 +244,18 @@ namespace DevExpress.XtraEditors
 		private static object ItemValue(object item) { return item is ComboBoxItem ? ((ComboBoxItem)item).Value : item; }
 
 		private int reportedIndex = -1;
+		private bool itemsChanged;
 
-		// Selection events fire once the shown selection settled, for the user's choice or a value set from code.
+		// Selection events fire once the shown selection settled, for the user's choice or a value set from code;
+		// a change of the items alone moves the index without them.
 		private void ReportIndex()
 		{
+			if (itemsChanged)
+			{
+				itemsChanged = false;
+				reportedIndex = comboBox.SelectedIndex;
+				return;
+			}
 			if (comboBox.SelectedIndex == reportedIndex)
 				return;
 			reportedIndex = comboBox.SelectedIndex;
@@ -261,6 +269,7 @@ namespace DevExpress.XtraEditors
 			RepositoryItemComboBox p = Properties;
 			comboBox.DropDownStyle = p.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
 			comboBox.Enabled = p.Enabled && !p.ReadOnly;
+			itemsChanged = true;
 			comboBox.BeginUpdate();
 			comboBox.Items.Clear();
 			foreach (object o in p.Items)

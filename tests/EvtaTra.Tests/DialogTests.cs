@@ -62,10 +62,10 @@ public class DialogTests
 		timer.Start();
 	}
 
-	// Clicks a workspace menu item as the user does.
-	internal static void Click(string barItemName)
+	// Clicks a menu item of the workspace (or of a dialog) as the user does.
+	internal static void Click(string barItemName, Control window = null)
 	{
-		foreach (ToolStrip strip in DialogTests.All<ToolStrip>(FormWorkspace.formWorkspace))
+		foreach (ToolStrip strip in All<ToolStrip>(window ?? FormWorkspace.formWorkspace))
 		{
 			foreach (ToolStripItem item in strip.Items)
 			{

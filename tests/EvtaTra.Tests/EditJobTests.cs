@@ -1,0 +1,139 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvtaTra;
+using Xunit;
+using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
+
+// Editing an item as the user does in the running program: in place in the tree, in the edit
+// dialog opened from the workspace's Edit command, and an image field's Browse and Clear.
+[Collection("live")]
+public class EditJobTests
+{
+	readonly LiveWorkspace live;
+
+	public EditJobTests(LiveWorkspace live)
+	{
+		this.live = live;
+	}
+
+	[Fact]
+	public void J9_RenamedInTheTreeThenEditedInTheDialogBetweenItsSiblings()
+	{
+		live.Do(delegate
+		{
+			Guid parent = JobTests.NewFolder().ID;
+			Entity a = JobTests.New("barButtonItemNewFolder", parent);
+			Entity b = JobTests.New("barButtonItemNewFolder", parent);
+			JobTests.Select(a.ID);
+			// Rename (F2): the name typed into the tree's editor, Enter
+			DialogTests.Click("barButtonItemRename");
+			DevExpress.XtraTreeList.TreeList tree = JobTests.W.userControlTreeAllItems.treeList;
+			DialogTests.All<DevExpress.XtraEditors.BaseEdit>(tree)[0].EditValue = "Renamed";
+			tree.EndCurrentEdit();
+			Assert.Equal("Renamed", Util.GetDisplayValue(a, "Name"));
+			// Edit: Next and Previous step through the siblings; a value typed on the All Fields
+			// tab, the name on the Details tab, Save
+			Entity next = null, back = null;
+			DialogTests.Answer<FormEditEntity>(f =>
+			{
+				DialogTests.Click("barButtonItemNext", f);
+				next = f.Entity;
+				DialogTests.Click("barButtonItemPrevious", f);
+				back = f.Entity;
+				DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
+				tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
+				DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
+				DataGridViewRow description = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Description");
+				values.CurrentCell = description.Cells[1];
+				values.BeginEdit(true);
+				DialogTests.All<DevExpress.XtraEditors.BaseEdit>(values)[0].EditValue = "Described";
+				values.CurrentCell = values.Rows[description.Index == 0 ? 1 : 0].Cells[1];
+				tabs.SelectedTab = tabs.Tabs[0];
+				DialogTests.All<UserControlEditString>(f).First(c => c.FieldName == "Name").Value = "Edited";
+				((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
+			});
+			JobTests.Handler("barButtonItemEdit");
+			Assert.Same(b, next);
+			Assert.Same(a, back);
+			Assert.Equal("Edited", Util.GetDisplayValue(a, "Name"));
+			Assert.Equal("Described", Util.GetDisplayValue(a, "Description"));
+		});
+	}
+
+	[Fact]
+	public void J45_ImageFieldBrowsedFromAFileThenCleared()
+	{
+		live.Do(delegate
+		{
+			// an image field of contacts, as Edit > Field makes it
+			DataSetOnProject.FieldsRow field = Util.CreateField(EntityType.Contact);
+			field.FieldTypesRow = Util.GetFieldType("Image");
+			field.Name = "Photo " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Entity contact = Util.CreateEntity(Util.Account, EntityType.Contact);
+			string file = Path.Combine(Path.GetTempPath(), "EditJobTests." + Guid.NewGuid() + ".png");
+			using (Bitmap red = new Bitmap(4, 3))
+			{
+				using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
+				red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			using (Form host = new Form())
+			{
+				UserControlEditImage image = new UserControlEditImage();
+				image.FieldName = field.Name;
+				host.Controls.Add(image);
+				host.Show();
+				Util.SetEntity(image, contact);
+				DialogTests.Settle();
+				Timer open = ImportExportTests.Answer(file);
+				((Button)image.Controls.Find("simpleButtonBrowse", true)[0]).PerformClick();
+				open.Stop();
+				Util.Save(host);
+				Bitmap saved = new Bitmap((System.Drawing.Image)Util.GetDisplayValue(contact, field.Name));
+				Assert.Equal(new Size(4, 3), saved.Size);
+				Assert.True(saved.GetPixel(1, 1).R > 200 && saved.GetPixel(1, 1).G < 60);
+				((Button)image.Controls.Find("simpleButtonClear", true)[0]).PerformClick();
+				Util.Save(host);
+				Assert.Equal(DBNull.Value, Util.GetDisplayValue(contact, field.Name));
+			}
+		});
+	}
+}
+
+// The contact's phone and e-mail editors (UserControlEditContact), on the seed data in memory.
+public class ContactEditorJobTests
+{
+	[Fact]
+	public void J44_PhoneFromPhoneEditAndSecondEmailAreSaved()
+	{
+		TestWorkspace.InMemory();
+		Entity contact = Util.CreateEntity(Util.Account, EntityType.Contact);
+		using (Form host = new Form())
+		{
+			UserControlEditContact editor = new UserControlEditContact();
+			host.Controls.Add(editor);
+			host.Show();
+			Util.SetEntity(editor, contact);
+			DialogTests.Settle();
+			// Mobile chosen from the first phone's menu; its button, now "Mobile...", opens PhoneEdit
+			Control phone = editor.Controls.Find("phone1", true)[0];
+			TestWorkspace.field<MenuItem>(phone, "menuItemMobile").PerformClick();
+			DialogTests.Answer<PhoneEdit>(f =>
+			{
+				f.Phone = "555 0100";
+				f.DialogResult = DialogResult.OK;
+			});
+			((Button)phone.Controls.Find("sbType", true)[0]).PerformClick();
+			// E-mail 2 chosen from the e-mail menu, its address typed in
+			Control emails = editor.Controls.Find("emails", true)[0];
+			TestWorkspace.field<MenuItem>(emails, "menuItemEmail2").PerformClick();
+			((UserControlEditString)emails.Controls.Find("uEmail2", true)[0]).Value = "pat@example.org";
+			Util.Save(editor);
+		}
+		Assert.Equal("555 0100", Util.GetDisplayValue(contact, "Mobile Phone"));
+		Assert.Equal("pat@example.org", Util.GetDisplayValue(contact, "E-mail 2"));
+	}
+}
