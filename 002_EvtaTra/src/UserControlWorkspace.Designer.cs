@@ -718,7 +718,7 @@ namespace EvtaTra
 			this.barButtonItemCompanies.Hint = resources.GetString("barButtonItemCompanies.Hint");
 			this.barButtonItemCompanies.Id = 32;
 			this.barButtonItemCompanies.Name = "barButtonItemCompanies";
-			this.barButtonItemCompanies.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCompanies_ItemClick);
+			this.barButtonItemCompanies.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCompanies_ItemClick);
 			// 
 			// barButtonItemProjects
 			// 
@@ -732,7 +732,7 @@ namespace EvtaTra
 			this.barButtonItemProjects.Hint = resources.GetString("barButtonItemProjects.Hint");
 			this.barButtonItemProjects.Id = 33;
 			this.barButtonItemProjects.Name = "barButtonItemProjects";
-			this.barButtonItemProjects.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemProjects_ItemClick);
+			this.barButtonItemProjects.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemProjects_ItemClick);
 			// 
 			// barButtonItemTasks
 			// 
@@ -745,7 +745,7 @@ namespace EvtaTra
 			this.barButtonItemTasks.Hint = resources.GetString("barButtonItemTasks.Hint");
 			this.barButtonItemTasks.Id = 34;
 			this.barButtonItemTasks.Name = "barButtonItemTasks";
-			this.barButtonItemTasks.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemTasks_ItemClick);
+			this.barButtonItemTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemTasks_ItemClick);
 			// 
 			// barButtonItemDocuments
 			// 
@@ -758,7 +758,7 @@ namespace EvtaTra
 			this.barButtonItemDocuments.Hint = resources.GetString("barButtonItemDocuments.Hint");
 			this.barButtonItemDocuments.Id = 36;
 			this.barButtonItemDocuments.Name = "barButtonItemDocuments";
-			this.barButtonItemDocuments.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDocuments_ItemClick);
+			this.barButtonItemDocuments.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDocuments_ItemClick);
 			// 
 			// barButtonItemNotes
 			// 
@@ -771,7 +771,7 @@ namespace EvtaTra
 			this.barButtonItemNotes.Hint = resources.GetString("barButtonItemNotes.Hint");
 			this.barButtonItemNotes.Id = 37;
 			this.barButtonItemNotes.Name = "barButtonItemNotes";
-			this.barButtonItemNotes.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemNotes_ItemClick);
+			this.barButtonItemNotes.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemNotes_ItemClick);
 			// 
 			// barButtonItemIssues
 			// 
@@ -784,7 +784,7 @@ namespace EvtaTra
 			this.barButtonItemIssues.Hint = resources.GetString("barButtonItemIssues.Hint");
 			this.barButtonItemIssues.Id = 38;
 			this.barButtonItemIssues.Name = "barButtonItemIssues";
-			this.barButtonItemIssues.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemIssues_ItemClick);
+			this.barButtonItemIssues.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemIssues_ItemClick);
 			// 
 			// barButtonItemContacts
 			// 
@@ -797,7 +797,7 @@ namespace EvtaTra
 			this.barButtonItemContacts.Hint = resources.GetString("barButtonItemContacts.Hint");
 			this.barButtonItemContacts.Id = 40;
 			this.barButtonItemContacts.Name = "barButtonItemContacts";
-			this.barButtonItemContacts.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemContacts_ItemClick);
+			this.barButtonItemContacts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemContacts_ItemClick);
 			// 
 			// barButtonItemCalendar
 			// 
@@ -810,7 +810,7 @@ namespace EvtaTra
 			this.barButtonItemCalendar.Hint = resources.GetString("barButtonItemCalendar.Hint");
 			this.barButtonItemCalendar.Id = 39;
 			this.barButtonItemCalendar.Name = "barButtonItemCalendar";
-			this.barButtonItemCalendar.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCalendar_ItemClick);
+			this.barButtonItemCalendar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCalendar_ItemClick);
 			// 
 			// barButtonItemAllItems
 			// 
@@ -823,7 +823,7 @@ namespace EvtaTra
 			this.barButtonItemAllItems.Hint = resources.GetString("barButtonItemAllItems.Hint");
 			this.barButtonItemAllItems.Id = 35;
 			this.barButtonItemAllItems.Name = "barButtonItemAllItems";
-			this.barButtonItemAllItems.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAllItems_ItemClick);
+			this.barButtonItemAllItems.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemAllItems_ItemClick);
 			// 
 			// barButtonItemGrid
 			// 
@@ -837,7 +837,7 @@ namespace EvtaTra
 			this.barButtonItemGrid.Hint = resources.GetString("barButtonItemGrid.Hint");
 			this.barButtonItemGrid.Id = 64;
 			this.barButtonItemGrid.Name = "barButtonItemGrid";
-			this.barButtonItemGrid.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemGrid_ItemClick);
+			this.barButtonItemGrid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemGrid_ItemClick);
 			// 
 			// barButtonItemTree
 			// 
@@ -851,7 +851,7 @@ namespace EvtaTra
 			this.barButtonItemTree.Hint = resources.GetString("barButtonItemTree.Hint");
 			this.barButtonItemTree.Id = 65;
 			this.barButtonItemTree.Name = "barButtonItemTree";
-			this.barButtonItemTree.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemTree_ItemClick);
+			this.barButtonItemTree.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemTree_ItemClick);
 			// 
 			// barButtonItemCalendaristicView
 			// 
@@ -865,7 +865,7 @@ namespace EvtaTra
 			this.barButtonItemCalendaristicView.Hint = resources.GetString("barButtonItemCalendaristicView.Hint");
 			this.barButtonItemCalendaristicView.Id = 66;
 			this.barButtonItemCalendaristicView.Name = "barButtonItemCalendaristicView";
-			this.barButtonItemCalendaristicView.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCalendarView_DownChanged);
+			this.barButtonItemCalendaristicView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCalendarView_DownChanged);
 			// 
 			// barButtonItemMyItems
 			// 

@@ -42,7 +42,7 @@ namespace EvtaTra
 		private static Hashtable getUsers = new Hashtable();
 
 		/// <summary>Entity types listed in the table view</summary>
-		public static ArrayList StandardEntityTypes = new ArrayList(new EntityType[] { EntityType.Company, EntityType.Project, EntityType.Task, EntityType.Document, EntityType.Note, EntityType.Issue, EntityType.Contact, EntityType.Event, EntityType.Folder });
+		public static ArrayList StandardEntityTypes = new ArrayList(new EntityType[] { EntityType.Company, EntityType.Project, EntityType.Task, EntityType.Document, EntityType.Note, EntityType.Issue, EntityType.Contact, EntityType.Event, EntityType.Holiday, EntityType.Folder });
 		/// <summary>Entity types shown in the hierarchy tree</summary>
 		public static ArrayList TreeEntityTypes = new ArrayList(new EntityType[] { EntityType.Account, EntityType.Company, EntityType.Project, EntityType.Task, EntityType.Folder });
 		/// <summary>Entity types shown in the tree table</summary>

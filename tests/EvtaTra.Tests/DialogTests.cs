@@ -42,8 +42,8 @@ public class DialogTests
 		}
 	}
 
-	// Answers the next dialog of type T once it shows.
-	internal static void Answer<T>(Action<T> answer) where T : Form
+	// Answers the next dialog of type T (that the condition picks) once it shows.
+	internal static void Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
 	{
 		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 		timer.Interval = 100;
@@ -51,7 +51,7 @@ public class DialogTests
 		{
 			foreach (Form f in Application.OpenForms)
 			{
-				if (f is T && f.Visible)
+				if (f is T && f.Visible && (which == null || which((T)f)))
 				{
 					timer.Stop();
 					answer((T)f);

@@ -27,17 +27,12 @@ public class DocumentJobTests
 		return file;
 	}
 
-	static void Save(FormEditEntity f)
-	{
-		((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
-	}
-
 	// File > New > Document under the folder selected in the tree, the file picked.
 	static Entity NewDocument(Entity folder, string file)
 	{
 		JobTests.Select(folder.ID);
 		System.Windows.Forms.Timer dialog = ImportExportTests.Answer(file);
-		DialogTests.Answer<FormEditEntity>(Save);
+		DialogTests.Answer<FormEditEntity>(JobTests.Save);
 		DialogTests.Click("barButtonItemNewDocument");
 		dialog.Stop();
 		TestWorkspace.WaitFor(() => Util.GetChildEntities(folder, EntityType.Document, false).Count == 1 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 30);

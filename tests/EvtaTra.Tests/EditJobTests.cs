@@ -54,7 +54,7 @@ public class EditJobTests
 				values.CurrentCell = values.Rows[description.Index == 0 ? 1 : 0].Cells[1];
 				tabs.SelectedTab = tabs.Tabs[0];
 				DialogTests.All<UserControlEditString>(f).First(c => c.FieldName == "Name").Value = "Edited";
-				((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
+				JobTests.Save(f);
 			});
 			JobTests.Handler("barButtonItemEdit");
 			Assert.Same(b, next);

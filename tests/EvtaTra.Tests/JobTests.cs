@@ -45,6 +45,11 @@ public class JobTests
 		W.userControlMainView.userControlTable.gridControl.Focus();
 	}
 
+	internal static void Save(FormEditEntity f)
+	{
+		((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
+	}
+
 	// A new folder under the account, through File > New > Folder, its edit dialog saved.
 	internal static Entity NewFolder()
 	{
@@ -60,7 +65,7 @@ public class JobTests
 	{
 		Select(parent);
 		int before = Util.Data.Entities.Count;
-		DialogTests.Answer<FormEditEntity>(f => ((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick());
+		DialogTests.Answer<FormEditEntity>(Save);
 		DialogTests.Click(menuItem);
 		TestWorkspace.WaitFor(() => Util.Data.Entities.Count > before, 30);
 		return Util.Data.Entities.Rows.Cast<Entity>().Last();

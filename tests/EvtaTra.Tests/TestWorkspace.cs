@@ -213,8 +213,10 @@ public class LiveWorkspace : IDisposable
 
 	public LiveWorkspace()
 	{
-		// a fresh start: no local caches of earlier runs (their columns may differ)
-		System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForDomain().Remove();
+		// a fresh start: no local caches of earlier runs (their columns and rows may differ); Mono
+		// keeps every store of the user, the program's among them, in one folder
+		string stores = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".isolated-storage");
+		if (Directory.Exists(stores)) Directory.Delete(stores, true);
 		ManualResetEvent ready = new ManualResetEvent(false);
 		Control c = null;
 		Thread thread = new Thread(delegate ()

@@ -1,0 +1,193 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentGo.Calendars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using EvtaTra;
+using Xunit;
+using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
+
+// The views, printing, the calendar, the work schedule and recurrence as a user gives them, on the
+// workspace of LiveWorkspace; the result read in Util.Data or on the screen.
+[Collection("live")]
+public class CalendarJobTests
+{
+	readonly LiveWorkspace live;
+
+	public CalendarJobTests(LiveWorkspace live)
+	{
+		this.live = live;
+	}
+
+	static UserControlMainView M
+	{
+		get { return JobTests.W.userControlMainView; }
+	}
+
+	// Answers the edit dialog of the next item of the type (a parent's dialog may stay open under it).
+	static void Answer(EntityType type, Action<FormEditEntity> answer)
+	{
+		DialogTests.Answer(answer, f => f.Entity != null && f.Entity.IDEntityType == (int)type);
+	}
+
+	static void Tab(FormEditEntity f, string tabItem)
+	{
+		DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0].SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(f, tabItem);
+		DialogTests.Settle();
+	}
+
+	static T Editor<T>(Control screen, string field) where T : Control
+	{
+		return DialogTests.All<T>(TestWorkspace.field<UserControlEdit>(screen, field))[0];
+	}
+
+	// The mouse on the calendar as the user moves it.
+	static void Mouse(Control c, string handler, int clicks, Point p)
+	{
+		typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0) });
+	}
+
+	// File > Print: the texts of the rows on the preview's pages, and its number of pages.
+	static string[] Printed(out int pages)
+	{
+		DialogTests.Click("barButtonItemPrint");
+		PrintPreviewForm preview = Application.OpenForms.OfType<PrintPreviewForm>().Single();
+		string[][] rows = TestWorkspace.field<string[][]>(TestWorkspace.field<PrintingSystem>(preview, "ps"), "Rows");
+		pages = DialogTests.All<PictureBox>(preview).Length;
+		preview.Close();
+		return rows.SelectMany(r => r).ToArray();
+	}
+
+	[Fact]
+	public void J17_PrintPreviewHoldsTheRowsOfTheGridAndOfTheTreeTable()
+	{
+		live.Do(delegate
+		{
+			JobTests.Select(Util.Account.ID);
+			Entity task = Util.CreateEntity(Util.Account, EntityType.Task);
+			string name = "Printed" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Util.SetDisplayValue(task, FormWorkspace.getString("Name"), name);
+			M.SelectedEntityType = EntityType.Task;
+			DialogTests.Click("barButtonItemGrid");
+			Assert.Same(M.userControlTable, M.CurrentView);
+			int pages;
+			Assert.Contains(name, Printed(out pages));
+			Assert.True(pages > 0);
+			DialogTests.Click("barButtonItemTree");
+			Assert.Same(M.userControlTreeTable, M.CurrentView);
+			Assert.Contains(name, Printed(out pages));
+			Assert.True(pages > 0);
+			JobTests.Handler("barButtonItemNotes");
+		});
+	}
+
+	[Fact]
+	public void J18_EventCreatedInTheCalendarAndMovedKeepsItsDates()
+	{
+		live.Do(delegate
+		{
+			JobTests.Select(Util.Account.ID);
+			JobTests.Handler("barButtonItemCalendar");
+			DialogTests.Click("barButtonItemGrid");
+			DialogTests.Click("barButtonItemCalendaristicView");
+			ComboCalendar combo = TestWorkspace.field<ComboCalendar>(M, "comboCalendar");
+			Assert.Same(combo, M.CurrentView);
+			BaseCalendar cal = combo.CurrentCalendar;
+			// a range dragged over the second day's morning, then a double click in it
+			Point a = new Point(cal.Width * 3 / 10, cal.Height / 3), b = new Point(a.X, a.Y + 40);
+			Mouse(cal, "OnMouseDown", 1, a);
+			Mouse(cal, "OnMouseMove", 0, b);
+			Mouse(cal, "OnMouseUp", 1, b);
+			DateTime begin = combo.SelectedDateBegin, end = combo.SelectedDateEnd;
+			Mouse(cal, "OnMouseDown", 2, b);
+			Mouse(cal, "OnMouseDoubleClick", 2, b);
+			Mouse(cal, "OnMouseUp", 2, b);
+			Entity ev = Util.Data.Entities.Rows.Cast<Entity>().Last();
+			Assert.Equal((int)EntityType.Event, ev.IDEntityType);
+			// the new event opens for its subject, then is dragged to the next day
+			TestWorkspace.WaitFor(() => cal.Controls.OfType<TextBox>().Any(), 30);
+			TextBox subject = cal.Controls.OfType<TextBox>().Single();
+			subject.Text = "Meeting";
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(subject, new object[] { new KeyEventArgs(Keys.Enter) });
+			Point c = new Point(a.X, a.Y + 30), d = new Point(a.X + cal.Width / 6, a.Y + 30);
+			Mouse(cal, "OnMouseDown", 1, c);
+			Mouse(cal, "OnMouseMove", 0, d);
+			Mouse(cal, "OnMouseUp", 1, d);
+			Assert.Equal("Meeting", Util.GetDisplayValue(ev, Util.FieldName));
+			Assert.Equal(begin.AddDays(1), Util.GetDisplayValue(ev, FormWorkspace.getString("Start Date")));
+			Assert.Equal(end.AddDays(1), Util.GetDisplayValue(ev, FormWorkspace.getString("End Date")));
+			JobTests.Handler("barButtonItemNotes");
+		});
+	}
+
+	[Fact]
+	public void J20_WorkScheduleAndAHolidaySavedFromTheAccountSettings()
+	{
+		live.Do(delegate
+		{
+			JobTests.Select(Util.Account.ID);
+			bool listed = false;
+			Entity holiday = null;
+			Answer(EntityType.Account, f =>
+			{
+				Tab(f, "tabItemWorkSchedule");
+				UserControlWorkSchedule schedule = DialogTests.All<UserControlWorkSchedule>(f)[0];
+				Editor<CheckEdit>(schedule, "uMonday").Checked = false;
+				Editor<TextEdit>(schedule, "uDurationHoursDay").Text = "6";
+				Answer(EntityType.Holiday, h =>
+				{
+					holiday = h.Entity;
+					JobTests.Save(h);
+				});
+				((SimpleButton)schedule.Controls.Find("btnNew", true)[0]).PerformClick();
+				FilteredDataView holidays = TestWorkspace.field<UserControlTable>(schedule, "userControlTable").dataView;
+				for (int i = 0; i < 30 && !holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID); i++) DialogTests.Settle();
+				listed = holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID);
+				JobTests.Save(f);
+			});
+			DialogTests.Click("barButtonItemSettings");
+			Assert.False((bool)Util.GetDisplayValue(Util.Account, FormWorkspace.getString("WorkSchedule: Monday")));
+			Assert.Equal(6m, Convert.ToDecimal(Util.GetDisplayValue(Util.Account, FormWorkspace.getString("Duration (Hours/Day)"))));
+			Assert.True(listed);
+			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
+		});
+	}
+
+	[Fact]
+	public void J20_RecurrenceOfANewEventGivesItsOccurrencesInTheCalendar()
+	{
+		live.Do(delegate
+		{
+			JobTests.Select(Util.Account.ID);
+			JobTests.Handler("barButtonItemCalendar");
+			DateTime start = DateTime.Today;
+			Entity ev = null;
+			Answer(EntityType.Event, f =>
+			{
+				ev = f.Entity;
+				DateTimePicker startDate = DialogTests.All<DateTimePicker>(DialogTests.All<UserControlEdit>(f).First(u => u.FieldName == "Start Date"))[0];
+				startDate.Checked = true;
+				startDate.Value = start;
+				Tab(f, "tabItemRecurrence");
+				UserControlRecurrence recurrence = DialogTests.All<UserControlRecurrence>(f)[0];
+				// every 2 days, 3 times
+				Editor<CheckEdit>(recurrence, "uDefineRecurrence").Checked = true;
+				Editor<TextEdit>(recurrence, "uDailyNumberofDays").Text = "2";
+				RadioGroup range = Editor<RadioGroup>(recurrence, "uRange");
+				for (int i = 0; i < range.Properties.Items.Count; i++)
+					if ((string)range.Properties.Items[i].Value == "End After:") range.SelectedIndex = i;
+				Editor<TextEdit>(recurrence, "uRangeOcurrencesNumber").Text = "3";
+				JobTests.Save(f);
+			});
+			DialogTests.Click("barButtonItemNew");
+			ComboCalendar combo = TestWorkspace.field<ComboCalendar>(M, "comboCalendar");
+			DateTime[] expected = { start, start.AddDays(2), start.AddDays(4) };
+			TestWorkspace.WaitFor(() => combo.Appointments.Cast<Appointment>().Count(x => x.Tag == ev) == 3, 30);
+			Assert.Equal(expected, combo.Appointments.Cast<Appointment>().Where(x => x.Tag == ev).Select(x => x.DateBegin).OrderBy(x => x));
+			JobTests.Handler("barButtonItemNotes");
+		});
+	}
+}
