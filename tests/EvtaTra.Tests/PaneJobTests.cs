@@ -1,0 +1,211 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using EvtaTra;
+using Xunit;
+using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
+
+// The details pane, the edit dialog's tabs and log, the e-mail options, About and the grid
+// layout, on the workspace of LiveWorkspace as the user reaches them.
+[Collection("live")]
+public class PaneJobTests
+{
+	readonly LiveWorkspace live;
+
+	public PaneJobTests(LiveWorkspace live)
+	{
+		this.live = live;
+	}
+
+	static UserControlWorkspace W
+	{
+		get { return JobTests.W; }
+	}
+
+	// The edit dialog opened by the workspace's File > Edit (the tree's selection), or by a double
+	// click on the focused row of the grid, its tab selected, answered by the action.
+	static void EditTab(bool tree, string tabItem, Action<FormEditEntity> answer)
+	{
+		DialogTests.Answer<FormEditEntity>(f =>
+		{
+			TestWorkspace.field<DevComponents.DotNetBar.TabControl>(f, "tabControl").SelectedTab = TestWorkspace.field<TabItem>(f, tabItem);
+			DialogTests.Settle();
+			answer(f);
+		});
+		if (tree)
+			JobTests.Handler("barButtonItemEdit");
+		else
+			typeof(UserControlTable).GetMethod("gridView_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(W.userControlMainView.userControlTable, new object[] { null, EventArgs.Empty });
+	}
+
+	[Fact]
+	public void J19_DetailsPaneShowsTheFocusedItem()
+	{
+		live.Do(delegate
+		{
+			Guid parent = JobTests.NewFolder().ID;
+			Entity other = JobTests.New("barButtonItemNewNote", parent);
+			Entity note = JobTests.New("barButtonItemNewNote", parent);
+			string name = "Detailed" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Util.SetDisplayValue(note, FormWorkspace.getString("Name"), name);
+			// the user clicks one row, then the other
+			JobTests.Focus(other.ID, parent);
+			JobTests.Focus(note.ID, parent);
+			Control panel = TestWorkspace.field<Control>(W.userControlMainView, "tabControlPanelDetails");
+			Func<string> shown = () => panel.Controls.Count == 1 && panel.Controls[0] is UserControlDetailsNote
+				? TestWorkspace.field<DevExpress.XtraEditors.TextEdit>(panel.Controls[0].Controls.Find("userControlEditLabelName", true)[0], "textEdit").Text : null;
+			TestWorkspace.WaitFor(() => shown() == name, 30);
+		});
+	}
+
+	[Fact]
+	public void J19_MemberTickedInTheAccountsMembersTabIsSaved()
+	{
+		live.Do(delegate
+		{
+			// a group inside a group of the account: the account may hold it directly too
+			Entity inner = Util.CreateEntity(Util.CreateEntity(Util.Account, EntityType.UserGroup), EntityType.UserGroup);
+			string name = "Inner" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Util.SetDisplayValue(inner, FormWorkspace.getString("Name"), name);
+			JobTests.Select(Util.Account.ID);
+			EditTab(true, "tabItemMembers", f =>
+			{
+				CheckedListBox members = DialogTests.All<CheckedListBox>(f)[0];
+				members.SetItemChecked(members.Items.IndexOf(name), true);
+				((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
+			});
+			Assert.Contains(inner, Util.GetChildEntities(Util.Account).Cast<Entity>());
+		});
+	}
+
+	[Fact]
+	public void J21_LogOfAnItemShowsItsChanges()
+	{
+		live.Do(delegate
+		{
+			Guid parent = JobTests.NewFolder().ID;
+			Entity note = JobTests.New("barButtonItemNewNote", parent);
+			string name = "Logged" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Util.SetDisplayValue(note, FormWorkspace.getString("Name"), name);
+			// the log is read from the server: the synchronisation sends it on its interval
+			TestWorkspace.WaitFor(() => FormWorkspace.dataAccess.GetLogTop(note.ID).Tables[0].Rows.Count >= 2, 60);
+			JobTests.Focus(note.ID, parent);
+			DataTable shown = null;
+			EditTab(false, "tabItemLog", f =>
+			{
+				DevExpress.XtraGrid.GridControl grid = DialogTests.All<UserControlLog>(f)[0].gridControl;
+				TestWorkspace.WaitFor(() => grid.DataSource is DataTable && ((DataTable)grid.DataSource).Rows.Count >= 2, 30);
+				shown = (DataTable)grid.DataSource;
+				f.Close();
+			});
+			Assert.Contains(shown.Rows.Cast<DataRow>(), r => ((string)r["Description"]).Contains(name));
+		});
+	}
+
+	[Fact]
+	public void J22_EmailNotificationsOptionTurnsOnAndOff()
+	{
+		live.Do(delegate
+		{
+			string field = FormWorkspace.getString("Email Notification");
+			Assert.Equal(DBNull.Value, Util.GetDisplayValue(Util.CurrentUserEntity, field));
+			DialogTests.Click("barCheckItemEmailNotifications");
+			Assert.Equal("E-mail", Util.GetDisplayValue(Util.CurrentUserEntity, field).ToString());
+			DialogTests.Click("barCheckItemEmailNotifications");
+			Assert.NotEqual("E-mail", Util.GetDisplayValue(Util.CurrentUserEntity, field).ToString());
+		});
+	}
+
+	[Fact]
+	public void J27_AboutShowsTheProgramsVersion()
+	{
+		live.Do(delegate
+		{
+			string shown = null;
+			DialogTests.Answer<About>(f =>
+			{
+				shown = string.Join(" ", DialogTests.All<Label>(f).Select(l => l.Text));
+				((Button)DialogTests.All<Button>(f)[0]).PerformClick();
+			});
+			DialogTests.Click("barButtonItemAbout");
+			Assert.Contains(typeof(About).Assembly.GetName().Version.ToString(), shown);
+		});
+	}
+
+	// The column chooser of the grid (a right click on a column header) shows or hides the column;
+	// closing it saves the grid's layout.
+	static void Choose(UserControlTable table, DevExpress.XtraGrid.Columns.GridColumn column, bool visible)
+	{
+		DataGridView grid = DialogTests.All<DataGridView>(table)[0];
+		System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, -1, false);
+		typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
+			new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0) });
+		Form chooser = table.gridView.CustomizationForm;
+		CheckedListBox list = DialogTests.All<CheckedListBox>(chooser)[0];
+		list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == column.Caption), visible);
+		DialogTests.Settle();
+		chooser.Close();
+		DialogTests.Settle();
+	}
+
+	[Fact]
+	public void J27_ColumnHiddenIsKeptForTheNextGrid()
+	{
+		live.Do(delegate
+		{
+			JobTests.Select(Util.Account.ID);
+			W.userControlMainView.SelectedEntityType = EntityType.Note;
+			UserControlTable table = W.userControlMainView.userControlTable;
+			DevExpress.XtraGrid.Columns.GridColumn column = table.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
+				.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Last();
+			Choose(table, column, false);
+			try
+			{
+				using (UserControlTable next = new UserControlTable())
+				{
+					// as the details pane restores its tables (UserControlMainView.loadControls)
+					next.SetView(EntityType.Note);
+					next.RestoreBarManager(EntityType.Note.ToString());
+					Assert.False(next.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == column.FieldName).Visible);
+				}
+			}
+			finally
+			{
+				Choose(table, column, true);
+			}
+		});
+	}
+}
+
+// The notifications window on the data of two users in memory: what one user changes is
+// announced to the other, who sees it in the window and dismisses it.
+public class PaneNotificationTests
+{
+	[Fact]
+	public void J22_NotificationShownInTheWindowIsDismissed()
+	{
+		DataSetOnProject data = TestWorkspace.InMemory();
+		Entity bob = Util.CreateEntity(Util.Everyone, EntityType.User);
+		TestWorkspace.Use(data, bob.ID);
+		Util.CreateEntity(Util.Account, EntityType.Task);
+		TestWorkspace.WaitFor(() => data.Notifications.Rows.Count == 1, 30);
+		TestWorkspace.Use(data, TestWorkspace.AdminID);
+		using (FormNotifications window = new FormNotifications())
+		{
+			window.Show();
+			Func<DevExpress.XtraEditors.HyperLinkEdit> dismiss = () => DialogTests.All<DevExpress.XtraEditors.HyperLinkEdit>(window)
+				.FirstOrDefault(l => l.Text == FormWorkspace.getString("Dismiss"));
+			// the window has loaded once its load timer has stopped (it then follows the changes)
+			TestWorkspace.WaitFor(() => dismiss() != null && !TestWorkspace.field<Timer>(window.Controls[0], "timerLoad").Enabled, 30);
+			TextBox link = DialogTests.All<TextBox>(dismiss())[0];
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+			TestWorkspace.WaitFor(() => data.Notifications.Rows.Cast<DataRow>().All(r => r.RowState == DataRowState.Deleted), 30);
+			TestWorkspace.WaitFor(() => dismiss() == null, 30);
+		}
+	}
+}
