@@ -48,4 +48,26 @@ public class WorkspaceStartTests
 			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
 		});
 	}
+
+	[Fact]
+	public void J27_CloseSendsThePendingChangesAndTheNextStartHasThem()
+	{
+		live.Do(delegate
+		{
+			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
+			FormWorkspace closed = FormWorkspace.formWorkspace;
+			DialogTests.Click("barButtonItemClose");
+			Assert.True(closed.IsDisposed);
+			// Core's thread sends the change as it ends: the server has it at once
+			DataAccess other = new DataAccess();
+			other.Url = FormWorkspace.dataAccess.Url;
+			other.CookieContainer = new System.Net.CookieContainer();
+			other.Login(new byte[0], Util.Account.ID, "admin", "admin");
+			TestWorkspace.WaitFor(() => other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1, 10);
+			// the next start, the user still logged in
+			TestWorkspace.ForgetCaches();
+			live.Start();
+			Assert.NotNull(Util.GetEntity(folder.ID));
+		});
+	}
 }

@@ -237,12 +237,20 @@ public class LiveWorkspace : IDisposable
 			{
 				TestWorkspace.NewProxy();
 				Assert.True(TestWorkspace.LogIn("admin", "admin"));
-				workspace = new FormWorkspace();
-				workspace.Show();
-				TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+				Start();
 			}
 			catch (Exception e) { startFailure = e; }
 		});
+	}
+
+	/// <summary>
+	/// The main window as Main shows it after the login, its first load done.
+	/// </summary>
+	public void Start()
+	{
+		workspace = new FormWorkspace();
+		workspace.Show();
+		TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
 	}
 
 	/// <summary>
