@@ -72,6 +72,17 @@ namespace EvtaTra
                 {
                     components.Dispose();
                 }
+                // A closed dialog's control no longer follows the data (its handlers would invoke a disposed control).
+                Util.Data.FieldValues.FieldValuesRowChanged -= new DataSetOnProject.FieldValuesRowChangeEventHandler(this.FieldValues_FieldValuesRowChange);
+                Util.Data.FieldValues.FieldValuesRowDeleted -= new DataSetOnProject.FieldValuesRowChangeEventHandler(this.FieldValues_FieldValuesRowChange);
+                Util.Data.EntityTypeFields.EntityTypeFieldsRowChanged -= new DataSetOnProject.EntityTypeFieldsRowChangeEventHandler(this.EntityTypeFields_EntityTypeFieldsRowChange);
+                Util.Data.EntityTypeFields.EntityTypeFieldsRowDeleted -= new DataSetOnProject.EntityTypeFieldsRowChangeEventHandler(this.EntityTypeFields_EntityTypeFieldsRowChange);
+                Util.Data.Fields.FieldsRowChanged -= new DataSetOnProject.FieldsRowChangeEventHandler(this.Fields_FieldsRowChange);
+                Util.Data.Fields.FieldsRowDeleted -= new DataSetOnProject.FieldsRowChangeEventHandler(this.Fields_FieldsRowChange);
+                Util.Data.FieldTypes.FieldTypesRowChanged -= new DataSetOnProject.FieldTypesRowChangeEventHandler(this.FieldTypes_FieldTypesRowChange);
+                Util.Data.FieldTypes.FieldTypesRowDeleted -= new DataSetOnProject.FieldTypesRowChangeEventHandler(this.FieldTypes_FieldTypesRowChange);
+                Util.Data.FieldTypeChoices.FieldTypeChoicesRowChanged -= new DataSetOnProject.FieldTypeChoicesRowChangeEventHandler(this.FieldTypeChoices_FieldTypeChoicesRowChange);
+                Util.Data.FieldTypeChoices.FieldTypeChoicesRowDeleted -= new DataSetOnProject.FieldTypeChoicesRowChangeEventHandler(this.FieldTypeChoices_FieldTypeChoicesRowChange);
             }
             base.Dispose( disposing );
         }
@@ -705,7 +716,8 @@ namespace EvtaTra
         private void refreshCombo()
         {
             this.cmbFieldGroups.Properties.Items.Clear();
-            string s = Util.GetFieldGroups((EntityType)this.Entity.IDEntityType);
+            // Load runs before the entity is set: the groups come with the entity.
+            string s = this.Entity == null ? string.Empty : Util.GetFieldGroups((EntityType)this.Entity.IDEntityType);
             // Group names are '|'-separated. Names are trimmed, and blank ones are skipped.
             string[] ss = s.Split('|');
             foreach (string st in ss)

@@ -902,6 +902,8 @@ namespace EvtaTra {
 				initTable();
 				timerInitFocusStart();
 			}
+			else
+				addNewFieldColumns();
 			if (gridTable == null)
 				gridTable = table;
 			Util.Data.EntityChildren.EntityChildrenRowChanging += new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
@@ -926,6 +928,18 @@ namespace EvtaTra {
 				return;
 			}
 			timerInitFocus.Start();
+		}
+
+		/// <summary>
+		/// The table read from the local cache has the columns of the fields of its run: the
+		/// fields added since get theirs, as the rows are filled from the live field list.
+		/// </summary>
+		private void addNewFieldColumns() {
+			if (base.InvokeRequired) {
+				base.Invoke(new ThreadStart(addNewFieldColumns));
+				return;
+			}
+			Util.UpdateEntitiesTableFields(table, null, Fields);
 		}
 
 		private void FieldTypeChoices_FieldTypeChoicesRowChange(object sender, DataSetTorleLio.FieldTypeChoicesRowChangeEvent e) {
@@ -985,7 +999,7 @@ namespace EvtaTra {
 				ArrayList remove = new ArrayList();
 				if (e.Action == DataRowAction.Change || e.Action == DataRowAction.Delete)
 					remove.Add(e.Row);
-				setRefreshTable(add, remove);
+				setRefreshTable(remove, add);
 			}
 		}
 
@@ -1003,7 +1017,7 @@ namespace EvtaTra {
 				ArrayList remove = new ArrayList();
 				if (e.Action == DataRowAction.Change || e.Action == DataRowAction.Delete)
 					remove.Add(e.Row.FieldsRow);
-				setRefreshTable(add, remove);
+				setRefreshTable(remove, add);
 			}
 		}
 

@@ -170,6 +170,41 @@ public class DialogEditorTests
 	}
 
 	[Fact]
+	public void FieldGroupMadeInFieldGroupsNarrowsTheFieldList()
+	{
+		TestWorkspace.InMemory();
+		// the group chosen last (kept in the registry) is All
+		FormWorkspace.setValue("SelectedFieldGroup" + (int)EntityType.Note, FormWorkspace.getString("All"));
+		DataSetOnProject.EntitiesRow note = Util.CreateEntity(Util.Account, EntityType.Note);
+		using (Form host = new Form())
+		{
+			UserControlFieldValues values = new UserControlFieldValues();
+			values.Dock = DockStyle.Fill;
+			host.Controls.Add(values);
+			host.Show();
+			values.Entity = note;
+			DialogTests.Settle();
+			DevExpress.XtraGrid.Views.Grid.GridView grid = TestWorkspace.field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridView");
+			int all = grid.RowCount;
+			DialogTests.Answer<FieldGroups>(f =>
+			{
+				TestWorkspace.field<TextBox>(f, "textBoxGroup").Text = "Short";
+				TestWorkspace.field<Button>(f, "buttonAdd").PerformClick();
+				CheckedListBox fields = TestWorkspace.field<CheckedListBox>(f, "checkedListBoxFields");
+				fields.SetItemChecked(fields.Items.IndexOf("Name"), true);
+				fields.SetItemChecked(fields.Items.IndexOf("Description"), true);
+				f.DialogResult = DialogResult.OK;
+			});
+			((Button)values.Controls.Find("btnFieldGroups", true)[0]).PerformClick();
+			DialogTests.Settle();
+			TestWorkspace.field<DevExpress.XtraEditors.ComboBoxEdit>(values, "cmbFieldGroups").SelectedItem = "Short";
+			DialogTests.Settle();
+			Assert.True(all > 2);
+			Assert.Equal(2, grid.RowCount);
+		}
+	}
+
+	[Fact]
 	public void AddressEditedThroughAddressEditIsSaved()
 	{
 		TestWorkspace.InMemory();
