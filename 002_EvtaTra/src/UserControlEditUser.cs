@@ -26,7 +26,7 @@ namespace EvtaTra
 		private Phones phones;
 		private Address address;
 		private GroupBox gbNotifications;
-		private UserControlEditBoolean userControlEditBooleanEmailNotification;
+		private UserControlEditString userControlEditStringEmailNotification;
 		private Label labelEmailNotification;
 		private UserControlEditBoolean userControlEditBooleanLimitNotificationsToFavorites;
 		private Label labelLimitNotificationsToFavorites;
@@ -81,7 +81,7 @@ namespace EvtaTra
 			this.phones = new Phones();
 			this.address = new Address();
 			this.gbNotifications = new GroupBox();
-			this.userControlEditBooleanEmailNotification = new UserControlEditBoolean();
+			this.userControlEditStringEmailNotification = new UserControlEditString();
 			this.labelEmailNotification = new Label();
 			this.userControlEditBooleanLimitNotificationsToFavorites = new UserControlEditBoolean();
 			this.labelLimitNotificationsToFavorites = new Label();
@@ -280,7 +280,7 @@ namespace EvtaTra
 			this.gbNotifications.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
 			this.gbNotifications.BackColor = SystemColors.ControlLightLight;
 			this.gbNotifications.Controls.Add(this.labelEmailNotification);
-			this.gbNotifications.Controls.Add(this.userControlEditBooleanEmailNotification);
+			this.gbNotifications.Controls.Add(this.userControlEditStringEmailNotification);
 			this.gbNotifications.Controls.Add(this.labelLimitNotificationsToFavorites);
 			this.gbNotifications.Controls.Add(this.userControlEditBooleanLimitNotificationsToFavorites);
 			this.gbNotifications.ForeColor = SystemColors.ActiveCaption;
@@ -301,15 +301,15 @@ namespace EvtaTra
 			this.labelEmailNotification.Text = "Email Notification";
 			this.labelEmailNotification.TextAlign = ContentAlignment.MiddleLeft;
 			// 
-			// userControlEditBooleanEmailNotification
+			// userControlEditStringEmailNotification
 			// 
-			this.userControlEditBooleanEmailNotification.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
-			this.userControlEditBooleanEmailNotification.FieldName = "Email Notification";
-			this.userControlEditBooleanEmailNotification.ForeColor = SystemColors.ControlText;
-			this.userControlEditBooleanEmailNotification.Location = new Point(148, 20);
-			this.userControlEditBooleanEmailNotification.Name = "userControlEditBooleanEmailNotification";
-			this.userControlEditBooleanEmailNotification.Size = new Size(508, 20);
-			this.userControlEditBooleanEmailNotification.TabIndex = 1;
+			this.userControlEditStringEmailNotification.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.userControlEditStringEmailNotification.FieldName = "Email Notification";
+			this.userControlEditStringEmailNotification.ForeColor = SystemColors.ControlText;
+			this.userControlEditStringEmailNotification.Location = new Point(148, 20);
+			this.userControlEditStringEmailNotification.Name = "userControlEditStringEmailNotification";
+			this.userControlEditStringEmailNotification.Size = new Size(508, 20);
+			this.userControlEditStringEmailNotification.TabIndex = 1;
 			// 
 			// labelLimitNotificationsToFavorites
 			// 
