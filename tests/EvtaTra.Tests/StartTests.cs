@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvtaTra;
 using EvtaTra.TorleLioServices;
 using Xunit;
@@ -46,6 +47,29 @@ public class WorkspaceStartTests
 			other.CookieContainer = new System.Net.CookieContainer();
 			Assert.NotEqual(Guid.Empty, other.Login(new byte[0], Util.Account.ID, "admin", "admin"));
 			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
+		});
+	}
+
+	[Fact]
+	public void RefreshFromTheMenuFetchesWhatAnotherSessionStored()
+	{
+		live.Do(delegate
+		{
+			// another session of the user stores a folder under the account
+			DataAccess other = new DataAccess();
+			other.Url = FormWorkspace.dataAccess.Url;
+			other.CookieContainer = new System.Net.CookieContainer();
+			other.Login(new byte[0], Util.Account.ID, "admin", "admin");
+			DataSetOnProject change = new DataSetOnProject();
+			change.EnforceConstraints = false;
+			Guid id = Guid.NewGuid();
+			change.Entities.AddEntitiesRow(id, (int)EntityType.Folder, TestWorkspace.AdminID, DateTime.Now, TestWorkspace.AdminID, DateTime.Now);
+			change.EntityChildren.Rows.Add(Util.Account.ID, id, 0);
+			other.Update(new System.Data.DataSet[] { change });
+			Assert.Null(Util.GetEntity(id));
+			DialogTests.Click("barButtonItemRefresh");
+			TestWorkspace.WaitFor(() => Util.GetEntity(id) != null, 30);
+			Assert.Contains(Util.Account, Util.GetParentEntities(Util.GetEntity(id)).Cast<DataSetOnProject.EntitiesRow>());
 		});
 	}
 
