@@ -1,5 +1,4 @@
 using System;
-using System.Net;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
@@ -122,9 +121,7 @@ public class DialogTests
 			Click("barButtonItemUsers");
 			Guid account = new Guid(FormWorkspace.getString("AccountEntityID"));
 			byte[] client = Encoding.UTF8.GetBytes(Environment.MachineName);
-			DataAccess other = new DataAccess();
-			other.Url = TestWorkspace.ServerUrl;
-			other.CookieContainer = new CookieContainer();
+			DataAccess other = TestWorkspace.Session();
 			// the workspace's synchronisation sends the new user on its interval
 			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Login(client, account, "bob", "secret") != Guid.Empty; }, 90);
 			Assert.Equal(Guid.Empty, other.Login(client, account, "bob", "wrong"));
@@ -134,6 +131,18 @@ public class DialogTests
 
 public class DialogEditorTests
 {
+	// The field values control of the entity, as the edit dialog's All Fields tab shows it.
+	static UserControlFieldValues Values(Form host, DataSetOnProject.EntitiesRow entity)
+	{
+		UserControlFieldValues values = new UserControlFieldValues();
+		values.Dock = DockStyle.Fill;
+		host.Controls.Add(values);
+		host.Show();
+		values.Entity = entity;
+		DialogTests.Settle();
+		return values;
+	}
+
 	[Fact]
 	public void CustomFieldCreatedThroughFormFieldHasItsChoices()
 	{
@@ -141,12 +150,7 @@ public class DialogEditorTests
 		DataSetOnProject.EntitiesRow task = Util.CreateEntity(Util.Account, EntityType.Task);
 		using (Form host = new Form())
 		{
-			UserControlFieldValues values = new UserControlFieldValues();
-			values.Dock = DockStyle.Fill;
-			host.Controls.Add(values);
-			host.Show();
-			values.Entity = task;
-			DialogTests.Settle();
+			UserControlFieldValues values = Values(host, task);
 			DialogTests.Answer<FormField>(f =>
 			{
 				f.Controls["textBoxName"].Text = "Colour";
@@ -178,12 +182,7 @@ public class DialogEditorTests
 		DataSetOnProject.EntitiesRow note = Util.CreateEntity(Util.Account, EntityType.Note);
 		using (Form host = new Form())
 		{
-			UserControlFieldValues values = new UserControlFieldValues();
-			values.Dock = DockStyle.Fill;
-			host.Controls.Add(values);
-			host.Show();
-			values.Entity = note;
-			DialogTests.Settle();
+			UserControlFieldValues values = Values(host, note);
 			DevExpress.XtraGrid.Views.Grid.GridView grid = TestWorkspace.field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridView");
 			int all = grid.RowCount;
 			DialogTests.Answer<FieldGroups>(f =>

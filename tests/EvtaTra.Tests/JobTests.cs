@@ -115,7 +115,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J12_UndoTakesBackTheFavourite()
+	public void J12_J13_FavouriteAddedFromTheGridSelectionIsTakenBackByUndo()
 	{
 		live.Do(delegate
 		{
@@ -143,19 +143,6 @@ public class JobTests
 			TestWorkspace.WaitFor(() => view.Count == 1, 30);
 			Assert.Equal(folder.ID, (Guid)view[0]["ID"]);
 			TestWorkspace.field<DevExpress.XtraEditors.TextEdit>(W, "textEditSearch").EditValue = string.Empty;
-		});
-	}
-
-	[Fact]
-	public void J13_FavouriteAddedFromTheGridSelection()
-	{
-		live.Do(delegate
-		{
-			Guid parent = NewFolder().ID;
-			Entity folder = New("barButtonItemNewNote", parent);
-			Focus(folder.ID, parent);
-			DialogTests.Click("barButtonItemFavorite");
-			Assert.Contains(folder, Util.GetFavorites().Cast<Entity>());
 		});
 	}
 

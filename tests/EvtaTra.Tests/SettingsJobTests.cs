@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -26,9 +25,7 @@ public class SettingsJobTests
 	// The value the data server holds, read by a session of its own.
 	static string onServer(Guid entity, string fieldName)
 	{
-		DataAccess other = new DataAccess();
-		other.Url = TestWorkspace.ServerUrl;
-		other.CookieContainer = new CookieContainer();
+		DataAccess other = TestWorkspace.Session();
 		other.Login(Encoding.UTF8.GetBytes(Environment.MachineName), new Guid(FormWorkspace.getString("AccountEntityID")), "admin", "admin");
 		DataSet data = other.Get();
 		foreach (DataRow field in data.Tables["Fields"].Select("Name = '" + fieldName + "'"))

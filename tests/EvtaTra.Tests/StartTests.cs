@@ -42,9 +42,7 @@ public class WorkspaceStartTests
 			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
 			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
 			// a fresh login of another proxy sees it once Core has sent it
-			DataAccess other = new DataAccess();
-			other.Url = FormWorkspace.dataAccess.Url;
-			other.CookieContainer = new System.Net.CookieContainer();
+			DataAccess other = TestWorkspace.Session();
 			Assert.NotEqual(Guid.Empty, other.Login(new byte[0], Util.Account.ID, "admin", "admin"));
 			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
 		});
@@ -56,9 +54,7 @@ public class WorkspaceStartTests
 		live.Do(delegate
 		{
 			// another session of the user stores a folder under the account
-			DataAccess other = new DataAccess();
-			other.Url = FormWorkspace.dataAccess.Url;
-			other.CookieContainer = new System.Net.CookieContainer();
+			DataAccess other = TestWorkspace.Session();
 			other.Login(new byte[0], Util.Account.ID, "admin", "admin");
 			DataSetOnProject change = new DataSetOnProject();
 			change.EnforceConstraints = false;
@@ -83,9 +79,7 @@ public class WorkspaceStartTests
 			DialogTests.Click("barButtonItemClose");
 			Assert.True(closed.IsDisposed);
 			// Core's thread sends the change as it ends: the server has it at once
-			DataAccess other = new DataAccess();
-			other.Url = FormWorkspace.dataAccess.Url;
-			other.CookieContainer = new System.Net.CookieContainer();
+			DataAccess other = TestWorkspace.Session();
 			other.Login(new byte[0], Util.Account.ID, "admin", "admin");
 			TestWorkspace.WaitFor(() => other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1, 10);
 			// the next start, the user still logged in

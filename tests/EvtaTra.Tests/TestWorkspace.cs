@@ -137,13 +137,22 @@ static class TestWorkspace
 	}
 
 	/// <summary>
-	/// The proxy as Main makes it, pointed at the test server.
+	/// A proxy as Main makes it, pointed at the test server, with a session of its own.
+	/// </summary>
+	public static DataAccess Session()
+	{
+		DataAccess proxy = new DataAccess();
+		proxy.Url = StartServer();
+		proxy.CookieContainer = new CookieContainer();
+		return proxy;
+	}
+
+	/// <summary>
+	/// The workspace's proxy, as Main makes it.
 	/// </summary>
 	public static void NewProxy()
 	{
-		FormWorkspace.dataAccess = new DataAccess();
-		FormWorkspace.dataAccess.Url = StartServer();
-		FormWorkspace.dataAccess.CookieContainer = new CookieContainer();
+		FormWorkspace.dataAccess = Session();
 	}
 
 	/// <summary>
