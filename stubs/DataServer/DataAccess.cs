@@ -181,12 +181,6 @@ namespace DataServer
 		}
 
 		[WebMethod(EnableSession = true)]
-		public void KeepAlive()
-		{
-			LoggedIn();
-		}
-
-		[WebMethod(EnableSession = true)]
 		public DataSet Get()
 		{
 			Guid user = LoggedIn();
@@ -287,14 +281,6 @@ namespace DataServer
 			return ExistsUser(username, Guid.Empty);
 		}
 
-		[WebMethod(EnableSession = true)]
-		public bool ExistsUserID(Guid id)
-		{
-			LoggedIn();
-			lock (Store.Sync)
-				return Store.Data.Tables["Users"].Rows.Find(id) != null;
-		}
-
 		// True when some user's "E-mail" field value equals the address (case ignored).
 		[WebMethod(EnableSession = true)]
 		public bool ExistsEmail(string email)
@@ -308,19 +294,6 @@ namespace DataServer
 			return false;
 		}
 
-		// This server is no licence server: nothing is ever licensed.
-		[WebMethod]
-		public bool IsLicensed(string property)
-		{
-			return false;
-		}
-
-		[WebMethod]
-		public DataSet GetDownloadVersionsInformation()
-		{
-			return Empty("Versions");
-		}
-
 		// This server sends no e-mail and receives none.
 		[WebMethod(EnableSession = true)]
 		public string GetUpdateByEmailToAddress()
@@ -329,55 +302,11 @@ namespace DataServer
 			return string.Empty;
 		}
 
-		[WebMethod]
-		public void SendInvitationEmail(Guid idAccount, string nameFrom, string emailTo, string personalMessage, string username, string password)
-		{
-			throw new NotSupportedException("This server sends no e-mail.");
-		}
-
-		[WebMethod]
-		public void ResetPassword(byte[] clientReference, Guid idAccount, string email, string password, string passwordHash)
-		{
-			throw new NotSupportedException("This server sends no e-mail.");
-		}
-
-		// One account only, created from seed.xml: no sign-up, no invitations, no payment.
-		[WebMethod]
-		public Guid CreateAccount(byte[] clientReference, string culture, bool purchase, string email, string username, string password, string company, string address, string city, string province, string zip, string country, string firstName, string lastName)
-		{
-			throw new NotSupportedException("This server holds one account and creates none.");
-		}
-
-		[WebMethod]
-		public bool ValidateAccount(Guid idAccount, string confirmationCode)
-		{
-			return false;
-		}
-
-		[WebMethod]
-		public Guid LoginAccountAdministrative(string email, string username, string password)
-		{
-			return Guid.Empty;
-		}
-
-		[WebMethod]
-		public Guid LoginAccountInvitation(string codeInvitation)
-		{
-			return Guid.Empty;
-		}
-
 		[WebMethod(EnableSession = true)]
 		public DataSet GetPaymentInformation(Guid idAccount)
 		{
 			LoggedIn();
 			return Empty("PaymentInformation");
-		}
-
-		[WebMethod(EnableSession = true)]
-		public void SetPaymentInformation(Guid idAccount, int CCType, string CCNumber, int CCMonth, int CCYear, string CCName, string CCAddress, string CCCity, string CCProvince, string CCZIP, string CCCountry, string CCSecurityCode)
-		{
-			LoggedIn();
-			throw new NotSupportedException("This server takes no payment.");
 		}
 	}
 }
