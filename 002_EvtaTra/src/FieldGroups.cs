@@ -161,7 +161,7 @@ namespace EvtaTra
 			string name = textBoxGroup.Text.Trim();
 			if (!Util.IsFieldGroupNameValid(name) || names.Contains(name) || name == FormWorkspace.getString("All"))
 			{
-				MessageBox.Show(this, "The name is empty, is already used, or holds '|', ':' or ';'.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, FormWorkspace.getString("InvalidFieldGroupName"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			names.Add(name);

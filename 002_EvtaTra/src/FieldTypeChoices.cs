@@ -132,7 +132,7 @@ namespace EvtaTra
 			{
 				if (v.TrimEnd('\t') == s)
 				{
-					MessageBox.Show(this, "This choice is already in the list.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, FormWorkspace.getString("ChoiceExists"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}
 			}

@@ -186,18 +186,18 @@ namespace EvtaTra
 		{
 			if (!Util.IsFieldNameValid(name))
 			{
-				return "The name is empty, is the name of a column, or holds '|', ':' or ';'.";
+				return FormWorkspace.getString("InvalidFieldName");
 			}
 			foreach (DataSetOnProject.FieldsRow f in Util.GetFields(entityType))
 			{
 				if (f != fieldRow && Util.okRow(f) && FormWorkspace.getString(f.Name) == name)
 				{
-					return "A fieldRow of this name already exists.";
+					return FormWorkspace.getString("FieldNameExists");
 				}
 			}
 			if (choiceSelected && choices.Count == 0)
 			{
-				return FormWorkspace.getString("InvalidPicklistReadOnly");
+				return FormWorkspace.getString("NoChoices");
 			}
 			return null;
 		}

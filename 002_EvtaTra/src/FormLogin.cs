@@ -96,7 +96,7 @@ namespace EvtaTra
 			}
 			if (!ok)
 			{
-				MessageBox.Show(this, "The user name or the password is wrong.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, FormWorkspace.getString("WrongLogin"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				textBoxPassword.Focus();
 				textBoxPassword.SelectAll();
 				return;

@@ -145,7 +145,7 @@ namespace EvtaTra
 		{
 			if (DialogResult == DialogResult.OK && (Identity == null || PermissionLevelFlags == PermissionLevelFlags.None))
 			{
-				MessageBox.Show(this, "Choose a user or group and at least one level.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, FormWorkspace.getString("GrantPermissionIncomplete"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				e.Cancel = true;
 			}
 		}

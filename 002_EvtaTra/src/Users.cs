@@ -198,7 +198,7 @@ namespace EvtaTra
 			item.Name = textBoxName.Text.Trim().Length > 0 ? textBoxName.Text.Trim() : item.Username;
 			if (item.Username.Length == 0 || item.Password.Length == 0)
 			{
-				warn("A new user needs a user name and a password.");
+				warn(FormWorkspace.getString("UserNeedsUsernamePassword"));
 				return;
 			}
 			try
@@ -206,12 +206,12 @@ namespace EvtaTra
 				// Removed users keep their names on the server until OK: their names stay taken.
 				if (taken(item.Username, false) || FormWorkspace.dataAccess.ExistsUsername(item.Username))
 				{
-					warn("This user name is already used.");
+					warn(FormWorkspace.getString("UsernameTaken"));
 					return;
 				}
 				if (item.Email.Length > 0 && (taken(item.Email, true) || FormWorkspace.dataAccess.ExistsEmail(item.Email)))
 				{
-					warn("This e-mail address is already used.");
+					warn(FormWorkspace.getString("EmailTaken"));
 					return;
 				}
 			}
@@ -231,7 +231,7 @@ namespace EvtaTra
 			item.Name = textBoxName.Text.Trim();
 			if (item.Name.Length == 0)
 			{
-				warn("A new group needs a name.");
+				warn(FormWorkspace.getString("GroupNeedsName"));
 				return;
 			}
 			add(item);
