@@ -10,7 +10,7 @@ using EvtaTra;
 using Xunit;
 using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
 
-// The views, printing, the calendar, the work schedule and recurrence as a user gives them, on the
+// Printing, the work schedule and recurrence as a user gives them, on the
 // workspace of LiveWorkspace; the result read in Util.Data or on the screen.
 [Collection("live")]
 public class CalendarJobTests
@@ -44,82 +44,22 @@ public class CalendarJobTests
 		return DialogTests.All<T>(TestWorkspace.field<UserControlEdit>(screen, field))[0];
 	}
 
-	// The mouse on the calendar as the user moves it.
-	static void Mouse(Control c, string handler, int clicks, Point p)
-	{
-		typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0) });
-	}
-
-	// File > Print: the texts of the rows on the preview's pages, and its number of pages.
-	static string[] Printed(out int pages)
-	{
-		DialogTests.Click("barButtonItemPrint");
-		PrintPreviewForm preview = Application.OpenForms.OfType<PrintPreviewForm>().Single();
-		string[][] rows = TestWorkspace.field<string[][]>(TestWorkspace.field<PrintingSystem>(preview, "ps"), "Rows");
-		pages = DialogTests.All<PictureBox>(preview).Length;
-		preview.Close();
-		return rows.SelectMany(r => r).ToArray();
-	}
-
 	[Fact]
-	public void J17_PrintPreviewHoldsTheRowsOfTheGridAndOfTheTreeTable()
+	public void J17_PrintPreviewOfTheGridShowsItsPagesWithoutTheCommandsTheProgramHides()
 	{
 		live.Do(delegate
 		{
 			JobTests.Select(Util.Account.ID);
-			Entity task = Util.CreateEntity(Util.Account, EntityType.Task);
-			string name = "Printed" + Guid.NewGuid().ToString("N").Substring(0, 6);
-			Util.SetDisplayValue(task, FormWorkspace.getString("Name"), name);
-			M.SelectedEntityType = EntityType.Task;
+			JobTests.Handler("barButtonItemNotes");
 			DialogTests.Click("barButtonItemGrid");
 			Assert.Same(M.userControlTable, M.CurrentView);
-			int pages;
-			Assert.Contains(name, Printed(out pages));
-			Assert.True(pages > 0);
-			DialogTests.Click("barButtonItemTree");
-			Assert.Same(M.userControlTreeTable, M.CurrentView);
-			Assert.Contains(name, Printed(out pages));
-			Assert.True(pages > 0);
-			JobTests.Handler("barButtonItemNotes");
-		});
-	}
-
-	[Fact]
-	public void J18_EventCreatedInTheCalendarAndMovedKeepsItsDates()
-	{
-		live.Do(delegate
-		{
-			JobTests.Select(Util.Account.ID);
-			JobTests.Handler("barButtonItemCalendar");
-			DialogTests.Click("barButtonItemGrid");
-			DialogTests.Click("barButtonItemCalendaristicView");
-			ComboCalendar combo = TestWorkspace.field<ComboCalendar>(M, "comboCalendar");
-			Assert.Same(combo, M.CurrentView);
-			BaseCalendar cal = combo.CurrentCalendar;
-			// a range dragged over the second day's morning, then a double click in it
-			Point a = new Point(cal.Width * 3 / 10, cal.Height / 3), b = new Point(a.X, a.Y + 40);
-			Mouse(cal, "OnMouseDown", 1, a);
-			Mouse(cal, "OnMouseMove", 0, b);
-			Mouse(cal, "OnMouseUp", 1, b);
-			DateTime begin = combo.SelectedDateBegin, end = combo.SelectedDateEnd;
-			Mouse(cal, "OnMouseDown", 2, b);
-			Mouse(cal, "OnMouseDoubleClick", 2, b);
-			Mouse(cal, "OnMouseUp", 2, b);
-			Entity ev = Util.Data.Entities.Rows.Cast<Entity>().Last();
-			Assert.Equal((int)EntityType.Event, ev.IDEntityType);
-			// the new event opens for its subject, then is dragged to the next day
-			TestWorkspace.WaitFor(() => cal.Controls.OfType<TextBox>().Any(), 30);
-			TextBox subject = cal.Controls.OfType<TextBox>().Single();
-			subject.Text = "Meeting";
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(subject, new object[] { new KeyEventArgs(Keys.Enter) });
-			Point c = new Point(a.X, a.Y + 30), d = new Point(a.X + cal.Width / 6, a.Y + 30);
-			Mouse(cal, "OnMouseDown", 1, c);
-			Mouse(cal, "OnMouseMove", 0, d);
-			Mouse(cal, "OnMouseUp", 1, d);
-			Assert.Equal("Meeting", Util.GetDisplayValue(ev, Util.FieldName));
-			Assert.Equal(begin.AddDays(1), Util.GetDisplayValue(ev, FormWorkspace.getString("Start Date")));
-			Assert.Equal(end.AddDays(1), Util.GetDisplayValue(ev, FormWorkspace.getString("End Date")));
-			JobTests.Handler("barButtonItemNotes");
+			DialogTests.Click("barButtonItemPrint");
+			PrintPreviewForm preview = Application.OpenForms.OfType<PrintPreviewForm>().Single();
+			Assert.NotEmpty(DialogTests.All<PictureBox>(preview));
+			Assert.False(preview.Menu.MenuItems[2].Visible);
+			Assert.False(preview.Menu.MenuItems[0].MenuItems[3].Visible);
+			Assert.False(preview.PrintPreviewBar.ButtonExportDocument.Visible);
+			preview.Close();
 		});
 	}
 

@@ -170,6 +170,9 @@ public class JobTests
 			DialogTests.Click("barButtonItemDelete");
 			// the delete thread ends by unmarking the account (the menus stay disabled until then)
 			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.markedEntities.Count == 0, 30);
+			// its links and field values go with it
+			Assert.Empty(Util.Data.EntityChildren.Select("IDEntityChild = '" + id + "'"));
+			Assert.Empty(Util.Data.FieldValues.Select("IDEntity = '" + id + "'"));
 		});
 	}
 }

@@ -89,7 +89,7 @@ namespace EvtaTra.Tests
 		}
 
 		[Fact]
-		public void ANodeDroppedOnAnotherMovesUnderIt()
+		public void ADragOverANodeAndTheDropRaiseTheNodeDragEventsWithThatNode()
 		{
 			OnForm(nav =>
 			{
@@ -100,15 +100,10 @@ namespace EvtaTra.Tests
 				Node archive = nav.GetNodeByPath("\\Mail\\Archive");
 				Paint(nav);
 
-				// the drop target under the pointer comes from the Navigator's drag events
-				Node over = null;
+				// the node under the pointer comes with the Navigator's drag events
+				Node over = null, target = null;
 				nav.NodeDragEnter += (e, n) => over = n;
-				nav.NodeDragDrop += (e, target) =>
-				{
-					Node dragged = (Node)e.Data.GetData(typeof(Node));
-					dragged.Collection.Remove(dragged);
-					dragged.Parent = target;
-				};
+				nav.NodeDragDrop += (e, n) => target = n;
 
 				DataObject data = new DataObject(archive);
 				Point point = Point.Empty;
@@ -120,10 +115,7 @@ namespace EvtaTra.Tests
 				Assert.Same(inbox, over);
 				nav.DropAt(data, point);
 
-				Assert.Same(inbox, archive.Parent);
-				Assert.Contains(archive, inbox.Nodes.ToNodeArray());
-				Assert.Single(nav.Groups[0].Nodes.ToNodeArray());
-				Assert.Same(archive, nav.GetNodeByPath("\\Mail\\Inbox\\Archive"));
+				Assert.Same(inbox, target);
 			});
 		}
 

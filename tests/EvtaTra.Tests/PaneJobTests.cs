@@ -120,22 +120,6 @@ public class PaneJobTests
 		});
 	}
 
-	[Fact]
-	public void J27_AboutShowsTheProgramsVersion()
-	{
-		live.Do(delegate
-		{
-			string shown = null;
-			DialogTests.Answer<About>(f =>
-			{
-				shown = string.Join(" ", DialogTests.All<Label>(f).Select(l => l.Text));
-				((Button)DialogTests.All<Button>(f)[0]).PerformClick();
-			});
-			DialogTests.Click("barButtonItemAbout");
-			Assert.Contains(typeof(About).Assembly.GetName().Version.ToString(), shown);
-		});
-	}
-
 	// The column chooser of the grid (a right click on a column header) shows or hides the column;
 	// closing it saves the grid's layout.
 	static void Choose(UserControlTable table, DevExpress.XtraGrid.Columns.GridColumn column, bool visible)

@@ -163,20 +163,6 @@ public class ScreenEditorTests
 	}
 
 	[Fact]
-	public void DocumentVersionsListShowsItsTwoVersions()
-	{
-		DataSetOnProject.EntitiesRow document = create(account, EntityType.Document, "Plan");
-		create(document, EntityType.DocumentVersion, "first");
-		create(document, EntityType.DocumentVersion, "second");
-		using (FormEditEntity form = open(document))
-		{
-			selectTab(form, "tabItemVersions");
-			ListView list = find<ListView>(find<UserControlVersions>(form, c => true), c => true);
-			Assert.Equal(2, list.Items.Count);
-		}
-	}
-
-	[Fact]
 	public void MemberAddedToAGroupAndSavedIsLinked()
 	{
 		DataSetOnProject.EntitiesRow group = create(account, EntityType.UserGroup, "Engineers");

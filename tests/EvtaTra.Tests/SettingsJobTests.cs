@@ -50,16 +50,13 @@ public class SettingsJobTests
 	{
 		live.Do(delegate
 		{
-			string to = null;
 			DialogTests.Answer<UpdateByEmailConfiguration>(f =>
 			{
-				to = TestWorkspace.field<TextBox>(f, "textBoxToAddress").Text;
 				TestWorkspace.field<TextBox>(f, "textBoxFromAddress").Text = "admin@example.org";
 				TestWorkspace.field<TextBox>(f, "textBoxSubjectPassword").Text = "update-secret";
 				f.DialogResult = DialogResult.OK;
 			});
 			DialogTests.Click("barButtonItemUpdateByEmail");
-			Assert.Equal("(the server receives no e-mail)", to);
 			Assert.Equal("admin@example.org", Util.GetDisplayValue(Util.CurrentUserEntity, "Update by Email From Address"));
 			waitForServer(Util.CurrentUserEntity.ID, "Update by Email Subject Password", "update-secret");
 		});

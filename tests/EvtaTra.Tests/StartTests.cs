@@ -7,8 +7,13 @@ using Xunit;
 /// <summary>
 /// The start: the login against the data server replacement.
 /// </summary>
-public class StartTests
+public class StartTests : IDisposable
 {
+	public void Dispose()
+	{
+		TestWorkspace.StopServer();
+	}
+
 	[Fact]
 	public void WrongPasswordIsRefusedAndTheSeededUserLogsIn()
 	{

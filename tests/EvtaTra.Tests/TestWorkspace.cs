@@ -119,7 +119,6 @@ static class TestWorkspace
 		server.ErrorDataReceived += delegate { };
 		server.BeginOutputReadLine();
 		server.BeginErrorReadLine();
-		AppDomain.CurrentDomain.ProcessExit += delegate { try { server.Kill(); } catch { } };
 		ServerUrl = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", port);
 		for (int i = 0; i < 100; i++)
 		{
@@ -134,6 +133,18 @@ static class TestWorkspace
 			}
 		}
 		throw new TimeoutException("the data server did not start");
+	}
+
+	/// <summary>
+	/// Ends the data server that StartServer started: the fixtures that use it call this when their
+	/// tests are done (ProcessExit does not fire under Mono).
+	/// </summary>
+	public static void StopServer()
+	{
+		if (server == null) return;
+		server.Kill();
+		server.WaitForExit();
+		server = null;
 	}
 
 	/// <summary>
@@ -287,5 +298,6 @@ public class LiveWorkspace : IDisposable
 			if (workspace != null) workspace.Close();
 			Application.ExitThread();
 		});
+		TestWorkspace.StopServer();
 	}
 }
