@@ -7,13 +7,15 @@ namespace EvtaTra
 {
 	/// <summary>
 	/// The users and groups of the account: lists them, adds users (under Everyone) and groups
-	/// (under the account), removes them. The changes are made on OK; Cancel makes none. The
-	/// server replacement sends no e-mail, so there is no invitation.
+	/// (under the account), removes them. The additions and removals are made on OK; Cancel makes
+	/// none. Edit opens a listed user or group in the edit dialog (Util.Edit), which saves on its
+	/// own. The server replacement sends no e-mail, so there is no invitation.
 	/// </summary>
 	public class Users : Form
 	{
 		private ListView listViewUsers;
 		private Button buttonRemove;
+		private Button buttonEdit;
 		private GroupBox groupBoxNew;
 		private TextBox textBoxName;
 		private TextBox textBoxUsername;
@@ -48,12 +50,7 @@ namespace EvtaTra
 					Item item = new Item();
 					item.Entity = er;
 					item.Type = t;
-					item.Name = Util.GetDisplayValue(er, Util.FieldName).ToString();
-					if (t == EntityType.User)
-					{
-						item.Username = Util.GetDisplayValue(er, usernameField).ToString();
-						item.Email = Util.GetDisplayValue(er, emailField).ToString();
-					}
+					read(item);
 					add(item);
 				}
 			}
@@ -63,6 +60,7 @@ namespace EvtaTra
 		{
 			this.listViewUsers = new ListView();
 			this.buttonRemove = new Button();
+			this.buttonEdit = new Button();
 			this.groupBoxNew = new GroupBox();
 			this.textBoxName = new TextBox();
 			this.textBoxUsername = new TextBox();
@@ -90,6 +88,12 @@ namespace EvtaTra
 			this.buttonRemove.SetBounds(12, 218, 75, 25);
 			this.buttonRemove.TabIndex = 1;
 			this.buttonRemove.Click += new EventHandler(this.buttonRemove_Click);
+			this.buttonEdit.Name = "buttonEdit";
+			this.buttonEdit.Text = "Edit...";
+			this.buttonEdit.Enabled = false;
+			this.buttonEdit.SetBounds(93, 218, 75, 25);
+			this.buttonEdit.TabIndex = 1;
+			this.buttonEdit.Click += new EventHandler(this.buttonEdit_Click);
 			this.groupBoxNew.Text = "New user or group";
 			this.groupBoxNew.SetBounds(12, 252, 480, 110);
 			this.groupBoxNew.TabIndex = 2;
@@ -117,7 +121,7 @@ namespace EvtaTra
 			this.buttonCancel.TabIndex = 4;
 			this.CancelButton = this.buttonCancel;
 			this.ClientSize = new Size(504, 409);
-			this.Controls.AddRange(new Control[] { this.listViewUsers, this.buttonRemove, this.groupBoxNew, this.buttonOK, this.buttonCancel });
+			this.Controls.AddRange(new Control[] { this.listViewUsers, this.buttonRemove, this.buttonEdit, this.groupBoxNew, this.buttonOK, this.buttonCancel });
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -148,6 +152,17 @@ namespace EvtaTra
 			listViewUsers.Items.Add(line);
 		}
 
+		/// <summary>The line's item as the data holds it now</summary>
+		private void read(Item item)
+		{
+			item.Name = Util.GetDisplayValue(item.Entity, Util.FieldName).ToString();
+			if (item.Type == EntityType.User)
+			{
+				item.Username = Util.GetDisplayValue(item.Entity, usernameField).ToString();
+				item.Email = Util.GetDisplayValue(item.Entity, emailField).ToString();
+			}
+		}
+
 		private Item selected
 		{
 			get { return listViewUsers.SelectedItems.Count == 1 ? (Item)listViewUsers.SelectedItems[0].Tag : null; }
@@ -160,6 +175,21 @@ namespace EvtaTra
 		{
 			Item item = selected;
 			buttonRemove.Enabled = item != null && (item.Entity == null || (item.Entity != Util.Everyone && item.Entity != Util.CurrentUserEntity));
+			// a user or group added here exists once OK has made it
+			buttonEdit.Enabled = item != null && item.Entity != null;
+		}
+
+		private void buttonEdit_Click(object sender, EventArgs e)
+		{
+			Item item = selected;
+			if (item == null || item.Entity == null) return;
+			Util.Edit(this, item.Entity, null, null, null, false, null);
+			if (!Util.okRow(item.Entity)) return;
+			read(item);
+			ListViewItem line = listViewUsers.SelectedItems[0];
+			line.SubItems[0].Text = item.Name;
+			line.SubItems[2].Text = item.Username ?? string.Empty;
+			line.SubItems[3].Text = item.Email ?? string.Empty;
 		}
 
 		private void buttonRemove_Click(object sender, EventArgs e)

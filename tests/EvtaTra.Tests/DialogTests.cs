@@ -127,6 +127,42 @@ public class DialogTests
 			Assert.Equal(Guid.Empty, other.Login(client, account, "bob", "wrong"));
 		});
 	}
+
+	[Fact]
+	public void GroupsMembersTickedThroughUsersEditReachTheServer()
+	{
+		fixture.Do(delegate
+		{
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			DataSetOnProject.EntitiesRow group = Util.CreateEntity(Util.Account, EntityType.UserGroup);
+			DataSetOnProject.EntitiesRow ann = Util.CreateEntity(Util.Everyone, EntityType.User), cy = Util.CreateEntity(Util.Everyone, EntityType.User);
+			Util.SetDisplayValue(group, Util.FieldName, "Group" + tag);
+			Util.SetDisplayValue(ann, Util.FieldName, "Ann" + tag);
+			Util.SetDisplayValue(cy, Util.FieldName, "Cy" + tag);
+			// the group selected, Edit: the edit dialog's Members tab, both users ticked, Save
+			Answer<Users>(f =>
+			{
+				Answer<FormEditEntity>(e =>
+				{
+					TestWorkspace.field<DevComponents.DotNetBar.TabControl>(e, "tabControl").SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(e, "tabItemMembers");
+					Settle();
+					CheckedListBox members = All<CheckedListBox>(e)[0];
+					members.SetItemChecked(members.Items.IndexOf("Ann" + tag), true);
+					members.SetItemChecked(members.Items.IndexOf("Cy" + tag), true);
+					JobTests.Save(e);
+				});
+				foreach (ListViewItem line in All<ListView>(f)[0].Items)
+					line.Selected = line.Text == "Group" + tag;
+				((Button)f.Controls.Find("buttonEdit", true)[0]).PerformClick();
+				f.DialogResult = DialogResult.OK;
+			});
+			Click("barButtonItemUsers");
+			DataAccess other = TestWorkspace.Session();
+			other.Login(Encoding.UTF8.GetBytes(Environment.MachineName), Util.Account.ID, "admin", "admin");
+			string links = string.Format("IDEntityParent = '{0}' AND (IDEntityChild = '{1}' OR IDEntityChild = '{2}')", group.ID, ann.ID, cy.ID);
+			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Get().Tables["EntityChildren"].Select(links).Length == 2; }, 90);
+		});
+	}
 }
 
 public class DialogEditorTests

@@ -175,19 +175,4 @@ public class ScreenEditorTests
 			Assert.Equal(2, list.Items.Count);
 		}
 	}
-
-	[Fact]
-	public void MemberAddedToAGroupAndSavedIsLinked()
-	{
-		DataSetOnProject.EntitiesRow group = create(account, EntityType.UserGroup, "Engineers");
-		DataSetOnProject.EntitiesRow carl = create(everyone, EntityType.User, "Carl");
-		using (FormEditEntity form = open(group))
-		{
-			selectTab(form, "tabItemMembers");
-			CheckedListBox list = find<CheckedListBox>(find<UserControlMembers>(form, c => true), c => true);
-			list.SetItemChecked(list.Items.IndexOf("Carl"), true);
-			Assert.False(save(form));
-		}
-		Assert.True(Util.GetChildEntities(group).Contains(carl));
-	}
 }
