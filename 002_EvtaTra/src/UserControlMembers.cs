@@ -5,7 +5,8 @@ namespace EvtaTra
 {
 	/// <summary>
 	/// Members tab of a user group or of the account: the users and groups it holds as children.
-	/// Checking one links it on Save, unchecking unlinks it (without deleting it). The members
+	/// Checking one links it on Save, unchecking unlinks it (without deleting it). A member held
+	/// here only stays checked, as Remove Link is refused for an item with one parent. The members
 	/// of the Everyone group are all users, so its list cannot be changed.
 	/// </summary>
 	public class UserControlMembers : System.Windows.Forms.UserControl
@@ -68,6 +69,7 @@ namespace EvtaTra
 			this.checkedListBoxMembers.Name = "checkedListBoxMembers";
 			this.checkedListBoxMembers.Size = new System.Drawing.Size(592, 272);
 			this.checkedListBoxMembers.TabIndex = 1;
+			this.checkedListBoxMembers.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxMembers_ItemCheck);
 			// 
 			// UserControlMembers
 			// 
@@ -104,6 +106,13 @@ namespace EvtaTra
 				}
 				checkedListBoxMembers.Enabled = entity != Util.Everyone && Util.HasPermission(entity, PermissionType.Manager);
 			}
+		}
+
+		private void checkedListBoxMembers_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			DataSetOnProject.EntitiesRow c = (DataSetOnProject.EntitiesRow)candidates[e.Index];
+			if (e.NewValue == CheckState.Unchecked && Util.GetParentEntities(c).Count <= 1 && Util.GetChildEntities(entity).Contains(c))
+				e.NewValue = CheckState.Checked;
 		}
 
 		public bool HasChanges

@@ -68,17 +68,30 @@ public class PaneJobTests
 		live.Do(delegate
 		{
 			// a group inside a group of the account: the account may hold it directly too
-			Entity inner = Util.CreateEntity(Util.CreateEntity(Util.Account, EntityType.UserGroup), EntityType.UserGroup);
-			string name = "Inner" + Guid.NewGuid().ToString("N").Substring(0, 6);
-			Util.SetDisplayValue(inner, FormWorkspace.getString("Name"), name);
+			Entity outer = Util.CreateEntity(Util.Account, EntityType.UserGroup);
+			Entity inner = Util.CreateEntity(outer, EntityType.UserGroup);
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			Util.SetDisplayValue(outer, FormWorkspace.getString("Name"), "Outer" + tag);
+			Util.SetDisplayValue(inner, FormWorkspace.getString("Name"), "Inner" + tag);
 			JobTests.Select(Util.Account.ID);
+			// inner ticked, outer (held by the account only) unticked
 			EditTab(true, "tabItemMembers", f =>
 			{
 				CheckedListBox members = DialogTests.All<CheckedListBox>(f)[0];
-				members.SetItemChecked(members.Items.IndexOf(name), true);
-				((Button)f.Controls.Find("buttonSave", true)[0]).PerformClick();
+				members.SetItemChecked(members.Items.IndexOf("Inner" + tag), true);
+				members.SetItemChecked(members.Items.IndexOf("Outer" + tag), false);
+				JobTests.Save(f);
 			});
 			Assert.Contains(inner, Util.GetChildEntities(Util.Account).Cast<Entity>());
+			Assert.Contains(Util.Account, Util.GetParentEntities(outer).Cast<Entity>());
+			// inner unticked again: it leaves the account and stays in outer
+			EditTab(true, "tabItemMembers", f =>
+			{
+				CheckedListBox members = DialogTests.All<CheckedListBox>(f)[0];
+				members.SetItemChecked(members.Items.IndexOf("Inner" + tag), false);
+				JobTests.Save(f);
+			});
+			Assert.Equal(new Entity[] { outer }, Util.GetParentEntities(inner).Cast<Entity>());
 		});
 	}
 
