@@ -157,7 +157,7 @@ namespace EvtaTra
 			this.uOrderPhone.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uOrderPhone.BackgroundImage")));
 			this.uOrderPhone.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uOrderPhone.Dock")));
 			this.uOrderPhone.Enabled = ((bool)(resources.GetObject("uOrderPhone.Enabled")));
-			this.uOrderPhone.FieldName = "Order Phones";
+			this.uOrderPhone.FieldName = "Order Phone";
 			this.uOrderPhone.Font = ((System.Drawing.Font)(resources.GetObject("uOrderPhone.Font")));
 			this.uOrderPhone.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uOrderPhone.ImeMode")));
 			this.uOrderPhone.Location = ((System.Drawing.Point)(resources.GetObject("uOrderPhone.Location")));

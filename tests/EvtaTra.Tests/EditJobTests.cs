@@ -106,6 +106,35 @@ public class EditJobTests
 // The contact's phone and e-mail editors (UserControlEditContact), on the seed data in memory.
 public class ContactEditorJobTests
 {
+	// The contact's editor, its entity set before it shows, as the edit dialog opens it.
+	static UserControlEditContact Editor(Form host, Entity contact)
+	{
+		UserControlEditContact editor = new UserControlEditContact();
+		host.Controls.Add(editor);
+		Util.SetEntity(editor, contact);
+		host.Show();
+		DialogTests.Settle();
+		return editor;
+	}
+
+	// The number typed into the phone row's PhoneEdit, opened by its button ("Mobile...", ...).
+	static void Type(Control phone, string number)
+	{
+		DialogTests.Answer<PhoneEdit>(f =>
+		{
+			f.Phone = number;
+			f.DialogResult = DialogResult.OK;
+		});
+		((Button)phone.Controls.Find("sbType", true)[0]).PerformClick();
+	}
+
+	// The kind of the phone row and the number it shows.
+	static string Shown(UserControlEditContact editor, string row)
+	{
+		Phone phone = (Phone)editor.Controls.Find(row, true)[0];
+		return phone.Type + " " + DialogTests.All<UserControlEditString>(phone).First(u => u.Visible).Value;
+	}
+
 	[Fact]
 	public void J44_PhoneFromPhoneEditAndSecondEmailAreSaved()
 	{
@@ -113,20 +142,12 @@ public class ContactEditorJobTests
 		Entity contact = Util.CreateEntity(Util.Account, EntityType.Contact);
 		using (Form host = new Form())
 		{
-			UserControlEditContact editor = new UserControlEditContact();
-			host.Controls.Add(editor);
-			host.Show();
-			Util.SetEntity(editor, contact);
-			DialogTests.Settle();
-			// Mobile chosen from the first phone's menu; its button, now "Mobile...", opens PhoneEdit
+			UserControlEditContact editor = Editor(host, contact);
+			// Mobile chosen from the first phone's menu; the second phone starts as Home
 			Control phone = editor.Controls.Find("phone1", true)[0];
 			TestWorkspace.field<MenuItem>(phone, "menuItemMobile").PerformClick();
-			DialogTests.Answer<PhoneEdit>(f =>
-			{
-				f.Phone = "555 0100";
-				f.DialogResult = DialogResult.OK;
-			});
-			((Button)phone.Controls.Find("sbType", true)[0]).PerformClick();
+			Type(phone, "555 0100");
+			Type(editor.Controls.Find("phone2", true)[0], "555 0200");
 			// E-mail 2 chosen from the e-mail menu, its address typed in
 			Control emails = editor.Controls.Find("emails", true)[0];
 			TestWorkspace.field<MenuItem>(emails, "menuItemEmail2").PerformClick();
@@ -134,6 +155,14 @@ public class ContactEditorJobTests
 			Util.Save(editor);
 		}
 		Assert.Equal("555 0100", Util.GetDisplayValue(contact, "Mobile Phone"));
+		Assert.Equal("555 0200", Util.GetDisplayValue(contact, "Home Phone"));
 		Assert.Equal("pat@example.org", Util.GetDisplayValue(contact, "E-mail 2"));
+		// opened again, each number is back in its row
+		using (Form host = new Form())
+		{
+			UserControlEditContact editor = Editor(host, contact);
+			Assert.Equal("Mobile 555 0100", Shown(editor, "phone1"));
+			Assert.Equal("Home 555 0200", Shown(editor, "phone2"));
+		}
 	}
 }
