@@ -265,12 +265,12 @@ namespace EvtaTra
 			// 
 			this.phones.Location = new Point(8, 50);
 			this.phones.Name = "phones";
-			this.phones.Size = new Size(320, 92);
+			this.phones.Size = new Size(320, 100);
 			this.phones.TabIndex = 1;
 			// 
 			// address
 			// 
-			this.address.Location = new Point(8, 148);
+			this.address.Location = new Point(8, 152);
 			this.address.Name = "address";
 			this.address.Size = new Size(330, 90);
 			this.address.TabIndex = 2;
