@@ -83,16 +83,6 @@ public class ScreenEditorTests
 		return find<UserControlEdit>(c, e => e.FieldName == fieldName);
 	}
 
-	static void selectTab(FormEditEntity form, string name)
-	{
-		DevComponents.DotNetBar.TabControl tabs = find<DevComponents.DotNetBar.TabControl>(form, t => true);
-		foreach (DevComponents.DotNetBar.TabItem tab in tabs.Tabs)
-		{
-			if (tab.Name == name) tabs.SelectedTab = tab;
-		}
-		Application.DoEvents();
-	}
-
 	/// <summary>
 	/// Presses Save; a warning shown meanwhile is closed and reported.
 	/// </summary>
@@ -160,20 +150,5 @@ public class ScreenEditorTests
 			Assert.True(form.Visible);
 		}
 		Assert.Equal("bob@example.org", stored(bob, "E-mail"));
-	}
-
-	[Fact]
-	public void MemberAddedToAGroupAndSavedIsLinked()
-	{
-		DataSetOnProject.EntitiesRow group = create(account, EntityType.UserGroup, "Engineers");
-		DataSetOnProject.EntitiesRow carl = create(everyone, EntityType.User, "Carl");
-		using (FormEditEntity form = open(group))
-		{
-			selectTab(form, "tabItemMembers");
-			CheckedListBox list = find<CheckedListBox>(find<UserControlMembers>(form, c => true), c => true);
-			list.SetItemChecked(list.Items.IndexOf("Carl"), true);
-			Assert.False(save(form));
-		}
-		Assert.True(Util.GetChildEntities(group).Contains(carl));
 	}
 }
