@@ -297,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 	// Table view on a DataGridView bound to the same DataView, so grid row index = row handle.
 	public class GridView : ColumnView
 	{
-		private readonly DataGridView grid = new DataGridView();
+		private readonly DataGridView grid;
 		private bool rebuilding, cellMoved;
 		private BaseEdit editor;
 		private int editRow;
@@ -305,6 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public GridView()
 		{
+			grid = new KeyGrid(this);
 			grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = grid.AllowUserToResizeRows = false;
 			grid.AutoGenerateColumns = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -522,7 +523,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 			RepositoryItem item = grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : GetRowCellEdit(e.RowIndex, c);
 			if (item == null)
+			{
+				// its value goes into the row's edit, as an item editor's does (closeEditor)
+				GetDataRow(e.RowIndex)?.BeginEdit();
 				return;
+			}
 			e.Cancel = true;
 			closeEditor(true);
 			BaseEdit ed = item.CreateEditor();
@@ -551,7 +556,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 				hookKeys(ed, child);
 		}
 
-		// Writes the editor's value into the bound row (converted to the column's type), then raises HiddenEditor.
+		// Writes the editor's value into the bound row's edit (converted to the column's type), then raises
+		// HiddenEditor, whose UpdateCurrentRow ends the row's edit.
 		private void closeEditor(bool post)
 		{
 			BaseEdit ed = editor;
@@ -568,7 +574,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 					if (!(v is DBNull) && dc.DataType != typeof(object) && !dc.DataType.IsInstanceOfType(v))
 						v = v is string && ((string)v).Length == 0 ? DBNull.Value : Convert.ChangeType(v, dc.DataType, CultureInfo.CurrentCulture);
 					if (!Equals(row[dc], v))
+					{
+						row.BeginEdit();
 						row[dc] = v;
+					}
 				}
 				catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException)
 				{
@@ -580,6 +589,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 				grid.Focus();
 			grid.InvalidateRow(editRow);
 			OnHiddenEditor();
+		}
+
+		// Enter ends the edit in the cell where it is (the DataGridView would commit it while moving down a row);
+		// Enter and Escape from an item's editor, or any of its parts, close it.
+		private class KeyGrid : DataGridView
+		{
+			private readonly GridView view;
+
+			internal KeyGrid(GridView view) { this.view = view; }
+
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				if (view.editor != null && (keyData == Keys.Enter || keyData == Keys.Escape))
+					view.closeEditor(keyData == Keys.Enter);
+				else if (keyData == Keys.Enter && IsCurrentCellInEditMode)
+					EndEdit();
+				else
+					return base.ProcessDialogKey(keyData);
+				return true;
+			}
 		}
 
 		// Column chooser: lists the columns allowed in it; checking one shows it.

@@ -3,13 +3,14 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvtaTra;
 using Xunit;
 using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
 
-// Editing an item as the user does in the running program: in place in the tree, in the edit
-// dialog opened from the workspace's Edit command, and an image field's Browse and Clear.
+// Editing an item as the user does in the running program: in place in the tree and the grid, in
+// the edit dialog opened from the workspace's Edit command, and an image field's Browse and Clear.
 [Collection("live")]
 public class EditJobTests
 {
@@ -61,6 +62,29 @@ public class EditJobTests
 			Assert.Same(a, back);
 			Assert.Equal("Edited", Util.GetDisplayValue(a, "Name"));
 			Assert.Equal("Described", Util.GetDisplayValue(a, "Description"));
+			// the first of two notes: its name typed into the grid's cell, Enter; its description
+			// into the memo editor of its cell, Enter
+			JobTests.New("barButtonItemNewNote", parent);
+			JobTests.Focus(JobTests.New("barButtonItemNewNote", parent).ID, parent);
+			UserControlTable table = JobTests.W.userControlMainView.userControlTable;
+			table.gridView.FocusedRowHandle = 0;
+			Entity note = Util.GetEntity((Guid)table.dataView[0]["ID"]);
+			DataGridView cells = DialogTests.All<DataGridView>(table)[0];
+			Action<string> edit = caption =>
+			{
+				cells.CurrentCell = cells.CurrentRow.Cells[cells.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index];
+				cells.BeginEdit(true);
+			};
+			edit("Name");
+			cells.EditingControl.Text = "Entered";
+			typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells.EditingControl, new object[] { Keys.Enter });
+			edit("Description");
+			DevExpress.XtraEditors.BaseEdit memo = DialogTests.All<DevExpress.XtraEditors.BaseEdit>(cells)[0];
+			memo.EditValue = "Described in place";
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(DialogTests.All<TextBox>(memo)[0], new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.Equal("Entered", Util.GetDisplayValue(note, "Name"));
+			Assert.Equal("Described in place", Util.GetDisplayValue(note, "Description"));
+			Assert.Equal(0, table.gridView.FocusedRowHandle);
 		});
 	}
 
