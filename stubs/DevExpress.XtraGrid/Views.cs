@@ -408,6 +408,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			rebuilding = true;
 			try
 			{
+				// no cell is current while the columns change (an edit in progress is dropped, as the item editor's above)
+				grid.CancelEdit();
+				grid.CurrentCell = null;
 				grid.MultiSelect = OptionsSelection.MultiSelect;
 				if (v != null)
 					ApplySort(v);

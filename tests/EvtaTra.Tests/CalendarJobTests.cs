@@ -128,7 +128,11 @@ public class CalendarJobTests
 	{
 		live.Do(delegate
 		{
-			JobTests.Select(Util.Account.ID);
+			// a note's name left in edit in the main grid's cell (the new holiday rebuilds its columns)
+			JobTests.Focus(JobTests.New("barButtonItemNewNote").ID, Util.Account.ID);
+			DataGridView cells = DialogTests.All<DataGridView>(M.userControlTable)[0];
+			cells.BeginEdit(true);
+			cells.EditingControl.Text = "Left in edit";
 			bool listed = false;
 			Entity holiday = null;
 			Answer(EntityType.Account, f =>
