@@ -354,7 +354,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			};
 			grid.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e)
 			{
-				if (rebuilding || Control.MouseButtons == MouseButtons.None)
+				if (rebuilding)
 					return;
 				GridColumn c = (GridColumn)e.Column.Tag;
 				c.SetLayout(c.VisibleIndex, e.Column.Width);

@@ -152,6 +152,11 @@ public class PaneJobTests
 		DialogTests.Settle();
 	}
 
+	static void Mouse(Control c, string on, MouseButtons button, int x, int y)
+	{
+		typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+	}
+
 	[Fact]
 	public void J27_ColumnHiddenIsKeptForTheNextGrid()
 	{
@@ -162,6 +167,15 @@ public class PaneJobTests
 			UserControlTable table = W.userControlMainView.userControlTable;
 			DevExpress.XtraGrid.Columns.GridColumn column = table.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
 				.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Last();
+			// the right edge of the first column's header dragged 30 pixels further
+			DataGridView grid = DialogTests.All<DataGridView>(table)[0];
+			DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).First();
+			System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(first.Index, -1, false);
+			int width = first.Width + 30;
+			string dragged = first.Name;
+			Mouse(grid, "OnMouseDown", MouseButtons.Left, header.Right - 1, header.Y + header.Height / 2);
+			Mouse(grid, "OnMouseMove", MouseButtons.Left, header.Right + 29, header.Y + header.Height / 2);
+			Mouse(grid, "OnMouseUp", MouseButtons.Left, header.Right + 29, header.Y + header.Height / 2);
 			Choose(table, column, false);
 			try
 			{
@@ -171,10 +185,12 @@ public class PaneJobTests
 					next.SetView(EntityType.Note);
 					next.RestoreBarManager(EntityType.Note.ToString());
 					Assert.False(next.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == column.FieldName).Visible);
+					Assert.Equal(width, next.gridView.Columns[dragged].Width);
 				}
 			}
 			finally
 			{
+				table.gridView.Columns[dragged].Width = width - 30;
 				Choose(table, column, true);
 			}
 		});
