@@ -125,7 +125,7 @@ namespace DevExpress.XtraEditors.Repository
 		protected override string ValueText(object value)
 		{
 			ImageComboBoxItem i = Items.GetItem(value);
-			return i != null && i.Description != null ? i.Description : base.ValueText(value);
+			return i != null ? i.Description ?? string.Empty : base.ValueText(value);
 		}
 	}
 

@@ -501,16 +501,28 @@ namespace DevExpress.XtraGrid.Views.Grid
 			e.FormattingApplied = true;
 		}
 
+		// CustomDrawCell paints over the cell's background; an image combo's cell shows its item's picture, then its text.
 		private void cellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			GridColumn c = column(e.ColumnIndex);
-			if (!HasCustomDraw || e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
+			if (e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
+				return;
+			RepositoryItemImageComboBox images = GetRowCellEdit(e.RowIndex, c) as RepositoryItemImageComboBox;
+			Image image = images != null ? images.GetImage(GetRowCellValue(e.RowIndex, c)) : null;
+			if (!HasCustomDraw && image == null)
 				return;
 			RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, c, e.RowIndex, GetRowCellValue(e.RowIndex, c));
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
 			OnCustomDrawCell(a);
-			if (!a.Handled)
+			if (!a.Handled && image == null)
 				e.PaintContent(e.ClipBounds);
+			else if (!a.Handled)
+			{
+				int size = Math.Min(image.Height, e.CellBounds.Height - 2);
+				e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size);
+				Rectangle text = new Rectangle(e.CellBounds.X + size + 4, e.CellBounds.Y, Math.Max(e.CellBounds.Width - size - 4, 0), e.CellBounds.Height);
+				TextRenderer.DrawText(e.Graphics, e.FormattedValue as string, e.CellStyle.Font, text, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+			}
 			e.Handled = true;
 		}
 
