@@ -297,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 	// Table view on a DataGridView bound to the same DataView, so grid row index = row handle.
 	public class GridView : ColumnView
 	{
-		private readonly DataGridView grid = new DataGridView();
+		private readonly DataGridView grid;
 		private bool rebuilding, cellMoved;
 		private BaseEdit editor;
 		private int editRow;
@@ -305,6 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public GridView()
 		{
+			grid = new KeyGrid(this);
 			grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = grid.AllowUserToResizeRows = false;
 			grid.AutoGenerateColumns = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -353,7 +354,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			};
 			grid.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e)
 			{
-				if (rebuilding || Control.MouseButtons == MouseButtons.None)
+				if (rebuilding)
 					return;
 				GridColumn c = (GridColumn)e.Column.Tag;
 				c.SetLayout(c.VisibleIndex, e.Column.Width);
@@ -407,6 +408,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			rebuilding = true;
 			try
 			{
+				// no cell is current while the columns change (an edit in progress is dropped, as the item editor's above)
+				grid.CancelEdit();
+				grid.CurrentCell = null;
 				grid.MultiSelect = OptionsSelection.MultiSelect;
 				if (v != null)
 					ApplySort(v);
@@ -497,16 +501,28 @@ namespace DevExpress.XtraGrid.Views.Grid
 			e.FormattingApplied = true;
 		}
 
+		// CustomDrawCell paints over the cell's background; an image combo's cell shows its item's picture, then its text.
 		private void cellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			GridColumn c = column(e.ColumnIndex);
-			if (!HasCustomDraw || e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
+			if (e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
+				return;
+			RepositoryItemImageComboBox images = GetRowCellEdit(e.RowIndex, c) as RepositoryItemImageComboBox;
+			Image image = images != null ? images.GetImage(GetRowCellValue(e.RowIndex, c)) : null;
+			if (!HasCustomDraw && image == null)
 				return;
 			RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, c, e.RowIndex, GetRowCellValue(e.RowIndex, c));
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
 			OnCustomDrawCell(a);
-			if (!a.Handled)
+			if (!a.Handled && image == null)
 				e.PaintContent(e.ClipBounds);
+			else if (!a.Handled)
+			{
+				int size = Math.Min(image.Height, e.CellBounds.Height - 2);
+				e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size);
+				Rectangle text = new Rectangle(e.CellBounds.X + size + 4, e.CellBounds.Y, Math.Max(e.CellBounds.Width - size - 4, 0), e.CellBounds.Height);
+				TextRenderer.DrawText(e.Graphics, e.FormattedValue as string, e.CellStyle.Font, text, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+			}
 			e.Handled = true;
 		}
 
@@ -522,7 +538,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 			RepositoryItem item = grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : GetRowCellEdit(e.RowIndex, c);
 			if (item == null)
+			{
+				// its value goes into the row's edit, as an item editor's does (closeEditor)
+				GetDataRow(e.RowIndex)?.BeginEdit();
 				return;
+			}
 			e.Cancel = true;
 			closeEditor(true);
 			BaseEdit ed = item.CreateEditor();
@@ -551,7 +571,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 				hookKeys(ed, child);
 		}
 
-		// Writes the editor's value into the bound row (converted to the column's type), then raises HiddenEditor.
+		// Writes the editor's value into the bound row's edit (converted to the column's type), then raises
+		// HiddenEditor, whose UpdateCurrentRow ends the row's edit.
 		private void closeEditor(bool post)
 		{
 			BaseEdit ed = editor;
@@ -568,7 +589,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 					if (!(v is DBNull) && dc.DataType != typeof(object) && !dc.DataType.IsInstanceOfType(v))
 						v = v is string && ((string)v).Length == 0 ? DBNull.Value : Convert.ChangeType(v, dc.DataType, CultureInfo.CurrentCulture);
 					if (!Equals(row[dc], v))
+					{
+						row.BeginEdit();
 						row[dc] = v;
+					}
 				}
 				catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException)
 				{
@@ -580,6 +604,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 				grid.Focus();
 			grid.InvalidateRow(editRow);
 			OnHiddenEditor();
+		}
+
+		// Enter ends the edit in the cell where it is (the DataGridView would commit it while moving down a row);
+		// Enter and Escape from an item's editor, or any of its parts, close it.
+		private class KeyGrid : DataGridView
+		{
+			private readonly GridView view;
+
+			internal KeyGrid(GridView view) { this.view = view; }
+
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				if (view.editor != null && (keyData == Keys.Enter || keyData == Keys.Escape))
+					view.closeEditor(keyData == Keys.Enter);
+				else if (keyData == Keys.Enter && IsCurrentCellInEditMode)
+					EndEdit();
+				else
+					return base.ProcessDialogKey(keyData);
+				return true;
+			}
 		}
 
 		// Column chooser: lists the columns allowed in it; checking one shows it.
