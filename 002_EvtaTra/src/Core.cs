@@ -144,8 +144,7 @@ public void Dispose() {
 				}
 			}
 		}
-		// false until the constructor starts the core, so that Start() runs its thread
-		private bool enabled = false;
+		private bool enabled = true;
 		#endregion
 
 		#region CacheEnabled

@@ -56,8 +56,9 @@ namespace EvtaTra
 			Size = new System.Drawing.Size(1024, 720);
 			StartPosition = FormStartPosition.CenterScreen;
 
-			// Core starts in its constructor; its thread waits for the data set, the proxy and the login.
+			// Core is off until the window shows (OnShown): its loads then run on this thread.
 			Util.Core = new Core();
+			Util.Core.Enabled = false;
 			Util.Core.DataSet = data;
 			Util.Core.WebService = dataAccess;
 			Util.Core.SynchronizeInvoke = this;
@@ -114,6 +115,12 @@ namespace EvtaTra
 		{
 			int value;
 			return int.TryParse(ConfigurationManager.AppSettings[key], out value) && value > 0 ? value : defaultValue;
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			Util.Core.Enabled = true;
 		}
 
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

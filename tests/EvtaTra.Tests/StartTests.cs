@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using EvtaTra;
 using EvtaTra.TorleLioServices;
 using Xunit;
@@ -45,6 +46,29 @@ public class WorkspaceStartTests
 			DataAccess other = TestWorkspace.Session();
 			Assert.NotEqual(Guid.Empty, other.Login(new byte[0], Util.Account.ID, "admin", "admin"));
 			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
+		});
+	}
+
+	[Fact]
+	public void TheFirstLoadWaitsForTheMainWindowAndRunsOnItsThread()
+	{
+		live.Do(delegate
+		{
+			DialogTests.Click("barButtonItemClose");
+			TestWorkspace.ForgetCaches();
+			// Main makes the main window, then runs it: here a while passes in between
+			Thread ui = Thread.CurrentThread;
+			int offThread = 0;
+			FormWorkspace w = new FormWorkspace();
+			w.data.Entities.EntitiesRowChanged += delegate { if (Thread.CurrentThread != ui) offThread++; };
+			DateTime shown = DateTime.Now.AddSeconds(3);
+			TestWorkspace.WaitFor(() => DateTime.Now > shown);
+			Assert.Equal(0, w.data.Entities.Count);
+			w.Show();
+			TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+			Assert.Equal(0, offThread);
+			w.Close();
+			live.Start();
 		});
 	}
 
