@@ -249,14 +249,35 @@ namespace EvtaTra
 				}
 				if (!same)
 				{
-					foreach (DataSetOnProject.FieldTypeChoicesRow c in current)
-					{
-						c.Delete();
-					}
+					// A choice that stays keeps its row (its order may change); only the removed ones are deleted.
 					int o = 0;
 					foreach (string s in choices)
 					{
-						Util.Data.FieldTypeChoices.AddFieldTypeChoicesRow(old, s, o++, false);
+						DataSetOnProject.FieldTypeChoicesRow kept = null;
+						foreach (DataSetOnProject.FieldTypeChoicesRow c in current)
+						{
+							if (c.Value == s)
+							{
+								kept = c;
+							}
+						}
+						if (kept == null)
+						{
+							Util.Data.FieldTypeChoices.AddFieldTypeChoicesRow(old, s, o, false);
+						}
+						else
+						{
+							current.Remove(kept);
+							if (kept.Order != o)
+							{
+								kept.Order = o;
+							}
+						}
+						o++;
+					}
+					foreach (DataSetOnProject.FieldTypeChoicesRow c in current)
+					{
+						c.Delete();
 					}
 				}
 			}

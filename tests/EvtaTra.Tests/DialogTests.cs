@@ -150,7 +150,13 @@ public class DialogEditorTests
 		DataSetOnProject.EntitiesRow task = Util.CreateEntity(Util.Account, EntityType.Task);
 		using (Form host = new Form())
 		{
+			// the grid of the items beside the field values, as the main window shows them after the login
+			FormLogin.isAuthenticated = true;
+			UserControlTable items = new UserControlTable();
+			items.UseLocalCache = false;
+			host.Controls.Add(items);
 			UserControlFieldValues values = Values(host, task);
+			TestWorkspace.WaitFor(() => TestWorkspace.field<System.Data.DataTable>(items, "table") != null);
 			DialogTests.Answer<FormField>(f =>
 			{
 				f.Controls["textBoxName"].Text = "Colour";
@@ -167,10 +173,28 @@ public class DialogEditorTests
 				f.DialogResult = DialogResult.OK;
 			});
 			((Button)values.Controls.Find("btnNew", true)[0]).PerformClick();
+			Util.SetValue(task, "Colour", "Green");
+			DialogTests.Settle();
+			// the field in use gets a third choice through its Properties
+			DevExpress.XtraGrid.Views.Grid.GridView grid = TestWorkspace.field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridView");
+			for (int i = 0; i < grid.RowCount; i++)
+				if ((string)grid.GetDataRow(i)["FieldName"] == "Colour") grid.FocusedRowHandle = i;
+			DialogTests.Answer<FormField>(f =>
+			{
+				DialogTests.Answer<FieldTypeChoices>(c =>
+				{
+					c.Values.Add("Blue");
+					c.DialogResult = DialogResult.OK;
+				});
+				((Button)f.Controls["buttonChoices"]).PerformClick();
+				f.DialogResult = DialogResult.OK;
+			});
+			((Button)values.Controls.Find("btnProperties", true)[0]).PerformClick();
 		}
 		DataSetOnProject.FieldsRow colour = Util.GetField(EntityType.Task, "Colour");
 		Assert.NotNull(colour);
-		Assert.Equal(new string[] { "Red", "Green" }, (string[])Util.GetFieldTypeChoices(colour).ToArray(typeof(string)));
+		Assert.Equal(new string[] { "Red", "Green", "Blue" }, (string[])Util.GetFieldTypeChoices(colour).ToArray(typeof(string)));
+		Assert.Equal("Green", Util.GetDisplayValue(task, "Colour"));
 	}
 
 	[Fact]
