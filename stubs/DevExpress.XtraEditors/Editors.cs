@@ -260,6 +260,9 @@ namespace DevExpress.XtraEditors
 			if (comboBox.SelectedIndex == reportedIndex)
 				return;
 			reportedIndex = comboBox.SelectedIndex;
+			// a value set before the editor is created (while its owner is being filled) raises none
+			if (!Created)
+				return;
 			SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 			SelectedValueChanged?.Invoke(this, EventArgs.Empty);
 			Properties.RaiseSelectedValueChanged(this);
