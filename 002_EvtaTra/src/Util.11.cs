@@ -114,7 +114,7 @@ namespace EvtaTra
 		/// </summary>
 		public static bool okRow(DataRow r)
 		{
-			if (!okRowSimple(r)) return false;
+			if (!okRowSimple(r) || r.RowState == DataRowState.Detached) return false;
 			foreach (DataRelation relation in r.Table.ParentRelations)
 			{
 				DataRow parent = r.GetParentRow(relation);
@@ -124,11 +124,12 @@ namespace EvtaTra
 		}
 
 		/// <summary>
-		/// The row's own state alone.
+		/// The row's own state alone: a row being added (detached, its values proposed), as the
+		/// Changing events of an Add pass it, counts.
 		/// </summary>
 		public static bool okRowSimple(DataRow r)
 		{
-			return r != null && r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached;
+			return r != null && r.RowState != DataRowState.Deleted && (r.RowState != DataRowState.Detached || r.HasVersion(DataRowVersion.Proposed));
 		}
 
 		public static DataSetOnProject.EntitiesRow GetEntity(Guid id)

@@ -85,11 +85,15 @@ public class WorkspaceStartTests
 			Guid id = Guid.NewGuid();
 			change.Entities.AddEntitiesRow(id, (int)EntityType.Folder, TestWorkspace.AdminID, DateTime.Now, TestWorkspace.AdminID, DateTime.Now);
 			change.EntityChildren.Rows.Add(Util.Account.ID, id, 0);
+			change.FieldValues.Rows.Add(id, Util.FieldName.ID, "Stored elsewhere");
 			other.Update(new System.Data.DataSet[] { change });
 			Assert.Null(Util.GetEntity(id));
 			DialogTests.Click("barButtonItemRefresh");
 			TestWorkspace.WaitFor(() => Util.GetEntity(id) != null, 30);
 			Assert.Contains(Util.Account, Util.GetParentEntities(Util.GetEntity(id)).Cast<DataSetOnProject.EntitiesRow>());
+			// the hierarchy shows it with its name
+			System.Data.DataTable tree = TestWorkspace.field<System.Data.DataTable>(FormWorkspace.formWorkspace.userControlWorkspace.userControlTreeAllItems, "tree");
+			Assert.Equal("Stored elsewhere", tree.Select("ID='" + id + "'")[0][Util.FieldName.Name]);
 		});
 	}
 
