@@ -173,7 +173,12 @@ namespace DevExpress.XtraEditors
 				if (t == typeof(DateTime))
 					return DateTime.Parse(text, CultureInfo.CurrentCulture);
 				if (t.IsPrimitive || t == typeof(decimal))
-					return Convert.ChangeType(decimal.Parse(text, NumberStyles.Any, CultureInfo.CurrentCulture), t, CultureInfo.CurrentCulture);
+				{
+					// a number the kind given can't hold (7.5 for a whole number) stays as typed
+					decimal d = decimal.Parse(text, NumberStyles.Any, CultureInfo.CurrentCulture);
+					object v = Convert.ChangeType(d, t, CultureInfo.CurrentCulture);
+					return Convert.ToDecimal(v, CultureInfo.CurrentCulture) == d ? v : d;
+				}
 			}
 			catch (FormatException) { }
 			catch (OverflowException) { }
