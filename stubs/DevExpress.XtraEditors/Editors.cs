@@ -173,7 +173,12 @@ namespace DevExpress.XtraEditors
 				if (t == typeof(DateTime))
 					return DateTime.Parse(text, CultureInfo.CurrentCulture);
 				if (t.IsPrimitive || t == typeof(decimal))
-					return Convert.ChangeType(decimal.Parse(text, NumberStyles.Any, CultureInfo.CurrentCulture), t, CultureInfo.CurrentCulture);
+				{
+					// a number the kind given can't hold (7.5 for a whole number) stays as typed
+					decimal d = decimal.Parse(text, NumberStyles.Any, CultureInfo.CurrentCulture);
+					object v = Convert.ChangeType(d, t, CultureInfo.CurrentCulture);
+					return Convert.ToDecimal(v, CultureInfo.CurrentCulture) == d ? v : d;
+				}
 			}
 			catch (FormatException) { }
 			catch (OverflowException) { }
@@ -260,6 +265,9 @@ namespace DevExpress.XtraEditors
 			if (comboBox.SelectedIndex == reportedIndex)
 				return;
 			reportedIndex = comboBox.SelectedIndex;
+			// a value set before the editor is created (while its owner is being filled) raises none
+			if (!Created)
+				return;
 			SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 			SelectedValueChanged?.Invoke(this, EventArgs.Empty);
 			Properties.RaiseSelectedValueChanged(this);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using EvtaTra;
 using EvtaTra.TorleLioServices;
 using Xunit;
@@ -54,6 +55,29 @@ public class WorkspaceStartTests
 	}
 
 	[Fact]
+	public void TheFirstLoadWaitsForTheMainWindowAndRunsOnItsThread()
+	{
+		live.Do(delegate
+		{
+			DialogTests.Click("barButtonItemClose");
+			TestWorkspace.ForgetCaches();
+			// Main makes the main window, then runs it: here a while passes in between
+			Thread ui = Thread.CurrentThread;
+			int offThread = 0;
+			FormWorkspace w = new FormWorkspace();
+			w.data.Entities.EntitiesRowChanged += delegate { if (Thread.CurrentThread != ui) offThread++; };
+			DateTime shown = DateTime.Now.AddSeconds(3);
+			TestWorkspace.WaitFor(() => DateTime.Now > shown);
+			Assert.Equal(0, w.data.Entities.Count);
+			w.Show();
+			TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+			Assert.Equal(0, offThread);
+			w.Close();
+			live.Start();
+		});
+	}
+
+	[Fact]
 	public void RefreshFromTheMenuFetchesWhatAnotherSessionStored()
 	{
 		live.Do(delegate
@@ -66,11 +90,15 @@ public class WorkspaceStartTests
 			Guid id = Guid.NewGuid();
 			change.Entities.AddEntitiesRow(id, (int)EntityType.Folder, TestWorkspace.AdminID, DateTime.Now, TestWorkspace.AdminID, DateTime.Now);
 			change.EntityChildren.Rows.Add(Util.Account.ID, id, 0);
+			change.FieldValues.Rows.Add(id, Util.FieldName.ID, "Stored elsewhere");
 			other.Update(new System.Data.DataSet[] { change });
 			Assert.Null(Util.GetEntity(id));
 			DialogTests.Click("barButtonItemRefresh");
 			TestWorkspace.WaitFor(() => Util.GetEntity(id) != null, 30);
 			Assert.Contains(Util.Account, Util.GetParentEntities(Util.GetEntity(id)).Cast<DataSetOnProject.EntitiesRow>());
+			// the hierarchy shows it with its name
+			System.Data.DataTable tree = TestWorkspace.field<System.Data.DataTable>(FormWorkspace.formWorkspace.userControlWorkspace.userControlTreeAllItems, "tree");
+			Assert.Equal("Stored elsewhere", tree.Select("ID='" + id + "'")[0][Util.FieldName.Name]);
 		});
 	}
 
