@@ -81,8 +81,8 @@ public class UtilTests
 		Tree();
 		Util.SetValue(task, "Description", "first line");
 		Assert.Equal("first line", Util.GetValue(task, "Description"));
-		Util.SetValue(project, "Duration (Hours/Day)", 6);
-		Assert.Equal(6, Util.GetValue(project, "Duration (Hours/Day)"));
+		Util.SetValue(project, "Duration (Hours/Day)", 7.5m);
+		Assert.Equal(7.5m, Util.GetValue(project, "Duration (Hours/Day)"));
 		Util.SetValue(task, "Description", null);
 		Assert.Equal(DBNull.Value, Util.GetValue(task, "Description"));
 		Util.SetDisplayValue(task, "Name", "Build");
