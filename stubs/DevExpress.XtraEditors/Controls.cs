@@ -40,6 +40,14 @@ namespace DevExpress.XtraEditors.Controls
 		public object this[int index] { get { return InnerList[index]; } set { InnerList[index] = value; OnChanged(); } }
 		public int Add(object item) { return AddItem(item); }
 		public void AddRange(object[] items) { BeginUpdate(); foreach (object o in items) InnerList.Add(o); EndUpdate(); }
+		// An item added in its ComboBoxItem is found by its value too.
+		public new bool Contains(object item)
+		{
+			foreach (object o in InnerList)
+				if (object.Equals(o, item) || (o is ComboBoxItem && object.Equals(((ComboBoxItem)o).Value, item)))
+					return true;
+			return false;
+		}
 	}
 
 	public class ImageComboBoxItem : ComboBoxItem

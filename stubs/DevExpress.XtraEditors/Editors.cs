@@ -235,10 +235,10 @@ namespace DevExpress.XtraEditors
 
 		public int SelectedIndex { get { return comboBox.SelectedIndex; } set { SelectedItem = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; } }
 
-		// A value that is none of the items is the selected item too.
+		// The selected item's value, as the setter takes it; a value that is none of the items is the selected item too.
 		public object SelectedItem
 		{
-			get { return comboBox.SelectedIndex >= 0 ? comboBox.SelectedItem : EditValue; }
+			get { return comboBox.SelectedIndex >= 0 ? ItemValue(comboBox.SelectedItem) : EditValue; }
 			set { EditValue = ItemValue(value); }
 		}
 

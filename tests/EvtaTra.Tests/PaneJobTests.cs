@@ -201,6 +201,11 @@ public class PaneNotificationTests
 				.FirstOrDefault(l => l.Text == FormWorkspace.getString("Dismiss"));
 			// the window has loaded once its load timer has stopped (it then follows the changes)
 			TestWorkspace.WaitFor(() => dismiss() != null && !TestWorkspace.field<Timer>(window.Controls[0], "timerLoad").Enabled, 30);
+			// the Documents group leaves the task's notification out, All Items shows it again
+			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupDocuments").Select();
+			TestWorkspace.WaitFor(() => dismiss() == null, 30);
+			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupAllItems").Select();
+			TestWorkspace.WaitFor(() => dismiss() != null, 30);
 			TextBox link = DialogTests.All<TextBox>(dismiss())[0];
 			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
