@@ -514,7 +514,7 @@ namespace EvtaTra
                 DataRow r = gridView.GetDataRow(e.RowHandle);
                 if (!((string)r["FieldName"]).EndsWith(arrayMark))
                 {
-                    string s = ((Type)r["FieldType"]).FullName;
+                    string s = ((Type)r["FieldType"]).FullName.Replace("EvtaTra.FieldTypes.", "EvtaTra.");
                     switch (s)
                     {
                         case "EvtaTra.Text":

@@ -468,7 +468,8 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	// Shows an image given as an Image or as its bytes.
+	// Shows an image given as an Image or as its bytes. Its context menu loads a picture from a file
+	// or deletes it (no value); ShowMenu is kept, not applied.
 	public class PictureEdit : BaseEdit
 	{
 		private readonly PictureBox pictureBox = new PictureBox();
@@ -478,7 +479,28 @@ namespace DevExpress.XtraEditors
 		{
 			pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
 			pictureBox.Click += delegate { OnClick(EventArgs.Empty); };
+			ContextMenuStrip menu = new ContextMenuStrip();
+			ToolStripItem load = menu.Items.Add("Load...", null, delegate { LoadImage(); });
+			ToolStripItem delete = menu.Items.Add("Delete", null, delegate { EditValue = null; });
+			menu.Opening += delegate
+			{
+				load.Enabled = properties.Enabled && !properties.ReadOnly;
+				delete.Enabled = load.Enabled && !IsNull;
+			};
+			pictureBox.ContextMenuStrip = menu;
 			Init(pictureBox);
+		}
+
+		private void LoadImage()
+		{
+			using (OpenFileDialog d = new OpenFileDialog())
+			{
+				d.Filter = "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.ico;*.emf;*.wmf|All files|*.*";
+				if (d.ShowDialog(this) != DialogResult.OK)
+					return;
+				try { EditValue = Image.FromStream(new MemoryStream(File.ReadAllBytes(d.FileName))); }
+				catch (ArgumentException) { }
+			}
 		}
 
 		public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }

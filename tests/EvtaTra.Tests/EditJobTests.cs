@@ -9,7 +9,7 @@ using Xunit;
 using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
 
 // Editing an item as the user does in the running program: in place in the tree, in the edit
-// dialog opened from the workspace's Edit command, and an image field's Browse and Clear.
+// dialog opened from the workspace's Edit command, and an image field's cell loaded and cleared.
 [Collection("live")]
 public class EditJobTests
 {
@@ -64,41 +64,52 @@ public class EditJobTests
 		});
 	}
 
+	// The item's edit dialog from File > Edit: the field's cell on the All Fields tab edited with the
+	// picture editor's context menu, then another cell, Save.
+	static void Photo(Entity item, string field, string command)
+	{
+		JobTests.Select(item.ID);
+		DialogTests.Answer<FormEditEntity>(f =>
+		{
+			DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
+			tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
+			DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
+			DataGridViewRow row = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == field);
+			values.CurrentCell = row.Cells[1];
+			values.BeginEdit(true);
+			PictureBox picture = DialogTests.All<PictureBox>(DialogTests.All<DevExpress.XtraEditors.PictureEdit>(values)[0])[0];
+			picture.ContextMenuStrip.Show(picture, new Point(2, 2));
+			picture.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == command).PerformClick();
+			values.CurrentCell = values.Rows[row.Index == 0 ? 1 : 0].Cells[1];
+			JobTests.Save(f);
+		});
+		JobTests.Handler("barButtonItemEdit");
+	}
+
 	[Fact]
 	public void J45_ImageFieldBrowsedFromAFileThenCleared()
 	{
 		live.Do(delegate
 		{
-			// an image field of contacts, as Edit > Field makes it
-			DataSetOnProject.FieldsRow field = Util.CreateField(EntityType.Contact);
+			// a folder, and an image field of folders as All Fields > New makes it
+			Entity folder = JobTests.NewFolder();
+			DataSetOnProject.FieldsRow field = Util.CreateField(EntityType.Folder);
 			field.FieldTypesRow = Util.GetFieldType("Image");
 			field.Name = "Photo " + Guid.NewGuid().ToString("N").Substring(0, 6);
-			Entity contact = Util.CreateEntity(Util.Account, EntityType.Contact);
 			string file = Path.Combine(Path.GetTempPath(), "EditJobTests." + Guid.NewGuid() + ".png");
 			using (Bitmap red = new Bitmap(4, 3))
 			{
 				using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
 				red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
 			}
-			using (Form host = new Form())
-			{
-				UserControlEditImage image = new UserControlEditImage();
-				image.FieldName = field.Name;
-				host.Controls.Add(image);
-				host.Show();
-				Util.SetEntity(image, contact);
-				DialogTests.Settle();
-				Timer open = ImportExportTests.Answer(file);
-				((Button)image.Controls.Find("simpleButtonBrowse", true)[0]).PerformClick();
-				open.Stop();
-				Util.Save(host);
-				Bitmap saved = new Bitmap((System.Drawing.Image)Util.GetDisplayValue(contact, field.Name));
-				Assert.Equal(new Size(4, 3), saved.Size);
-				Assert.True(saved.GetPixel(1, 1).R > 200 && saved.GetPixel(1, 1).G < 60);
-				((Button)image.Controls.Find("simpleButtonClear", true)[0]).PerformClick();
-				Util.Save(host);
-				Assert.Equal(DBNull.Value, Util.GetDisplayValue(contact, field.Name));
-			}
+			Timer open = ImportExportTests.Answer(file);
+			Photo(folder, field.Name, "Load...");
+			open.Stop();
+			Bitmap saved = new Bitmap((System.Drawing.Image)Util.GetDisplayValue(folder, field.Name));
+			Assert.Equal(new Size(4, 3), saved.Size);
+			Assert.True(saved.GetPixel(1, 1).R > 200 && saved.GetPixel(1, 1).G < 60);
+			Photo(folder, field.Name, "Delete");
+			Assert.Equal(DBNull.Value, Util.GetDisplayValue(folder, field.Name));
 		});
 	}
 }
