@@ -265,6 +265,8 @@ namespace EvtaTra
                         break;
                 }
                 feTask.ShowDialog(parent);
+                // A closed dialog's controls stop following the data (disposing unhooks them).
+                feTask.Dispose();
             }
         }
 
