@@ -522,15 +522,22 @@ namespace DevExpress.XtraEditors
 
 	public class RadioGroup : BaseEdit
 	{
-		private readonly FlowLayoutPanel panel = new FlowLayoutPanel();
+		private readonly Panel panel = new Panel();
 		private int reportedIndex = -1;
 
 		public RadioGroup() : this(new RepositoryItemRadioGroup()) { }
 		internal RadioGroup(RepositoryItemRadioGroup properties) : base(properties)
 		{
-			panel.FlowDirection = FlowDirection.TopDown;
-			panel.AutoScroll = true;
+			panel.Layout += delegate { Arrange(); };
 			Init(panel);
+		}
+
+		// The items share the editor's height in equal rows, one below the other, each as wide as the editor.
+		private void Arrange()
+		{
+			int n = panel.Controls.Count;
+			for (int i = 0; i < n; i++)
+				panel.Controls[i].SetBounds(0, i * panel.ClientSize.Height / n, panel.ClientSize.Width, panel.ClientSize.Height / n);
 		}
 
 		public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
@@ -567,7 +574,6 @@ namespace DevExpress.XtraEditors
 			{
 				RadioButton b = new RadioButton();
 				b.Text = Properties.Items[i].ToString();
-				b.AutoSize = true;
 				b.Tag = Properties.Items[i];
 				b.AutoCheck = !Properties.ReadOnly;
 				b.Enabled = Properties.Enabled;

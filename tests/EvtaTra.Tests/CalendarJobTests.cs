@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -156,38 +157,82 @@ public class CalendarJobTests
 		});
 	}
 
+	// A check box or radio button of the Recurrence tab, it and the other options of its field shown whole.
+	static T Shown<T>(Control screen, string field, string text = null) where T : ButtonBase
+	{
+		T[] options = DialogTests.All<T>(TestWorkspace.field<UserControlEdit>(screen, field));
+		foreach (T c in options)
+			Assert.True(c.Height >= c.Font.Height && c.Parent.ClientRectangle.Contains(c.Bounds), field + " " + c.Text);
+		return options.First(b => text == null || b.Text == text);
+	}
+
+	static bool On(ButtonBase c)
+	{
+		return c is CheckBox ? ((CheckBox)c).CheckState == CheckState.Checked : ((RadioButton)c).Checked;
+	}
+
+	// Clicked until it shows the state wanted, as a user does.
+	static void Set(ButtonBase c, bool on)
+	{
+		for (int i = 0; i < 3 && On(c) != on; i++)
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+	}
+
+	static readonly string[] Days = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+
 	[Fact]
-	public void J20_RecurrenceOfANewEventGivesItsOccurrencesInTheCalendar()
+	public void J20_WeeklyRecurrenceOfAnImportedTaskIsKeptAndGivesItsNextOccurrence()
 	{
 		live.Do(delegate
 		{
-			JobTests.Select(Util.Account.ID);
-			JobTests.Handler("barButtonItemCalendar");
-			DateTime start = DateTime.Today;
-			Entity ev = null;
-			Answer(EntityType.Event, f =>
+			// a task from File > Import... of a project file, starting tomorrow
+			Entity folder = JobTests.NewFolder();
+			DateTime start = DateTime.Today.AddDays(1), end = start.AddDays(27);
+			string file = Path.Combine(Path.GetTempPath(), "CalendarJobTests." + Guid.NewGuid() + ".mpp");
+			File.WriteAllText(file, @"<Project xmlns=""http://schemas.microsoft.com/project""><Tasks><Task><UID>1</UID><ID>1</ID><Name>Review</Name>
+<OutlineLevel>1</OutlineLevel><Start>" + start.ToString("yyyy-MM-dd") + "T08:00:00</Start><Duration>PT8H0M0S</Duration></Task></Tasks></Project>");
+			JobTests.Select(folder.ID);
+			Timer open = ImportExportTests.Answer(file);
+			DialogTests.Click("barButtonItemImport");
+			TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetChildEntities(folder).Count == 1 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 30);
+			open.Stop();
+			Entity task = (Entity)Util.GetChildEntities(folder)[0];
+			// File > Edit..., Recurrence: weekly on Tuesday and Thursday, ending by a date, saved
+			JobTests.Select(task.ID);
+			Answer(EntityType.Task, f =>
 			{
-				ev = f.Entity;
-				DateTimePicker startDate = DialogTests.All<DateTimePicker>(DialogTests.All<UserControlEdit>(f).First(u => u.FieldName == "Start Date"))[0];
-				startDate.Checked = true;
-				startDate.Value = start;
 				Tab(f, "tabItemRecurrence");
-				UserControlRecurrence recurrence = DialogTests.All<UserControlRecurrence>(f)[0];
-				// every 2 days, 3 times
-				Editor<CheckEdit>(recurrence, "uDefineRecurrence").Checked = true;
-				Editor<TextEdit>(recurrence, "uDailyNumberofDays").Text = "2";
-				RadioGroup range = Editor<RadioGroup>(recurrence, "uRange");
-				for (int i = 0; i < range.Properties.Items.Count; i++)
-					if ((string)range.Properties.Items[i].Value == "End After:") range.SelectedIndex = i;
-				Editor<TextEdit>(recurrence, "uRangeOcurrencesNumber").Text = "3";
+				UserControlRecurrence r = DialogTests.All<UserControlRecurrence>(f)[0];
+				Set(Shown<CheckBox>(r, "uDefineRecurrence"), true);
+				Set(Shown<RadioButton>(r, "uPattern", "Weekly"), true);
+				foreach (string day in Days)
+					Set(Shown<CheckBox>(r, "uWeeklyRec" + day), day == "Tuesday" || day == "Thursday");
+				Set(Shown<RadioButton>(r, "uRange", "End By:"), true);
+				DateTimePicker until = Editor<DateTimePicker>(r, "uRangeEndDate");
+				until.Checked = true;
+				until.Value = end;
 				JobTests.Save(f);
 			});
-			DialogTests.Click("barButtonItemNew");
-			ComboCalendar combo = TestWorkspace.field<ComboCalendar>(M, "comboCalendar");
-			DateTime[] expected = { start, start.AddDays(2), start.AddDays(4) };
-			TestWorkspace.WaitFor(() => combo.Appointments.Cast<Appointment>().Count(x => x.Tag == ev) == 3, 30);
-			Assert.Equal(expected, combo.Appointments.Cast<Appointment>().Where(x => x.Tag == ev).Select(x => x.DateBegin).OrderBy(x => x));
-			JobTests.Handler("barButtonItemNotes");
+			JobTests.Handler("barButtonItemEdit");
+			// opened again, the tab shows what was set
+			bool kept = false;
+			Answer(EntityType.Task, f =>
+			{
+				Tab(f, "tabItemRecurrence");
+				UserControlRecurrence r = DialogTests.All<UserControlRecurrence>(f)[0];
+				kept = On(Shown<CheckBox>(r, "uDefineRecurrence")) && On(Shown<RadioButton>(r, "uPattern", "Weekly"))
+					&& Days.All(day => On(Shown<CheckBox>(r, "uWeeklyRec" + day)) == (day == "Tuesday" || day == "Thursday"))
+					&& On(Shown<RadioButton>(r, "uRange", "End By:")) && Editor<DateTimePicker>(r, "uRangeEndDate").Value.Date == end;
+				f.Close();
+			});
+			JobTests.Handler("barButtonItemEdit");
+			Assert.True(kept);
+			Assert.Equal("Weekly", Util.GetDisplayValue(task, "Pattern"));
+			Assert.Equal(true, Util.GetDisplayValue(task, "Weekly Rec: Thursday"));
+			Assert.Equal(end, ((DateTime)Util.GetDisplayValue(task, "Range: End Date")).Date);
+			DateTime next = start;
+			while (next.DayOfWeek != DayOfWeek.Tuesday && next.DayOfWeek != DayOfWeek.Thursday) next = next.AddDays(1);
+			Assert.Equal(next, ((DateTime)Util.GetDisplayValue(task, "Next Occurrence")).Date);
 		});
 	}
 }
