@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ComponentGo.Calendars;
 using DevExpress.XtraEditors;
@@ -156,7 +157,12 @@ public class CalendarJobTests
 			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
 		});
 	}
+}
 
+// The Recurrence tab of a task from File > Import... of a project file, set as a user sets it, on
+// the seed data in memory (the import runs on a thread of its own, as in ImportExportTests).
+public class RecurrenceJobTests
+{
 	// A check box or radio button of the Recurrence tab, it and the other options of its field shown whole.
 	static T Shown<T>(Control screen, string field, string text = null) where T : ButtonBase
 	{
@@ -178,61 +184,69 @@ public class CalendarJobTests
 			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 	}
 
+	// The task's edit dialog as Util.Edit (File > Edit...) sets it up, on its Recurrence tab, answered by the action.
+	static void Recurrence(Entity task, Action<FormEditEntity, UserControlRecurrence> answer)
+	{
+		using (FormEditEntity f = new FormEditEntity())
+		{
+			f.Entity = task;
+			f.Show();
+			DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0].SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(f, "tabItemRecurrence");
+			DialogTests.Settle();
+			answer(f, DialogTests.All<UserControlRecurrence>(f)[0]);
+		}
+	}
+
 	static readonly string[] Days = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
 
 	[Fact]
 	public void J20_WeeklyRecurrenceOfAnImportedTaskIsKeptAndGivesItsNextOccurrence()
 	{
-		live.Do(delegate
-		{
-			// a task from File > Import... of a project file, starting tomorrow
-			Entity folder = JobTests.NewFolder();
-			DateTime start = DateTime.Today.AddDays(1), end = start.AddDays(27);
-			string file = Path.Combine(Path.GetTempPath(), "CalendarJobTests." + Guid.NewGuid() + ".mpp");
-			File.WriteAllText(file, @"<Project xmlns=""http://schemas.microsoft.com/project""><Tasks><Task><UID>1</UID><ID>1</ID><Name>Review</Name>
+		// a task imported under a project from a project file, starting tomorrow
+		TestWorkspace.InMemory();
+		Entity project = Util.CreateEntity(Util.Account, EntityType.Project);
+		DateTime start = DateTime.Today.AddDays(1), end = start.AddDays(27);
+		string file = Path.Combine(Path.GetTempPath(), "RecurrenceJobTests." + Guid.NewGuid() + ".mpp");
+		File.WriteAllText(file, @"<Project xmlns=""http://schemas.microsoft.com/project""><Tasks><Task><UID>1</UID><ID>1</ID><Name>Review</Name>
 <OutlineLevel>1</OutlineLevel><Start>" + start.ToString("yyyy-MM-dd") + "T08:00:00</Start><Duration>PT8H0M0S</Duration></Task></Tasks></Project>");
-			JobTests.Select(folder.ID);
-			Timer open = ImportExportTests.Answer(file);
-			DialogTests.Click("barButtonItemImport");
-			TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetChildEntities(folder).Count == 1 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 30);
-			open.Stop();
-			Entity task = (Entity)Util.GetChildEntities(folder)[0];
-			// File > Edit..., Recurrence: weekly on Tuesday and Thursday, ending by a date, saved
-			JobTests.Select(task.ID);
-			Answer(EntityType.Task, f =>
-			{
-				Tab(f, "tabItemRecurrence");
-				UserControlRecurrence r = DialogTests.All<UserControlRecurrence>(f)[0];
-				Set(Shown<CheckBox>(r, "uDefineRecurrence"), true);
-				Set(Shown<RadioButton>(r, "uPattern", "Weekly"), true);
-				foreach (string day in Days)
-					Set(Shown<CheckBox>(r, "uWeeklyRec" + day), day == "Tuesday" || day == "Thursday");
-				Set(Shown<RadioButton>(r, "uRange", "End By:"), true);
-				DateTimePicker until = Editor<DateTimePicker>(r, "uRangeEndDate");
-				until.Checked = true;
-				until.Value = end;
-				JobTests.Save(f);
-			});
-			JobTests.Handler("barButtonItemEdit");
-			// opened again, the tab shows what was set
-			bool kept = false;
-			Answer(EntityType.Task, f =>
-			{
-				Tab(f, "tabItemRecurrence");
-				UserControlRecurrence r = DialogTests.All<UserControlRecurrence>(f)[0];
-				kept = On(Shown<CheckBox>(r, "uDefineRecurrence")) && On(Shown<RadioButton>(r, "uPattern", "Weekly"))
-					&& Days.All(day => On(Shown<CheckBox>(r, "uWeeklyRec" + day)) == (day == "Tuesday" || day == "Thursday"))
-					&& On(Shown<RadioButton>(r, "uRange", "End By:")) && Editor<DateTimePicker>(r, "uRangeEndDate").Value.Date == end;
-				f.Close();
-			});
-			JobTests.Handler("barButtonItemEdit");
-			Assert.True(kept);
-			Assert.Equal("Weekly", Util.GetDisplayValue(task, "Pattern"));
-			Assert.Equal(true, Util.GetDisplayValue(task, "Weekly Rec: Thursday"));
-			Assert.Equal(end, ((DateTime)Util.GetDisplayValue(task, "Range: End Date")).Date);
-			DateTime next = start;
-			while (next.DayOfWeek != DayOfWeek.Tuesday && next.DayOfWeek != DayOfWeek.Thursday) next = next.AddDays(1);
-			Assert.Equal(next, ((DateTime)Util.GetDisplayValue(task, "Next Occurrence")).Date);
+		UserControlWorkspace workspace = (UserControlWorkspace)FormatterServices.GetUninitializedObject(typeof(UserControlWorkspace));
+		GC.SuppressFinalize(workspace);
+		workspace.barStaticItemImport = new DevExpress.XtraBars.BarStaticItem();
+		FormWorkspace.formWorkspace.userControlWorkspace = workspace;
+		Timer open = ImportExportTests.Answer(file);
+		Util.Import(project, EntityType.Task);
+		TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetChildEntities(project).Count == 1, 30);
+		open.Stop();
+		Entity task = (Entity)Util.GetChildEntities(project)[0];
+		// weekly on Tuesday and Thursday, ending by a date, saved
+		Recurrence(task, (f, r) =>
+		{
+			Set(Shown<CheckBox>(r, "uDefineRecurrence"), true);
+			Set(Shown<RadioButton>(r, "uPattern", "Weekly"), true);
+			foreach (string day in Days)
+				Set(Shown<CheckBox>(r, "uWeeklyRec" + day), day == "Tuesday" || day == "Thursday");
+			Set(Shown<RadioButton>(r, "uRange", "End By:"), true);
+			DateTimePicker until = DialogTests.All<DateTimePicker>(TestWorkspace.field<UserControlEdit>(r, "uRangeEndDate"))[0];
+			until.Checked = true;
+			until.Value = end;
+			JobTests.Save(f);
 		});
+		// opened again, the tab shows what was set
+		bool kept = false;
+		Recurrence(task, (f, r) =>
+		{
+			kept = On(Shown<CheckBox>(r, "uDefineRecurrence")) && On(Shown<RadioButton>(r, "uPattern", "Weekly"))
+				&& Days.All(day => On(Shown<CheckBox>(r, "uWeeklyRec" + day)) == (day == "Tuesday" || day == "Thursday"))
+				&& On(Shown<RadioButton>(r, "uRange", "End By:"))
+				&& DialogTests.All<DateTimePicker>(TestWorkspace.field<UserControlEdit>(r, "uRangeEndDate"))[0].Value.Date == end;
+			f.Close();
+		});
+		Assert.True(kept);
+		Assert.Equal("Weekly", Util.GetDisplayValue(task, "Pattern"));
+		Assert.Equal(true, Util.GetDisplayValue(task, "Weekly Rec: Thursday"));
+		Assert.Equal(end, ((DateTime)Util.GetDisplayValue(task, "Range: End Date")).Date);
+		DateTime next = start;
+		while (next.DayOfWeek != DayOfWeek.Tuesday && next.DayOfWeek != DayOfWeek.Thursday) next = next.AddDays(1);
+		Assert.Equal(next, ((DateTime)Util.GetDisplayValue(task, "Next Occurrence")).Date);
 	}
 }
