@@ -240,10 +240,10 @@ namespace DevExpress.XtraEditors
 
 		public int SelectedIndex { get { return comboBox.SelectedIndex; } set { SelectedItem = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; } }
 
-		// A value that is none of the items is the selected item too.
+		// The selected item's value, as the setter takes it; a value that is none of the items is the selected item too.
 		public object SelectedItem
 		{
-			get { return comboBox.SelectedIndex >= 0 ? comboBox.SelectedItem : EditValue; }
+			get { return comboBox.SelectedIndex >= 0 ? ItemValue(comboBox.SelectedItem) : EditValue; }
 			set { EditValue = ItemValue(value); }
 		}
 
@@ -476,7 +476,8 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	// Shows an image given as an Image or as its bytes.
+	// Shows an image given as an Image or as its bytes. Its context menu loads a picture from a file
+	// or deletes it (no value); ShowMenu is kept, not applied.
 	public class PictureEdit : BaseEdit
 	{
 		private readonly PictureBox pictureBox = new PictureBox();
@@ -486,7 +487,28 @@ namespace DevExpress.XtraEditors
 		{
 			pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
 			pictureBox.Click += delegate { OnClick(EventArgs.Empty); };
+			ContextMenuStrip menu = new ContextMenuStrip();
+			ToolStripItem load = menu.Items.Add("Load...", null, delegate { LoadImage(); });
+			ToolStripItem delete = menu.Items.Add("Delete", null, delegate { EditValue = null; });
+			menu.Opening += delegate
+			{
+				load.Enabled = properties.Enabled && !properties.ReadOnly;
+				delete.Enabled = load.Enabled && !IsNull;
+			};
+			pictureBox.ContextMenuStrip = menu;
 			Init(pictureBox);
+		}
+
+		private void LoadImage()
+		{
+			using (OpenFileDialog d = new OpenFileDialog())
+			{
+				d.Filter = "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.ico;*.emf;*.wmf|All files|*.*";
+				if (d.ShowDialog(this) != DialogResult.OK)
+					return;
+				try { EditValue = Image.FromStream(new MemoryStream(File.ReadAllBytes(d.FileName))); }
+				catch (ArgumentException) { }
+			}
 		}
 
 		public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
@@ -508,15 +530,22 @@ namespace DevExpress.XtraEditors
 
 	public class RadioGroup : BaseEdit
 	{
-		private readonly FlowLayoutPanel panel = new FlowLayoutPanel();
+		private readonly Panel panel = new Panel();
 		private int reportedIndex = -1;
 
 		public RadioGroup() : this(new RepositoryItemRadioGroup()) { }
 		internal RadioGroup(RepositoryItemRadioGroup properties) : base(properties)
 		{
-			panel.FlowDirection = FlowDirection.TopDown;
-			panel.AutoScroll = true;
+			panel.Layout += delegate { Arrange(); };
 			Init(panel);
+		}
+
+		// The items share the editor's height in equal rows, one below the other, each as wide as the editor.
+		private void Arrange()
+		{
+			int n = panel.Controls.Count;
+			for (int i = 0; i < n; i++)
+				panel.Controls[i].SetBounds(0, i * panel.ClientSize.Height / n, panel.ClientSize.Width, panel.ClientSize.Height / n);
 		}
 
 		public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
@@ -553,7 +582,6 @@ namespace DevExpress.XtraEditors
 			{
 				RadioButton b = new RadioButton();
 				b.Text = Properties.Items[i].ToString();
-				b.AutoSize = true;
 				b.Tag = Properties.Items[i];
 				b.AutoCheck = !Properties.ReadOnly;
 				b.Enabled = Properties.Enabled;

@@ -1,9 +1,10 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
-using ComponentGo.Calendars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using EvtaTra;
@@ -99,39 +100,96 @@ public class CalendarJobTests
 			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
 		});
 	}
+}
+
+// The Recurrence tab of a task from File > Import... of a project file, set as a user sets it, on
+// the seed data in memory (the import runs on a thread of its own, as in ImportExportTests).
+public class RecurrenceJobTests
+{
+	// A check box or radio button of the Recurrence tab, it and the other options of its field shown whole.
+	static T Shown<T>(Control screen, string field, string text = null) where T : ButtonBase
+	{
+		T[] options = DialogTests.All<T>(TestWorkspace.field<UserControlEdit>(screen, field));
+		foreach (T c in options)
+			Assert.True(c.Height >= c.Font.Height && c.Parent.ClientRectangle.Contains(c.Bounds), field + " " + c.Text);
+		return options.First(b => text == null || b.Text == text);
+	}
+
+	static bool On(ButtonBase c)
+	{
+		return c is CheckBox ? ((CheckBox)c).CheckState == CheckState.Checked : ((RadioButton)c).Checked;
+	}
+
+	// Clicked until it shows the state wanted, as a user does.
+	static void Set(ButtonBase c, bool on)
+	{
+		for (int i = 0; i < 3 && On(c) != on; i++)
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+	}
+
+	// The task's edit dialog as Util.Edit (File > Edit...) sets it up, on its Recurrence tab, answered by the action.
+	static void Recurrence(Entity task, Action<FormEditEntity, UserControlRecurrence> answer)
+	{
+		using (FormEditEntity f = new FormEditEntity())
+		{
+			f.Entity = task;
+			f.Show();
+			DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0].SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(f, "tabItemRecurrence");
+			DialogTests.Settle();
+			answer(f, DialogTests.All<UserControlRecurrence>(f)[0]);
+		}
+	}
+
+	static readonly string[] Days = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
 
 	[Fact]
-	public void J20_RecurrenceOfANewEventGivesItsOccurrencesInTheCalendar()
+	public void J20_WeeklyRecurrenceOfAnImportedTaskIsKeptAndGivesItsNextOccurrence()
 	{
-		live.Do(delegate
+		// a task imported under a project from a project file, starting tomorrow
+		TestWorkspace.InMemory();
+		Entity project = Util.CreateEntity(Util.Account, EntityType.Project);
+		DateTime start = DateTime.Today.AddDays(1), end = start.AddDays(27);
+		string file = Path.Combine(Path.GetTempPath(), "RecurrenceJobTests." + Guid.NewGuid() + ".mpp");
+		File.WriteAllText(file, @"<Project xmlns=""http://schemas.microsoft.com/project""><Tasks><Task><UID>1</UID><ID>1</ID><Name>Review</Name>
+<OutlineLevel>1</OutlineLevel><Start>" + start.ToString("yyyy-MM-dd") + "T08:00:00</Start><Duration>PT8H0M0S</Duration></Task></Tasks></Project>");
+		UserControlWorkspace workspace = (UserControlWorkspace)FormatterServices.GetUninitializedObject(typeof(UserControlWorkspace));
+		GC.SuppressFinalize(workspace);
+		workspace.barStaticItemImport = new DevExpress.XtraBars.BarStaticItem();
+		FormWorkspace.formWorkspace.userControlWorkspace = workspace;
+		Timer open = ImportExportTests.Answer(file);
+		Util.Import(project, EntityType.Task);
+		TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetChildEntities(project).Count == 1, 30);
+		open.Stop();
+		Entity task = (Entity)Util.GetChildEntities(project)[0];
+		// weekly on Tuesday and Thursday, ending by a date, saved
+		Recurrence(task, (f, r) =>
 		{
-			JobTests.Select(Util.Account.ID);
-			JobTests.Handler("barButtonItemCalendar");
-			DateTime start = DateTime.Today;
-			Entity ev = null;
-			Answer(EntityType.Event, f =>
-			{
-				ev = f.Entity;
-				DateTimePicker startDate = DialogTests.All<DateTimePicker>(DialogTests.All<UserControlEdit>(f).First(u => u.FieldName == "Start Date"))[0];
-				startDate.Checked = true;
-				startDate.Value = start;
-				Tab(f, "tabItemRecurrence");
-				UserControlRecurrence recurrence = DialogTests.All<UserControlRecurrence>(f)[0];
-				// every 2 days, 3 times
-				Editor<CheckEdit>(recurrence, "uDefineRecurrence").Checked = true;
-				Editor<TextEdit>(recurrence, "uDailyNumberofDays").Text = "2";
-				RadioGroup range = Editor<RadioGroup>(recurrence, "uRange");
-				for (int i = 0; i < range.Properties.Items.Count; i++)
-					if ((string)range.Properties.Items[i].Value == "End After:") range.SelectedIndex = i;
-				Editor<TextEdit>(recurrence, "uRangeOcurrencesNumber").Text = "3";
-				JobTests.Save(f);
-			});
-			DialogTests.Click("barButtonItemNew");
-			ComboCalendar combo = TestWorkspace.field<ComboCalendar>(M, "comboCalendar");
-			DateTime[] expected = { start, start.AddDays(2), start.AddDays(4) };
-			TestWorkspace.WaitFor(() => combo.Appointments.Cast<Appointment>().Count(x => x.Tag == ev) == 3, 30);
-			Assert.Equal(expected, combo.Appointments.Cast<Appointment>().Where(x => x.Tag == ev).Select(x => x.DateBegin).OrderBy(x => x));
-			JobTests.Handler("barButtonItemNotes");
+			Set(Shown<CheckBox>(r, "uDefineRecurrence"), true);
+			Set(Shown<RadioButton>(r, "uPattern", "Weekly"), true);
+			foreach (string day in Days)
+				Set(Shown<CheckBox>(r, "uWeeklyRec" + day), day == "Tuesday" || day == "Thursday");
+			Set(Shown<RadioButton>(r, "uRange", "End By:"), true);
+			DateTimePicker until = DialogTests.All<DateTimePicker>(TestWorkspace.field<UserControlEdit>(r, "uRangeEndDate"))[0];
+			until.Checked = true;
+			until.Value = end;
+			JobTests.Save(f);
 		});
+		// opened again, the tab shows what was set
+		bool kept = false;
+		Recurrence(task, (f, r) =>
+		{
+			kept = On(Shown<CheckBox>(r, "uDefineRecurrence")) && On(Shown<RadioButton>(r, "uPattern", "Weekly"))
+				&& Days.All(day => On(Shown<CheckBox>(r, "uWeeklyRec" + day)) == (day == "Tuesday" || day == "Thursday"))
+				&& On(Shown<RadioButton>(r, "uRange", "End By:"))
+				&& DialogTests.All<DateTimePicker>(TestWorkspace.field<UserControlEdit>(r, "uRangeEndDate"))[0].Value.Date == end;
+			f.Close();
+		});
+		Assert.True(kept);
+		Assert.Equal("Weekly", Util.GetDisplayValue(task, "Pattern"));
+		Assert.Equal(true, Util.GetDisplayValue(task, "Weekly Rec: Thursday"));
+		Assert.Equal(end, ((DateTime)Util.GetDisplayValue(task, "Range: End Date")).Date);
+		DateTime next = start;
+		while (next.DayOfWeek != DayOfWeek.Tuesday && next.DayOfWeek != DayOfWeek.Thursday) next = next.AddDays(1);
+		Assert.Equal(next, ((DateTime)Util.GetDisplayValue(task, "Next Occurrence")).Date);
 	}
 }
