@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
@@ -130,10 +129,8 @@ public class RecurrenceJobTests
 	// The task's edit dialog as Util.Edit (File > Edit...) sets it up, on its Recurrence tab, answered by the action.
 	static void Recurrence(Entity task, Action<FormEditEntity, UserControlRecurrence> answer)
 	{
-		using (FormEditEntity f = new FormEditEntity())
+		using (FormEditEntity f = ScreenEditorTests.open(task))
 		{
-			f.Entity = task;
-			f.Show();
 			DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0].SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(f, "tabItemRecurrence");
 			DialogTests.Settle();
 			answer(f, DialogTests.All<UserControlRecurrence>(f)[0]);
@@ -146,20 +143,12 @@ public class RecurrenceJobTests
 	public void J20_WeeklyRecurrenceOfAnImportedTaskIsKeptAndGivesItsNextOccurrence()
 	{
 		// a task imported under a project from a project file, starting tomorrow
-		TestWorkspace.InMemory();
-		Entity project = Util.CreateEntity(Util.Account, EntityType.Project);
+		Entity project = ImportExportTests.Project();
 		DateTime start = DateTime.Today.AddDays(1), end = start.AddDays(27);
-		string file = Path.Combine(Path.GetTempPath(), "RecurrenceJobTests." + Guid.NewGuid() + ".mpp");
+		string file = ImportExportTests.Temp(".mpp");
 		File.WriteAllText(file, @"<Project xmlns=""http://schemas.microsoft.com/project""><Tasks><Task><UID>1</UID><ID>1</ID><Name>Review</Name>
 <OutlineLevel>1</OutlineLevel><Start>" + start.ToString("yyyy-MM-dd") + "T08:00:00</Start><Duration>PT8H0M0S</Duration></Task></Tasks></Project>");
-		UserControlWorkspace workspace = (UserControlWorkspace)FormatterServices.GetUninitializedObject(typeof(UserControlWorkspace));
-		GC.SuppressFinalize(workspace);
-		workspace.barStaticItemImport = new DevExpress.XtraBars.BarStaticItem();
-		FormWorkspace.formWorkspace.userControlWorkspace = workspace;
-		Timer open = ImportExportTests.Answer(file);
-		Util.Import(project, EntityType.Task);
-		TestWorkspace.WaitFor(() => !Util.importStarted && Util.GetChildEntities(project).Count == 1, 30);
-		open.Stop();
+		ImportExportTests.Import(project, EntityType.Task, file, 1);
 		Entity task = (Entity)Util.GetChildEntities(project)[0];
 		// weekly on Tuesday and Thursday, ending by a date, saved
 		Recurrence(task, (f, r) =>

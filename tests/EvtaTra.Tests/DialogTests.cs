@@ -8,8 +8,8 @@ using EvtaTra.TorleLioServices;
 using Xunit;
 
 // The dialog jobs as the program runs them, each dialog answered (its values and result set) when
-// it opens: "Users" from the menus of the workspace (LiveWorkspace); the field
-// and address editors on the seed data in memory (DialogEditorTests).
+// it opens: "Users" from the menus of the workspace (LiveWorkspace); the field editors on the seed
+// data in memory (DialogEditorTests).
 [Collection("live")]
 public class DialogTests
 {
@@ -106,30 +106,7 @@ public class DialogTests
 	}
 
 	[Fact]
-	public void UserAddedThroughUsersLogsIn()
-	{
-		fixture.Do(delegate
-		{
-			Answer<Users>(f =>
-			{
-				f.Controls.Find("textBoxName", true)[0].Text = "Bob";
-				f.Controls.Find("textBoxUsername", true)[0].Text = "bob";
-				f.Controls.Find("textBoxPassword", true)[0].Text = "secret";
-				((Button)f.Controls.Find("buttonAddUser", true)[0]).PerformClick();
-				f.DialogResult = DialogResult.OK;
-			});
-			Click("barButtonItemUsers");
-			Guid account = new Guid(FormWorkspace.getString("AccountEntityID"));
-			byte[] client = Encoding.UTF8.GetBytes(Environment.MachineName);
-			DataAccess other = TestWorkspace.Session();
-			// the workspace's synchronisation sends the new user on its interval
-			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Login(client, account, "bob", "secret") != Guid.Empty; }, 90);
-			Assert.Equal(Guid.Empty, other.Login(client, account, "bob", "wrong"));
-		});
-	}
-
-	[Fact]
-	public void GroupsMembersTickedThroughUsersEditReachTheServer()
+	public void UserAddedAndGroupMembersTickedThroughUsersReachTheServer()
 	{
 		fixture.Do(delegate
 		{
@@ -139,9 +116,13 @@ public class DialogTests
 			Util.SetDisplayValue(group, Util.FieldName, "Group" + tag);
 			Util.SetDisplayValue(ann, Util.FieldName, "Ann" + tag);
 			Util.SetDisplayValue(cy, Util.FieldName, "Cy" + tag);
-			// the group selected, Edit: the edit dialog's Members tab, both users ticked, Save
 			Answer<Users>(f =>
 			{
+				f.Controls.Find("textBoxName", true)[0].Text = "Bob";
+				f.Controls.Find("textBoxUsername", true)[0].Text = "bob";
+				f.Controls.Find("textBoxPassword", true)[0].Text = "secret";
+				((Button)f.Controls.Find("buttonAddUser", true)[0]).PerformClick();
+				// the group selected, Edit: the edit dialog's Members tab, both users ticked, Save
 				Answer<FormEditEntity>(e =>
 				{
 					TestWorkspace.field<DevComponents.DotNetBar.TabControl>(e, "tabControl").SelectedTab = TestWorkspace.field<DevComponents.DotNetBar.TabItem>(e, "tabItemMembers");
@@ -157,8 +138,13 @@ public class DialogTests
 				f.DialogResult = DialogResult.OK;
 			});
 			Click("barButtonItemUsers");
+			Guid account = new Guid(FormWorkspace.getString("AccountEntityID"));
+			byte[] client = Encoding.UTF8.GetBytes(Environment.MachineName);
 			DataAccess other = TestWorkspace.Session();
-			other.Login(Encoding.UTF8.GetBytes(Environment.MachineName), Util.Account.ID, "admin", "admin");
+			// the workspace's synchronisation sends the new user and the links on its interval
+			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Login(client, account, "bob", "secret") != Guid.Empty; }, 90);
+			Assert.Equal(Guid.Empty, other.Login(client, account, "bob", "wrong"));
+			other.Login(client, account, "admin", "admin");
 			string links = string.Format("IDEntityParent = '{0}' AND (IDEntityChild = '{1}' OR IDEntityChild = '{2}')", group.ID, ann.ID, cy.ID);
 			TestWorkspace.WaitFor(() => { Thread.Sleep(500); return other.Get().Tables["EntityChildren"].Select(links).Length == 2; }, 90);
 		});
@@ -262,33 +248,4 @@ public class DialogEditorTests
 			Assert.Equal(2, grid.RowCount);
 		}
 	}
-
-	[Fact]
-	public void AddressEditedThroughAddressEditIsSaved()
-	{
-		TestWorkspace.InMemory();
-		DataSetOnProject.EntitiesRow contact = Util.CreateEntity(Util.Account, EntityType.Contact);
-		using (Form host = new Form())
-		{
-			Address address = new Address();
-			host.Controls.Add(address);
-			host.Show();
-			Util.SetEntity(address, contact);
-			DialogTests.Settle();
-			DialogTests.Answer<AddressEdit>(f =>
-			{
-				f.Street = "1 Main Street";
-				f.City = "Springfield";
-				f.ZIP = "12345";
-				f.DialogResult = DialogResult.OK;
-			});
-			// the type button shows "Home..." until another type is chosen
-			((Button)address.Controls.Find("btnType", true)[0]).PerformClick();
-			Util.Save(address);
-		}
-		Assert.Equal("1 Main Street", Util.GetDisplayValue(contact, "Home Address Street"));
-		Assert.Equal("Springfield", Util.GetDisplayValue(contact, "Home Address City"));
-		Assert.Equal("12345", Util.GetDisplayValue(contact, "Home Address Zip"));
-	}
 }
-

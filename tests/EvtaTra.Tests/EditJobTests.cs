@@ -45,14 +45,10 @@ public class EditJobTests
 				next = f.Entity;
 				DialogTests.Click("barButtonItemPrevious", f);
 				back = f.Entity;
-				DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
-				tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
-				DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
-				DataGridViewRow description = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Description");
-				values.CurrentCell = description.Cells[1];
-				values.BeginEdit(true);
+				DataGridView values = AllFields(f, "Description");
 				DialogTests.All<DevExpress.XtraEditors.BaseEdit>(values)[0].EditValue = "Described";
-				values.CurrentCell = values.Rows[description.Index == 0 ? 1 : 0].Cells[1];
+				values.CurrentCell = values.Rows[values.CurrentCell.RowIndex == 0 ? 1 : 0].Cells[1];
+				DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
 				tabs.SelectedTab = tabs.Tabs[0];
 				DialogTests.All<UserControlEditString>(f).First(c => c.FieldName == "Name").Value = "Edited";
 				JobTests.Save(f);
@@ -88,6 +84,17 @@ public class EditJobTests
 		});
 	}
 
+	// The edit dialog's All Fields tab, the field's value cell in edit.
+	static DataGridView AllFields(FormEditEntity f, string field)
+	{
+		DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
+		tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
+		DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
+		values.CurrentCell = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == field).Cells[1];
+		values.BeginEdit(true);
+		return values;
+	}
+
 	// The item's edit dialog from File > Edit: the field's cell on the All Fields tab edited with the
 	// picture editor's context menu, then another cell, Save.
 	static void Photo(Entity item, string field, string command)
@@ -95,16 +102,11 @@ public class EditJobTests
 		JobTests.Select(item.ID);
 		DialogTests.Answer<FormEditEntity>(f =>
 		{
-			DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
-			tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
-			DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
-			DataGridViewRow row = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == field);
-			values.CurrentCell = row.Cells[1];
-			values.BeginEdit(true);
+			DataGridView values = AllFields(f, field);
 			PictureBox picture = DialogTests.All<PictureBox>(DialogTests.All<DevExpress.XtraEditors.PictureEdit>(values)[0])[0];
 			picture.ContextMenuStrip.Show(picture, new Point(2, 2));
 			picture.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == command).PerformClick();
-			values.CurrentCell = values.Rows[row.Index == 0 ? 1 : 0].Cells[1];
+			values.CurrentCell = values.Rows[values.CurrentCell.RowIndex == 0 ? 1 : 0].Cells[1];
 			JobTests.Save(f);
 		});
 		JobTests.Handler("barButtonItemEdit");
@@ -138,7 +140,7 @@ public class EditJobTests
 	}
 }
 
-// The contact's phone and e-mail editors (UserControlEditContact), on the seed data in memory.
+// The contact's phone, e-mail and address editors (UserControlEditContact), on the seed data in memory.
 public class ContactEditorJobTests
 {
 	// The contact's editor, its entity set before it shows, as the edit dialog opens it.
@@ -171,7 +173,7 @@ public class ContactEditorJobTests
 	}
 
 	[Fact]
-	public void J44_PhoneFromPhoneEditAndSecondEmailAreSaved()
+	public void J44_PhoneFromPhoneEditSecondEmailAndAddressAreSaved()
 	{
 		TestWorkspace.InMemory();
 		Entity contact = Util.CreateEntity(Util.Account, EntityType.Contact);
@@ -187,11 +189,21 @@ public class ContactEditorJobTests
 			Control emails = editor.Controls.Find("emails", true)[0];
 			TestWorkspace.field<MenuItem>(emails, "menuItemEmail2").PerformClick();
 			((UserControlEditString)emails.Controls.Find("uEmail2", true)[0]).Value = "pat@example.org";
+			// the address from AddressEdit, opened by the address's type button ("Home...")
+			DialogTests.Answer<AddressEdit>(f =>
+			{
+				f.Street = "1 Main Street";
+				f.City = "Springfield";
+				f.DialogResult = DialogResult.OK;
+			});
+			((Button)editor.Controls.Find("address", true)[0].Controls.Find("btnType", true)[0]).PerformClick();
 			Util.Save(editor);
 		}
 		Assert.Equal("555 0100", Util.GetDisplayValue(contact, "Mobile Phone"));
 		Assert.Equal("555 0200", Util.GetDisplayValue(contact, "Home Phone"));
 		Assert.Equal("pat@example.org", Util.GetDisplayValue(contact, "E-mail 2"));
+		Assert.Equal("1 Main Street", Util.GetDisplayValue(contact, "Home Address Street"));
+		Assert.Equal("Springfield", Util.GetDisplayValue(contact, "Home Address City"));
 		// opened again, each number is back in its row
 		using (Form host = new Form())
 		{

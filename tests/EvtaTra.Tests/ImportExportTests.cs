@@ -17,13 +17,13 @@ public class ImportExportTests
 {
 	static int messages;
 
-	static Entity Project()
+	internal static Entity Project()
 	{
 		TestWorkspace.InMemory();
 		return Util.CreateEntity(Util.Account, EntityType.Project);
 	}
 
-	static string Temp(string extension)
+	internal static string Temp(string extension)
 	{
 		return Path.Combine(Path.GetTempPath(), "ImportExportTests." + Guid.NewGuid() + extension);
 	}
@@ -61,7 +61,7 @@ public class ImportExportTests
 	}
 
 	// Imports the file under parent and waits for the import thread to create count tasks.
-	static void Import(Entity parent, EntityType type, string file, int count)
+	internal static void Import(Entity parent, EntityType type, string file, int count)
 	{
 		// the status bar item the import reports its progress in, without the rest of the workspace
 		UserControlWorkspace workspace = (UserControlWorkspace)FormatterServices.GetUninitializedObject(typeof(UserControlWorkspace));

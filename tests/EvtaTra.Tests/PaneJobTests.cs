@@ -8,8 +8,8 @@ using EvtaTra;
 using Xunit;
 using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
 
-// The details pane, the edit dialog's tabs and log, the e-mail options, About and the grid
-// layout, on the workspace of LiveWorkspace as the user reaches them.
+// The details pane, the edit dialog's tabs and log, the e-mail options and the grid layout, on
+// the workspace of LiveWorkspace as the user reaches them.
 [Collection("live")]
 public class PaneJobTests
 {
@@ -139,8 +139,7 @@ public class PaneJobTests
 	{
 		DataGridView grid = DialogTests.All<DataGridView>(table)[0];
 		System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, -1, false);
-		typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
-			new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0) });
+		Mouse(grid, "OnMouseDown", MouseButtons.Right, header.X + header.Width / 2, header.Y + header.Height / 2);
 		Form chooser = table.gridView.CustomizationForm;
 		CheckedListBox list = DialogTests.All<CheckedListBox>(chooser)[0];
 		list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == column.Caption), visible);
@@ -168,11 +167,11 @@ public class PaneJobTests
 			DataGridView grid = DialogTests.All<DataGridView>(table)[0];
 			DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).First();
 			System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(first.Index, -1, false);
-			int width = first.Width + 30;
+			int width = first.Width + 30, y = header.Y + header.Height / 2;
 			string dragged = first.Name;
-			Mouse(grid, "OnMouseDown", MouseButtons.Left, header.Right - 1, header.Y + header.Height / 2);
-			Mouse(grid, "OnMouseMove", MouseButtons.Left, header.Right + 29, header.Y + header.Height / 2);
-			Mouse(grid, "OnMouseUp", MouseButtons.Left, header.Right + 29, header.Y + header.Height / 2);
+			Mouse(grid, "OnMouseDown", MouseButtons.Left, header.Right - 1, y);
+			Mouse(grid, "OnMouseMove", MouseButtons.Left, header.Right + 29, y);
+			Mouse(grid, "OnMouseUp", MouseButtons.Left, header.Right + 29, y);
 			Choose(table, column, false);
 			try
 			{

@@ -40,21 +40,6 @@ public class WorkspaceStartTests
 	}
 
 	[Fact]
-	public void MainWindowLoadsTheAccountAndSendsNewEntities()
-	{
-		live.Do(delegate
-		{
-			Assert.True(FormWorkspace.FirstLoadComplete);
-			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
-			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
-			// a fresh login of another proxy sees it once Core has sent it
-			DataAccess other = TestWorkspace.Session();
-			Assert.NotEqual(Guid.Empty, other.Login(new byte[0], Util.Account.ID, "admin", "admin"));
-			TestWorkspace.WaitFor(() => { System.Threading.Thread.Sleep(500); return other.Get().Tables["Entities"].Select("ID='" + folder.ID + "'").Length == 1; }, 90);
-		});
-	}
-
-	[Fact]
 	public void TheFirstLoadWaitsForTheMainWindowAndRunsOnItsThread()
 	{
 		live.Do(delegate
@@ -71,6 +56,7 @@ public class WorkspaceStartTests
 			Assert.Equal(0, w.data.Entities.Count);
 			w.Show();
 			TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
 			Assert.Equal(0, offThread);
 			w.Close();
 			live.Start();
