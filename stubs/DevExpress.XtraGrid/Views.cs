@@ -507,11 +507,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 			GridColumn c = column(e.ColumnIndex);
 			if (e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
 				return;
+			object value = GetRowCellValue(e.RowIndex, c);
 			RepositoryItemImageComboBox images = GetRowCellEdit(e.RowIndex, c) as RepositoryItemImageComboBox;
-			Image image = images != null ? images.GetImage(GetRowCellValue(e.RowIndex, c)) : null;
+			Image image = images != null ? images.GetImage(value) : null;
 			if (!HasCustomDraw && image == null)
 				return;
-			RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, c, e.RowIndex, GetRowCellValue(e.RowIndex, c));
+			RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, c, e.RowIndex, value);
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
 			OnCustomDrawCell(a);
 			if (!a.Handled && image == null)

@@ -148,7 +148,7 @@ public class PaneJobTests
 		DialogTests.Settle();
 	}
 
-	static void Mouse(Control c, string on, MouseButtons button, int x, int y)
+	internal static void Mouse(Control c, string on, MouseButtons button, int x, int y)
 	{
 		typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
 	}
@@ -219,7 +219,7 @@ public class PaneNotificationTests
 			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupAllItems").Select();
 			TestWorkspace.WaitFor(() => dismiss() != null, 30);
 			TextBox link = DialogTests.All<TextBox>(dismiss())[0];
-			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+			PaneJobTests.Mouse(link, "OnMouseDown", MouseButtons.Left, 2, 2);
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
 			TestWorkspace.WaitFor(() => data.Notifications.Rows.Cast<DataRow>().All(r => r.RowState == DataRowState.Deleted), 30);
 			TestWorkspace.WaitFor(() => dismiss() == null, 30);
