@@ -515,17 +515,7 @@ namespace DevExpress.XtraEditors
 
 		public Image Image { get { return pictureBox.Image; } set { EditValue = value; } }
 
-		protected override void DisplayValue()
-		{
-			Image img = EditValue as Image;
-			byte[] b = EditValue as byte[];
-			if (img == null && b != null && b.Length > 0)
-			{
-				try { img = Image.FromStream(new MemoryStream(b)); }
-				catch (ArgumentException) { }
-			}
-			pictureBox.Image = img;
-		}
+		protected override void DisplayValue() { pictureBox.Image = Properties.GetImage(EditValue); }
 	}
 
 	public class RadioGroup : BaseEdit

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -207,6 +208,18 @@ namespace DevExpress.XtraEditors.Repository
 		public bool ShowMenu { get; set; } = true;
 		public override BaseEdit CreateEditor() { return new PictureEdit(this); }
 		protected override string ValueText(object value) { return string.Empty; }
+
+		// The picture of a value, an Image or its bytes, or null.
+		public Image GetImage(object editValue)
+		{
+			byte[] b = editValue as byte[];
+			if (b != null && b.Length > 0)
+			{
+				try { return Image.FromStream(new MemoryStream(b)); }
+				catch (ArgumentException) { }
+			}
+			return editValue as Image;
+		}
 	}
 
 	public class RepositoryItemImageEdit : RepositoryItemPictureEdit

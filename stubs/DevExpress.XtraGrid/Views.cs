@@ -501,15 +501,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 			e.FormattingApplied = true;
 		}
 
-		// CustomDrawCell paints over the cell's background; an image combo's cell shows its item's picture, then its text.
+		// CustomDrawCell paints over the cell's background; an image combo's cell shows its item's picture, then its
+		// text, a picture editor's cell its picture fitted to the cell.
 		private void cellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			GridColumn c = column(e.ColumnIndex);
 			if (e.RowIndex < 0 || c == null || e.RowIndex >= RowCount)
 				return;
 			object value = GetRowCellValue(e.RowIndex, c);
-			RepositoryItemImageComboBox images = GetRowCellEdit(e.RowIndex, c) as RepositoryItemImageComboBox;
-			Image image = images != null ? images.GetImage(value) : null;
+			RepositoryItem item = GetRowCellEdit(e.RowIndex, c);
+			RepositoryItemImageComboBox images = item as RepositoryItemImageComboBox;
+			Image image = images != null ? images.GetImage(value) : item is RepositoryItemPictureEdit ? ((RepositoryItemPictureEdit)item).GetImage(value) : null;
 			if (!HasCustomDraw && image == null)
 				return;
 			RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, c, e.RowIndex, value);
@@ -519,9 +521,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 				e.PaintContent(e.ClipBounds);
 			else if (!a.Handled)
 			{
-				int size = Math.Min(image.Height, e.CellBounds.Height - 2);
-				e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size);
-				Rectangle text = new Rectangle(e.CellBounds.X + size + 4, e.CellBounds.Y, Math.Max(e.CellBounds.Width - size - 4, 0), e.CellBounds.Height);
+				float scale = Math.Min((e.CellBounds.Height - 2f) / image.Height, (e.CellBounds.Width - 4f) / image.Width);
+				if (images != null)
+					scale = Math.Min(scale, 1);
+				Size size = new Size((int)(image.Width * scale), (int)(image.Height * scale));
+				e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size.Height) / 2, size.Width, size.Height);
+				Rectangle text = new Rectangle(e.CellBounds.X + size.Width + 4, e.CellBounds.Y, Math.Max(e.CellBounds.Width - size.Width - 4, 0), e.CellBounds.Height);
 				TextRenderer.DrawText(e.Graphics, e.FormattedValue as string, e.CellStyle.Font, text, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 			}
 			e.Handled = true;

@@ -84,11 +84,13 @@ public class EditJobTests
 		});
 	}
 
-	// The edit dialog's All Fields tab, the field's value cell in edit.
+	// The edit dialog's All Fields tab, the field's value cell in edit once the tab has loaded, as the
+	// user sees it (its list is built again a moment after the tab shows, and that closes an open editor).
 	static DataGridView AllFields(FormEditEntity f, string field)
 	{
 		DevComponents.DotNetBar.TabControl tabs = DialogTests.All<DevComponents.DotNetBar.TabControl>(f)[0];
 		tabs.SelectedTab = tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>().First(t => t.Text == "All Fields");
+		DialogTests.Settle();
 		DataGridView values = DialogTests.All<DataGridView>(tabs)[0];
 		values.CurrentCell = values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == field).Cells[1];
 		values.BeginEdit(true);
@@ -96,20 +98,29 @@ public class EditJobTests
 	}
 
 	// The item's edit dialog from File > Edit: the field's cell on the All Fields tab edited with the
-	// picture editor's context menu, then another cell, Save.
-	static void Photo(Entity item, string field, string command)
+	// picture editor's context menu, then another cell, Save; the colour the field's cell then shows.
+	static Color Photo(Entity item, string field, string command)
 	{
 		JobTests.Select(item.ID);
+		Color shown = Color.Empty;
 		DialogTests.Answer<FormEditEntity>(f =>
 		{
 			DataGridView values = AllFields(f, field);
+			int row = values.CurrentCell.RowIndex;
 			PictureBox picture = DialogTests.All<PictureBox>(DialogTests.All<DevExpress.XtraEditors.PictureEdit>(values)[0])[0];
 			picture.ContextMenuStrip.Show(picture, new Point(2, 2));
 			picture.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == command).PerformClick();
-			values.CurrentCell = values.Rows[values.CurrentCell.RowIndex == 0 ? 1 : 0].Cells[1];
+			values.CurrentCell = values.Rows[row == 0 ? 1 : 0].Cells[1];
+			Rectangle cell = values.GetCellDisplayRectangle(1, row, false);
+			using (Bitmap screen = new Bitmap(values.Width, values.Height))
+			{
+				values.DrawToBitmap(screen, new Rectangle(Point.Empty, values.Size));
+				shown = screen.GetPixel(cell.X + 4, cell.Y + cell.Height / 2);
+			}
 			JobTests.Save(f);
 		});
 		JobTests.Handler("barButtonItemEdit");
+		return shown;
 	}
 
 	[Fact]
@@ -129,12 +140,13 @@ public class EditJobTests
 				red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
 			}
 			Timer open = ImportExportTests.Answer(file);
-			Photo(folder, field.Name, "Load...");
+			Func<Color, bool> isRed = c => c.R > 200 && c.G < 60;
+			Assert.True(isRed(Photo(folder, field.Name, "Load...")));
 			open.Stop();
 			Bitmap saved = new Bitmap((System.Drawing.Image)Util.GetDisplayValue(folder, field.Name));
 			Assert.Equal(new Size(4, 3), saved.Size);
-			Assert.True(saved.GetPixel(1, 1).R > 200 && saved.GetPixel(1, 1).G < 60);
-			Photo(folder, field.Name, "Delete");
+			Assert.True(isRed(saved.GetPixel(1, 1)));
+			Assert.False(isRed(Photo(folder, field.Name, "Delete")));
 			Assert.Equal(DBNull.Value, Util.GetDisplayValue(folder, field.Name));
 		});
 	}
