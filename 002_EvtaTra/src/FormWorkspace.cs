@@ -120,7 +120,11 @@ namespace EvtaTra
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			Util.Core.Enabled = true;
+			// Core starts on a timer's tick: the main view's start-up timers, running since it was
+			// made, tick first, so the first load never ends before the view sets up its columns.
+			System.Windows.Forms.Timer start = new System.Windows.Forms.Timer();
+			start.Tick += delegate { start.Dispose(); Util.Core.Enabled = true; };
+			start.Start();
 		}
 
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

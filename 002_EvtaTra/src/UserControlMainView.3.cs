@@ -176,8 +176,9 @@ namespace EvtaTra
             if (initColumns && FormWorkspace.FirstLoadComplete)
             {
                 timerRefresh.Stop();
-                ShowColumns = Util.GetColumns(SelectedEntityType, false);
                 saveGrid();
+                ShowColumns = Util.GetColumns(SelectedEntityType, false);
+                restoreGrid();
             }
         }
 

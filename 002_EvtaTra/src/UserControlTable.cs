@@ -1338,7 +1338,9 @@ namespace EvtaTra {
 					IsolatedStorageFileStream iStream = new IsolatedStorageFileStream(string.Format(CultureInfo.InvariantCulture, "Table.{0}.cache.xml", FormLogin.currentUser), FileMode.Open, FileAccess.Read, iStore);
 					ds.ReadXml(iStream, XmlReadMode.ReadSchema);
 					if (ds.Tables.Count > 1) {
-						fields = new ArrayList();
+						// Each list is handed over once filled: the UI thread's column rebuild
+						// copies these lists meanwhile.
+						ArrayList cachedFields = new ArrayList();
 						foreach (System.Data.DataRow r in ds.Tables[1].Rows) {
 							DataSetTorleLio.FieldsRow fieldRow = Util.Data.Fields.NewFieldsRow();
 							fieldRow.ID = (Guid)r["ID"];
@@ -1347,20 +1349,22 @@ namespace EvtaTra {
 							fieldRow.Description = !r.IsNull("Description") ? (string)r["Description"] : null;
 							fieldRow.Order = (int)r["Order"];
 							fieldRow.System = (bool)r["System"];
-							fields.Add(fieldRow);
+							cachedFields.Add(fieldRow);
 						}
+						fields = cachedFields;
 						if (ds.Tables.Count > 2) {
-							fieldTypeChoices = new ArrayList();
+							ArrayList cachedChoices = new ArrayList();
 							foreach (System.Data.DataRow r in ds.Tables[2].Rows) {
 								DataSetTorleLio.FieldTypeChoicesRow fieldTypeChoiceRow = Util.Data.FieldTypeChoices.NewFieldTypeChoicesRow();
 								fieldTypeChoiceRow.IDFieldType = (Guid)r["IDFieldType"];
 								fieldTypeChoiceRow.Value = (string)r["Value"];
 								fieldTypeChoiceRow.Order = (int)r["Order"];
 								fieldTypeChoiceRow.System = (bool)r["System"];
-								fieldTypeChoices.Add(fieldTypeChoiceRow);
+								cachedChoices.Add(fieldTypeChoiceRow);
 							}
+							fieldTypeChoices = cachedChoices;
 							if (ds.Tables.Count > 3) {
-								fieldTypes = new ArrayList();
+								ArrayList cachedTypes = new ArrayList();
 								foreach (System.Data.DataRow r in ds.Tables[3].Rows) {
 									DataSetTorleLio.FieldTypesRow fieldTypeRow = Util.Data.FieldTypes.NewFieldTypesRow();
 									fieldTypeRow.ID = (Guid)r["ID"];
@@ -1368,8 +1372,9 @@ namespace EvtaTra {
 									fieldTypeRow.Order = (int)r["Order"];
 									fieldTypeRow.Description = !r.IsNull("Description") ? (string)r["Description"] : null;
 									fieldTypeRow.ReadOnly = (bool)r["ReadOnly"];
-									fieldTypes.Add(fieldTypeRow);
+									cachedTypes.Add(fieldTypeRow);
 								}
+								fieldTypes = cachedTypes;
 							}
 						}
 					}

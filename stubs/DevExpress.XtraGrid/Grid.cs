@@ -114,7 +114,13 @@ namespace DevExpress.XtraGrid.Columns
 		public bool Visible
 		{
 			get { return visibleIndex >= 0; }
-			set { if (value != Visible) VisibleIndex = value ? (View == null ? 0 : View.VisibleColumns.Count) : -1; }
+			set
+			{
+				// a column shown goes after the last shown one, in a place of its own
+				GridColumnReadOnlyCollection shown = View == null ? null : View.VisibleColumns;
+				if (value != Visible)
+					VisibleIndex = !value ? -1 : shown == null || shown.Count == 0 ? 0 : shown[shown.Count - 1].VisibleIndex + 1;
+			}
 		}
 		internal void SetLayout(int index, int w) { visibleIndex = index; width = w; }
 		internal bool Has(ColumnOptions o) { return (options & o) == o; }

@@ -405,6 +405,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				updating--;
 			}
 			closeEditor(false);
+			bool rowShown = grid.CurrentCell != null;
 			rebuilding = true;
 			try
 			{
@@ -438,6 +439,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 			finally
 			{
 				rebuilding = false;
+			}
+			// a grid that comes to show rows has its focused row, as a click gives it
+			if (!rowShown && grid.CurrentCell != null)
+			{
+				focused = grid.CurrentCell.RowIndex;
+				OnFocusedRowChanged(focused);
+				OnSelectionChanged();
 			}
 		}
 
@@ -619,6 +627,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 			private readonly GridView view;
 
 			internal KeyGrid(GridView view) { this.view = view; }
+
+			// Only the left button sorts by a header (Mono's DataGridView sorts on any button; the right one opens the chooser).
+			protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+			{
+				if (e.Button == MouseButtons.Left)
+					base.OnColumnHeaderMouseClick(e);
+			}
 
 			protected override bool ProcessDialogKey(Keys keyData)
 			{

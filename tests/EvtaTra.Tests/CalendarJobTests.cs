@@ -71,6 +71,7 @@ public class CalendarJobTests
 			// a note's name left in edit in the main grid's cell (the new holiday rebuilds its columns)
 			JobTests.Focus(JobTests.New("barButtonItemNewNote").ID, Util.Account.ID);
 			DataGridView cells = DialogTests.All<DataGridView>(M.userControlTable)[0];
+			cells.CurrentCell = cells.CurrentRow.Cells["Name"];
 			cells.BeginEdit(true);
 			cells.EditingControl.Text = "Left in edit";
 			bool listed = false;
@@ -89,7 +90,8 @@ public class CalendarJobTests
 				((SimpleButton)schedule.Controls.Find("btnNew", true)[0]).PerformClick();
 				FilteredDataView holidays = TestWorkspace.field<UserControlTable>(schedule, "userControlTable").dataView;
 				for (int i = 0; i < 30 && !holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID); i++) DialogTests.Settle();
-				listed = holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID);
+				// listed, its row focused for Properties... and Delete
+				listed = holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID) && schedule.Controls.Find("btnProperties", true)[0].Enabled;
 				JobTests.Save(f);
 			});
 			DialogTests.Click("barButtonItemSettings");

@@ -135,11 +135,14 @@ public class PaneJobTests
 
 	// The column chooser of the grid (a right click on a column header) shows or hides the column;
 	// closing it saves the grid's layout.
-	static void Choose(UserControlTable table, DevExpress.XtraGrid.Columns.GridColumn column, bool visible)
+	internal static void Choose(UserControlTable table, DevExpress.XtraGrid.Columns.GridColumn column, bool visible)
 	{
 		DataGridView grid = DialogTests.All<DataGridView>(table)[0];
 		System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, -1, false);
-		Mouse(grid, "OnMouseDown", MouseButtons.Right, header.X + header.Width / 2, header.Y + header.Height / 2);
+		// the right button clicked on it through the X server, as the user clicks
+		System.Drawing.Point p = grid.PointToScreen(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2));
+		using (System.Diagnostics.Process mouse = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 3 sleep 0.3 mousemove 0 0", p.X, p.Y)))
+			TestWorkspace.WaitFor(() => mouse.HasExited && table.gridView.CustomizationForm != null, 30);
 		Form chooser = table.gridView.CustomizationForm;
 		CheckedListBox list = DialogTests.All<CheckedListBox>(chooser)[0];
 		list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == column.Caption), visible);
@@ -158,11 +161,13 @@ public class PaneJobTests
 	{
 		live.Do(delegate
 		{
-			JobTests.Select(Util.Account.ID);
+			// a note in the grid of the account's notes
+			JobTests.New("barButtonItemNewNote");
 			W.userControlMainView.SelectedEntityType = EntityType.Note;
 			UserControlTable table = W.userControlMainView.userControlTable;
+			string sort = table.dataView.Sort;
 			DevExpress.XtraGrid.Columns.GridColumn column = table.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
-				.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Last();
+				.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).First();
 			// the right edge of the first column's header dragged 30 pixels further
 			DataGridView grid = DialogTests.All<DataGridView>(table)[0];
 			DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).First();
@@ -189,6 +194,9 @@ public class PaneJobTests
 				table.gridView.Columns[dragged].Width = width - 30;
 				Choose(table, column, true);
 			}
+			// shown again, the column has a place of its own; the right clicks sorted nothing
+			Assert.Equal(table.gridView.VisibleColumns.Count, table.gridView.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.VisibleIndex).Distinct().Count());
+			Assert.Equal(sort, table.dataView.Sort);
 		});
 	}
 }

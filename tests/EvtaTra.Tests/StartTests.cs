@@ -94,6 +94,13 @@ public class WorkspaceStartTests
 		live.Do(delegate
 		{
 			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
+			// the documents grid as the user leaves it, its last column hidden
+			JobTests.W.userControlMainView.SelectedEntityType = EntityType.Document;
+			Func<DevExpress.XtraGrid.Views.Grid.GridView> grid = () => JobTests.W.userControlMainView.userControlTable.gridView;
+			Func<string> columns = () => string.Join(",", grid().VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName));
+			string hidden = grid().VisibleColumns[grid().VisibleColumns.Count - 1].FieldName;
+			PaneJobTests.Choose(JobTests.W.userControlMainView.userControlTable, grid().Columns[hidden], false);
+			string shown = columns();
 			FormWorkspace closed = FormWorkspace.formWorkspace;
 			DialogTests.Click("barButtonItemClose");
 			Assert.True(closed.IsDisposed);
@@ -105,6 +112,10 @@ public class WorkspaceStartTests
 			TestWorkspace.ForgetCaches();
 			live.Start();
 			Assert.NotNull(Util.GetEntity(folder.ID));
+			// with the local cache present, the grid comes up with its saved layout
+			TestWorkspace.WaitFor(() => !TestWorkspace.field<System.Windows.Forms.Timer>(JobTests.W.userControlMainView, "timerInitColumns").Enabled, 30);
+			Assert.Equal(shown, columns());
+			PaneJobTests.Choose(JobTests.W.userControlMainView.userControlTable, grid().Columns[hidden], true);
 		});
 	}
 }
