@@ -807,7 +807,7 @@ namespace EvtaTra {
 				DataSetOnProject.InitTable(this, table);
 			}
 
-			public event FieldTypeChoicesRowChangeEventHandler FieldTypeChoicesRowChanged, FieldTypeChoicesRowDeleted;
+			public event FieldTypeChoicesRowChangeEventHandler FieldTypeChoicesRowChanged, FieldTypeChoicesRowDeleting, FieldTypeChoicesRowDeleted;
 
 			public FieldTypeChoicesRow AddFieldTypeChoicesRow(FieldTypesRow parentFieldTypesRowByFieldTypesFieldTypeChoices, string Value, int Order, bool System) {
 				FieldTypeChoicesRow rowFieldTypeChoicesRow = ((FieldTypeChoicesRow)(this.NewRow()));
@@ -855,6 +855,13 @@ namespace EvtaTra {
 				base.OnRowChanged(e);
 				if ((this.FieldTypeChoicesRowChanged != null)) {
 					this.FieldTypeChoicesRowChanged(this, new FieldTypeChoicesRowChangeEvent(((FieldTypeChoicesRow)(e.Row)), e.Action));
+				}
+			}
+
+			protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+				base.OnRowDeleting(e);
+				if ((this.FieldTypeChoicesRowDeleting != null)) {
+					this.FieldTypeChoicesRowDeleting(this, new FieldTypeChoicesRowChangeEvent(((FieldTypeChoicesRow)(e.Row)), e.Action));
 				}
 			}
 

@@ -919,7 +919,7 @@ namespace EvtaTra {
 			Util.Data.FieldTypes.FieldTypesRowChanged += new DataSetTorleLio.FieldTypesRowChangeEventHandler(FieldTypes_FieldTypesRowChange);
 			Util.Data.FieldTypes.FieldTypesRowDeleted += new DataSetTorleLio.FieldTypesRowChangeEventHandler(FieldTypes_FieldTypesRowChange);
 			Util.Data.FieldTypeChoices.FieldTypeChoicesRowChanged += new DataSetTorleLio.FieldTypeChoicesRowChangeEventHandler(FieldTypeChoices_FieldTypeChoicesRowChange);
-			Util.Data.FieldTypeChoices.FieldTypeChoicesRowDeleted += new DataSetTorleLio.FieldTypeChoicesRowChangeEventHandler(FieldTypeChoices_FieldTypeChoicesRowChange);
+			Util.Data.FieldTypeChoices.FieldTypeChoicesRowDeleting += new DataSetTorleLio.FieldTypeChoicesRowChangeEventHandler(FieldTypeChoices_FieldTypeChoicesRowChange);
 		}
 
 		private void timerInitFocusStart() {

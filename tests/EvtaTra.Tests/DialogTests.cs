@@ -197,7 +197,7 @@ public class DialogEditorTests
 			((Button)values.Controls.Find("btnNew", true)[0]).PerformClick();
 			Util.SetValue(task, "Colour", "Green");
 			DialogTests.Settle();
-			// the field in use gets a third choice through its Properties
+			// the field in use loses a choice no task holds and gets another through its Properties
 			DevExpress.XtraGrid.Views.Grid.GridView grid = TestWorkspace.field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridView");
 			for (int i = 0; i < grid.RowCount; i++)
 				if ((string)grid.GetDataRow(i)["FieldName"] == "Colour") grid.FocusedRowHandle = i;
@@ -205,6 +205,7 @@ public class DialogEditorTests
 			{
 				DialogTests.Answer<FieldTypeChoices>(c =>
 				{
+					c.Values.Remove("Red");
 					c.Values.Add("Blue");
 					c.DialogResult = DialogResult.OK;
 				});
@@ -215,7 +216,7 @@ public class DialogEditorTests
 		}
 		DataSetOnProject.FieldsRow colour = Util.GetField(EntityType.Task, "Colour");
 		Assert.NotNull(colour);
-		Assert.Equal(new string[] { "Red", "Green", "Blue" }, (string[])Util.GetFieldTypeChoices(colour).ToArray(typeof(string)));
+		Assert.Equal(new string[] { "Green", "Blue" }, (string[])Util.GetFieldTypeChoices(colour).ToArray(typeof(string)));
 		Assert.Equal("Green", Util.GetDisplayValue(task, "Colour"));
 	}
 
