@@ -1056,7 +1056,7 @@ namespace EvtaTra
 
             // Clone copies the schema only. The grid is bound to this separate snapshot, while t
             // keeps every notification for later refilters.
-            table = t.Clone();
+            DataTable table = this.table = t.Clone();
 
             if (dataView.Count > 0)
             {
