@@ -52,7 +52,7 @@ namespace EvtaTra
         private ObriRex.Navigator.Group groupIssues;
         private ObriRex.Navigator.Group groupContacts;
         private ObriRex.Navigator.Group groupEvents;
-        private System.Windows.Forms.Panel panel;
+        private ObriRex.Navigator.GroupPanel panel;
         private DevExpress.XtraEditors.ComboBoxEdit cmbEntities;
         private DevExpress.XtraEditors.ComboBoxEdit cmbIdentities;
         private DevExpress.XtraGrid.GridControl gridControl;
@@ -139,7 +139,7 @@ namespace EvtaTra
             ObriRex.Navigator.TreeStyle treeStyle2 = new ObriRex.Navigator.TreeStyle();
             ObriRex.Navigator.NodeStyle nodeStyle2 = new ObriRex.Navigator.NodeStyle();
             this.navigatorNotifications = new ObriRex.Navigator.Navigator();
-            this.panel = new System.Windows.Forms.Panel();
+            this.panel = new ObriRex.Navigator.GroupPanel();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.cardView = new DevExpress.XtraGrid.Views.Card.CardView();
             this.gridColumnEntity = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -560,7 +560,7 @@ namespace EvtaTra
             this.groupAllItems.Image = ((System.Drawing.Image)(resources.GetObject("groupAllItems.Image")));
             this.groupAllItems.Navigator = this.navigatorNotifications;
             this.groupAllItems.NodeImageList = null;
-            this.groupAllItems.Panel = null;
+            this.groupAllItems.Panel = this.panel;
             this.groupAllItems.Tag = null;
             this.groupAllItems.Text = "All Items";
             this.groupAllItems.Underline = false;
@@ -616,7 +616,7 @@ namespace EvtaTra
             this.groupDocuments.Image = ((System.Drawing.Image)(resources.GetObject("groupDocuments.Image")));
             this.groupDocuments.Navigator = this.navigatorNotifications;
             this.groupDocuments.NodeImageList = null;
-            this.groupDocuments.Panel = null;
+            this.groupDocuments.Panel = this.panel;
             this.groupDocuments.Tag = null;
             this.groupDocuments.Text = "Documents";
             this.groupDocuments.Underline = false;
@@ -630,7 +630,7 @@ namespace EvtaTra
             this.groupNotes.Image = ((System.Drawing.Image)(resources.GetObject("groupNotes.Image")));
             this.groupNotes.Navigator = this.navigatorNotifications;
             this.groupNotes.NodeImageList = null;
-            this.groupNotes.Panel = null;
+            this.groupNotes.Panel = this.panel;
             this.groupNotes.Tag = null;
             this.groupNotes.Text = "Notes";
             this.groupNotes.Underline = false;

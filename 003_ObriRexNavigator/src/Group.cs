@@ -716,6 +716,18 @@ namespace ObriRex.Navigator
             if(oTempGroup != null && oTempGroup != this && oTempGroup.IsSelected)
                 m_oNavigator.InvokeAfterGroupCollapse(oTempGroup);
 
+            // hide all panels except the current group, so
+            // multiple choice groups can be handled aswell
+            foreach(Group oTempGroup2 in Collection)
+            {
+                // Panels of all other groups are hidden so only this group's panel is visible when
+                // several groups own panels. This runs while the previous group is still selected:
+                // Mono paints the navigator as a child is hidden, and a paint that finds no group
+                // selected selects the first one.
+                if((oTempGroup2 != this) && (oTempGroup2.Panel != null))
+                    oTempGroup2.Panel.Hide();
+            }
+
             // complete unselect each group in the 
             // Navigator collection
             foreach(Group oTempGroup2 in Collection)
@@ -724,16 +736,6 @@ namespace ObriRex.Navigator
                 // most one group stays flagged afterwards.
                 if(oTempGroup2.IsSelected)
                     oTempGroup2.ClearSelection();
-            }
-
-            // hide all panels except the current group, so
-            // multiple choice groups can be handled aswell
-            foreach(Group oTempGroup2 in Collection)
-            {
-                // Panels of all other groups are hidden so only this group's panel is visible when
-                // several groups own panels.
-                if((oTempGroup2 != this) && (oTempGroup2.Panel != null))
-                    oTempGroup2.Panel.Hide();
             }
 
             // select the group in physical sense

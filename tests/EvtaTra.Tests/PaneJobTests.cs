@@ -213,9 +213,17 @@ public class PaneNotificationTests
 				.FirstOrDefault(l => l.Text == FormWorkspace.getString("Dismiss"));
 			// the window has loaded once its load timer has stopped (it then follows the changes)
 			TestWorkspace.WaitFor(() => dismiss() != null && !TestWorkspace.field<Timer>(window.Controls[0], "timerLoad").Enabled, 30);
-			// the Documents group leaves the task's notification out, All Items shows it again
+			// the Documents group leaves the task's notification out, All Items shows it again; the
+			// filter panel leaves every group's header free to be clicked
 			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupDocuments").Select();
 			TestWorkspace.WaitFor(() => dismiss() == null, 30);
+			ObriRex.Navigator.Navigator navigator = TestWorkspace.field<ObriRex.Navigator.Navigator>(window.Controls[0], "navigatorNotifications");
+			navigator.Refresh();
+			foreach (ObriRex.Navigator.Group group in navigator.Groups)
+			{
+				System.Drawing.Rectangle header = (System.Drawing.Rectangle)typeof(ObriRex.Navigator.Navigator).GetMethod("GetGroupRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(navigator, new object[] { group });
+				Assert.Null(navigator.GetChildAtPoint(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2), GetChildAtPointSkip.Invisible));
+			}
 			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupAllItems").Select();
 			TestWorkspace.WaitFor(() => dismiss() != null, 30);
 			TextBox link = DialogTests.All<TextBox>(dismiss())[0];
