@@ -116,10 +116,11 @@ namespace DevExpress.XtraGrid.Columns
 			get { return visibleIndex >= 0; }
 			set
 			{
+				if (value == Visible)
+					return;
 				// a column shown goes after the last shown one, in a place of its own
 				GridColumnReadOnlyCollection shown = View == null ? null : View.VisibleColumns;
-				if (value != Visible)
-					VisibleIndex = !value ? -1 : shown == null || shown.Count == 0 ? 0 : shown[shown.Count - 1].VisibleIndex + 1;
+				VisibleIndex = !value ? -1 : shown == null || shown.Count == 0 ? 0 : shown[shown.Count - 1].VisibleIndex + 1;
 			}
 		}
 		internal void SetLayout(int index, int w) { visibleIndex = index; width = w; }

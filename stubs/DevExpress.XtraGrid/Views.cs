@@ -320,11 +320,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				closeEditor(true);
 				cellMoved = true;
-				if (rebuilding || grid.CurrentCell == null || grid.CurrentCell.RowIndex == focused)
-					return;
-				int prev = focused;
-				focused = grid.CurrentCell.RowIndex;
-				OnFocusedRowChanged(prev);
+				if (!rebuilding && grid.CurrentCell != null && grid.CurrentCell.RowIndex != focused)
+					focusCurrentRow();
 			};
 			grid.SelectionChanged += delegate { if (!rebuilding) OnSelectionChanged(); };
 			grid.CellFormatting += new DataGridViewCellFormattingEventHandler(cellFormatting);
@@ -443,10 +440,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 			// a grid that comes to show rows has its focused row, as a click gives it
 			if (!rowShown && grid.CurrentCell != null)
 			{
-				focused = grid.CurrentCell.RowIndex;
-				OnFocusedRowChanged(focused);
+				focusCurrentRow();
 				OnSelectionChanged();
 			}
+		}
+
+		// The current cell's row becomes the focused row, and FocusedRowChanged says so.
+		private void focusCurrentRow()
+		{
+			int prev = focused;
+			focused = grid.CurrentCell.RowIndex;
+			OnFocusedRowChanged(prev);
 		}
 
 		protected override void MoveFocus()
