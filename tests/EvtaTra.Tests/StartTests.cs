@@ -59,6 +59,7 @@ public class WorkspaceStartTests
 			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
 			Assert.Equal(0, offThread);
 			w.Close();
+			TestWorkspace.ForgetCaches();
 			live.Start();
 		});
 	}
@@ -113,7 +114,6 @@ public class WorkspaceStartTests
 			live.Start();
 			Assert.NotNull(Util.GetEntity(folder.ID));
 			// with the local cache present, the grid comes up with its saved layout
-			TestWorkspace.WaitFor(() => !TestWorkspace.field<System.Windows.Forms.Timer>(JobTests.W.userControlMainView, "timerInitColumns").Enabled, 30);
 			Assert.Equal(shown, columns());
 			PaneJobTests.Choose(JobTests.W.userControlMainView.userControlTable, grid().Columns[hidden], true);
 		});

@@ -264,13 +264,15 @@ public class LiveWorkspace : IDisposable
 	}
 
 	/// <summary>
-	/// The main window as Main shows it after the login, its first load done.
+	/// The main window as Main shows it after the login, its first load and the main view's column
+	/// set-up done.
 	/// </summary>
 	public void Start()
 	{
 		workspace = new FormWorkspace();
 		workspace.Show();
 		TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+		TestWorkspace.WaitFor(() => !TestWorkspace.field<System.Windows.Forms.Timer>(workspace.userControlWorkspace.userControlMainView, "timerInitColumns").Enabled, 30);
 	}
 
 	/// <summary>
