@@ -19,6 +19,18 @@ namespace EvtaTra
 			userControlNotifications.RestoreBarManager();
 		}
 
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			// Opened from the main window, the window is kept and shown again: the user's close hides it.
+			if (this != FormWorkspace.formNotifications && e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				userControlNotifications.SaveBarManager();
+				Hide();
+			}
+		}
+
 		protected override void OnClosed(EventArgs e)
 		{
 			userControlNotifications.SaveBarManager();

@@ -127,6 +127,23 @@ namespace EvtaTra {
 				if (components != null) {
 					components.Dispose();
 				}
+				// A closed dialog's table no longer follows the data (its handlers would invoke a disposed control).
+				if (table != null) {
+					Util.Data.EntityChildren.EntityChildrenRowChanging -= new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
+					Util.Data.EntityChildren.EntityChildrenRowDeleting -= new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
+					Util.Data.FieldValues.FieldValuesRowChanging -= new DataSetTorleLio.FieldValuesRowChangeEventHandler(FieldValues_FieldValuesRowChange);
+					Util.Data.Permissions.PermissionsRowChanging -= new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
+					Util.Data.Permissions.PermissionsRowDeleting -= new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
+					Util.Data.EntityTypeFields.EntityTypeFieldsRowChanged -= new DataSetTorleLio.EntityTypeFieldsRowChangeEventHandler(EntityTypeFields_EntityTypeFieldsRowChange);
+					Util.Data.EntityTypeFields.EntityTypeFieldsRowDeleted -= new DataSetTorleLio.EntityTypeFieldsRowChangeEventHandler(EntityTypeFields_EntityTypeFieldsRowChange);
+					Util.Data.Fields.FieldsRowChanging -= new DataSetTorleLio.FieldsRowChangeEventHandler(Fields_FieldsRowChanging);
+					Util.Data.Fields.FieldsRowChanged -= new DataSetTorleLio.FieldsRowChangeEventHandler(Fields_FieldsRowChange);
+					Util.Data.Fields.FieldsRowDeleting -= new DataSetTorleLio.FieldsRowChangeEventHandler(Fields_FieldsRowChange);
+					Util.Data.FieldTypes.FieldTypesRowChanged -= new DataSetTorleLio.FieldTypesRowChangeEventHandler(FieldTypes_FieldTypesRowChange);
+					Util.Data.FieldTypes.FieldTypesRowDeleted -= new DataSetTorleLio.FieldTypesRowChangeEventHandler(FieldTypes_FieldTypesRowChange);
+					Util.Data.FieldTypeChoices.FieldTypeChoicesRowChanged -= new DataSetTorleLio.FieldTypeChoicesRowChangeEventHandler(FieldTypeChoices_FieldTypeChoicesRowChange);
+					Util.Data.FieldTypeChoices.FieldTypeChoicesRowDeleting -= new DataSetTorleLio.FieldTypeChoicesRowChangeEventHandler(FieldTypeChoices_FieldTypeChoicesRowChange);
+				}
 			}
 			base.Dispose(disposing);
 		}

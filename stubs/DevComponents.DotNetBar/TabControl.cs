@@ -301,8 +301,11 @@ namespace DevComponents.DotNetBar
 					return;
 				TabItem old = selected;
 				selected = value;
-				// the handlers fill the new tab's panel before it shows
+				// the handlers fill the new tab's panel before it shows; a hidden panel is not laid out,
+				// so it takes the place it shows in first, and what they dock in it fits that place
 				ShowSelected(false);
+				if (value != null && value.AttachedControl != null)
+					value.AttachedControl.Bounds = strip.Dock == DockStyle.Top ? Rectangle.FromLTRB(0, strip.Bottom, ClientSize.Width, ClientSize.Height) : new Rectangle(0, 0, ClientSize.Width, strip.Top);
 				SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(value, old));
 				ShowSelected(true);
 			}

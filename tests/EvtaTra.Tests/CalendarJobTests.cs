@@ -99,6 +99,27 @@ public class CalendarJobTests
 			Assert.Equal(6m, Convert.ToDecimal(Util.GetDisplayValue(Util.Account, FormWorkspace.getString("Duration (Hours/Day)"))));
 			Assert.True(listed);
 			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
+			// a later opening of the settings deletes it from its list, which fits in its group
+			bool fits = false;
+			Guid id = holiday.ID;
+			Answer(EntityType.Account, f =>
+			{
+				Tab(f, "tabItemWorkSchedule");
+				UserControlWorkSchedule schedule = DialogTests.All<UserControlWorkSchedule>(f)[0];
+				UserControlTable holidays = TestWorkspace.field<UserControlTable>(schedule, "userControlTable");
+				GroupBox group = TestWorkspace.field<GroupBox>(schedule, "gbHolidays");
+				fits = schedule.ClientRectangle.Contains(group.Bounds) && group.ClientRectangle.Contains(holidays.Bounds);
+				int row = -1;
+				TestWorkspace.WaitFor(() => { for (row = holidays.dataView.Count - 1; row >= 0 && (Guid)holidays.dataView[row]["ID"] != id; row--) ; return row >= 0; }, 30);
+				holidays.gridView.FocusedRowHandle = row;
+				JobTests.Yes();
+				((SimpleButton)schedule.Controls.Find("btnDelete", true)[0]).PerformClick();
+				TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.markedEntities.Count == 0, 30);
+				JobTests.Save(f);
+			});
+			DialogTests.Click("barButtonItemSettings");
+			Assert.True(fits);
+			Assert.Null(Util.GetEntity(id));
 		});
 	}
 }

@@ -146,6 +146,24 @@ public class JobTests
 		});
 	}
 
+	// Answers the next message box with Yes.
+	internal static void Yes()
+	{
+		System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+		yes.Tick += delegate
+		{
+			foreach (Form f in new ArrayList(Application.OpenForms))
+			{
+				if (f.Visible && f.GetType().Name == "MessageBoxForm")
+				{
+					yes.Stop();
+					foreach (Button b in DialogTests.All<Button>(f)) if (b.Text.Replace("&", "") == "Yes") b.PerformClick();
+				}
+			}
+		};
+		yes.Start();
+	}
+
 	[Fact]
 	public void J10_DeleteAfterConfirmingRemovesTheItem()
 	{
@@ -154,19 +172,7 @@ public class JobTests
 			Guid parent = NewFolder().ID;
 			Guid id = New("barButtonItemNewNote", parent).ID;
 			Focus(id, parent);
-			System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-			yes.Tick += delegate
-			{
-				foreach (Form f in new ArrayList(Application.OpenForms))
-				{
-					if (f.Visible && f.GetType().Name == "MessageBoxForm")
-					{
-						yes.Stop();
-						foreach (Button b in DialogTests.All<Button>(f)) if (b.Text.Replace("&", "") == "Yes") b.PerformClick();
-					}
-				}
-			};
-			yes.Start();
+			Yes();
 			DialogTests.Click("barButtonItemDelete");
 			// the delete thread ends by unmarking the account (the menus stay disabled until then)
 			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.markedEntities.Count == 0, 30);

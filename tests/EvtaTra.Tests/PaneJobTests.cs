@@ -233,6 +233,9 @@ public class PaneNotificationTests
 				Assert.Null(navigator.GetChildAtPoint(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2), GetChildAtPointSkip.Invisible));
 			}
 			TestWorkspace.field<ObriRex.Navigator.Group>(window.Controls[0], "groupAllItems").Select();
+			// File > Close, then the window again as View > Notifications shows it
+			DialogTests.Click("barButtonItemClose", window);
+			window.Show();
 			TestWorkspace.WaitFor(() => dismiss() != null, 30);
 			TextBox link = DialogTests.All<TextBox>(dismiss())[0];
 			PaneJobTests.Mouse(link, "OnMouseDown", MouseButtons.Left, 2, 2);
