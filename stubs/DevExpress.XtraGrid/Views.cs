@@ -332,8 +332,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				closeEditor(true);
 				cellMoved = false;
-				if (e.Button == MouseButtons.Right && grid.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.ColumnHeader)
+				if (e.Button == MouseButtons.Right && onHeaders(e.X, e.Y))
 					showCustomization();
+			};
+			// with every column hidden the header band stays, for the chooser
+			grid.Paint += delegate(object s, PaintEventArgs e)
+			{
+				if (grid.Columns.Count == 0 && grid.ColumnHeadersVisible)
+					ControlPaint.DrawButton(e.Graphics, new Rectangle(0, 0, grid.ClientSize.Width, grid.ColumnHeadersHeight), ButtonState.Normal);
 			};
 			// a click on the focused cell opens its editor
 			grid.CellClick += delegate(object s, DataGridViewCellEventArgs e)
@@ -492,7 +498,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			DataGridView.HitTestInfo h = grid.HitTest(pt.X, pt.Y);
 			bool inRow = h.RowIndex >= 0 && (h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader);
-			return new GridHitInfo(inRow, h.Type == DataGridViewHitTestType.ColumnHeader, inRow ? h.RowIndex : int.MinValue, column(h.ColumnIndex));
+			return new GridHitInfo(inRow, onHeaders(pt.X, pt.Y), inRow ? h.RowIndex : int.MinValue, column(h.ColumnIndex));
+		}
+
+		// On a column header, or on the header band that stays when every column is hidden.
+		private bool onHeaders(int x, int y)
+		{
+			return grid.HitTest(x, y).Type == DataGridViewHitTestType.ColumnHeader || grid.Columns.Count == 0 && grid.ColumnHeadersVisible && y < grid.ColumnHeadersHeight;
 		}
 
 		internal override RepositoryItem GetRowCellEdit(int rowHandle, GridColumn column)
@@ -637,6 +649,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				if (e.Button == MouseButtons.Left)
 					base.OnColumnHeaderMouseClick(e);
+			}
+
+			// A click on a row's indicator focuses its row, as one on a cell does (Mono's grid only selects it); a
+			// ctrl+click toggles its row and keeps the others selected (Mono's move of the current row selects it alone).
+			protected override void OnMouseDown(MouseEventArgs e)
+			{
+				HitTestInfo h = HitTest(e.X, e.Y);
+				bool onRow = h.RowIndex >= 0 && (h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader);
+				List<DataGridViewRow> selected = onRow && e.Button == MouseButtons.Left && MultiSelect && (ModifierKeys & Keys.Control) != 0 ? new List<DataGridViewRow>(System.Linq.Enumerable.Cast<DataGridViewRow>(SelectedRows)) : null;
+				if (onRow && h.Type == DataGridViewHitTestType.RowHeader && ColumnCount > 0)
+					CurrentCell = Rows[h.RowIndex].Cells[CurrentCell != null ? CurrentCell.ColumnIndex : 0];
+				base.OnMouseDown(e);
+				if (selected != null)
+					foreach (DataGridViewRow r in Rows)
+						r.Selected = selected.Contains(r) != (r.Index == h.RowIndex);
 			}
 
 			protected override bool ProcessDialogKey(Keys keyData)

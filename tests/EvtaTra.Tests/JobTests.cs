@@ -171,12 +171,30 @@ public class JobTests
 		{
 			Guid parent = NewFolder().ID;
 			Guid id = New("barButtonItemNewNote", parent).ID;
-			Focus(id, parent);
+			Guid other = New("barButtonItemNewNote", parent).ID;
+			Focus(other, parent);
+			DialogTests.Settle();
+			// the user clicks the indicator of the row not focused, then ctrl+clicks the other row's cell, through the X server
+			UserControlTable table = W.userControlMainView.userControlTable;
+			DataGridView grid = DialogTests.All<DataGridView>(table)[0];
+			Func<Guid, int> row = g => table.dataView.Cast<System.Data.DataRowView>().ToList().FindIndex(r => (Guid)r["ID"] == g);
+			Guid[] clicked = table.gridView.FocusedRowHandle == row(id) ? new[] { other, id } : new[] { id, other };
+			foreach (Guid g in clicked)
+			{
+				System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row(g), false);
+				System.Drawing.Point p = grid.PointToScreen(new System.Drawing.Point(g == clicked[0] ? grid.RowHeadersWidth / 2 : cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+				string click = g == clicked[0] ? "click 1" : "keydown ctrl click 1 keyup ctrl";
+				using (System.Diagnostics.Process mouse = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} sleep 0.3 {2} sleep 0.3 mousemove 0 0", p.X, p.Y, click)))
+					TestWorkspace.WaitFor(() => mouse.HasExited, 30);
+				DialogTests.Settle();
+				Assert.Equal(row(g), table.gridView.FocusedRowHandle);
+			}
+			Assert.Equal(new[] { row(id), row(other) }.OrderBy(r => r), table.gridView.GetSelectedRows());
 			Yes();
 			DialogTests.Click("barButtonItemDelete");
 			// the delete thread ends by unmarking the account (the menus stay disabled until then)
-			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.markedEntities.Count == 0, 30);
-			// its links and field values go with it
+			TestWorkspace.WaitFor(() => Util.GetEntity(id) == null && Util.GetEntity(other) == null && Util.markedEntities.Count == 0, 30);
+			// their links and field values go with them
 			Assert.Empty(Util.Data.EntityChildren.Select("IDEntityChild = '" + id + "'"));
 			Assert.Empty(Util.Data.FieldValues.Select("IDEntity = '" + id + "'"));
 		});

@@ -138,7 +138,9 @@ public class PaneJobTests
 	internal static void Choose(UserControlTable table, DevExpress.XtraGrid.Columns.GridColumn column, bool visible)
 	{
 		DataGridView grid = DialogTests.All<DataGridView>(table)[0];
-		System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, -1, false);
+		// with every column hidden, on the header band that stays
+		DataGridViewColumn shown = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+		System.Drawing.Rectangle header = shown != null ? grid.GetCellDisplayRectangle(shown.Index, -1, false) : new System.Drawing.Rectangle(grid.RowHeadersWidth, 0, 60, grid.ColumnHeadersHeight);
 		// the right button clicked on it through the X server, as the user clicks
 		System.Drawing.Point p = grid.PointToScreen(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2));
 		using (System.Diagnostics.Process mouse = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 3 sleep 0.3 mousemove 0 0", p.X, p.Y)))
@@ -197,6 +199,13 @@ public class PaneJobTests
 			// shown again, the column has a place of its own; the right clicks sorted nothing
 			Assert.Equal(table.gridView.VisibleColumns.Count, table.gridView.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.VisibleIndex).Distinct().Count());
 			Assert.Equal(sort, table.dataView.Sort);
+			// every column hidden, the chooser on the header band shows them again
+			var all = table.gridView.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().ToList();
+			foreach (var c in all)
+				Choose(table, c, false);
+			foreach (var c in all)
+				Choose(table, c, true);
+			Assert.Equal(all, table.gridView.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>());
 		});
 	}
 }
