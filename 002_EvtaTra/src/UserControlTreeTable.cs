@@ -1002,8 +1002,10 @@ namespace EvtaTra
 		}
 		/// <summary>
 		/// Only one predecessor refresh runs at a time. A running one is aborted, since a new
-		/// filter makes its numbering stale.
+		/// filter makes its numbering stale. One caller at a time: the cache thread and the UI thread both
+		/// start it as the tree table loads.
 		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		private void startRefreshPredecessors()
 		{
 			if (tPred != null)
