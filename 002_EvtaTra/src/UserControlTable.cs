@@ -1414,6 +1414,9 @@ namespace EvtaTra {
 		}
 
 		private void setDataSource() {
+			// A table whose window closed while its cache was read starts no more (it would follow the next window's data).
+			if (IsDisposed)
+				return;
 			if (base.InvokeRequired) {
 				base.Invoke(new ThreadStart(setDataSource));
 				return;
