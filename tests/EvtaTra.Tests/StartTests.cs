@@ -55,7 +55,7 @@ public class WorkspaceStartTests
 			TestWorkspace.WaitFor(() => DateTime.Now > shown);
 			Assert.Equal(0, w.data.Entities.Count);
 			w.Show();
-			TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
+			LiveWorkspace.Started(w);
 			Assert.Equal(new Guid(FormWorkspace.getString("AccountEntityID")), Util.Account.ID);
 			Assert.Equal(0, offThread);
 			w.Close();

@@ -264,15 +264,24 @@ public class LiveWorkspace : IDisposable
 	}
 
 	/// <summary>
-	/// The main window as Main shows it after the login, its first load and the main view's column
-	/// set-up done.
+	/// The main window as Main shows it after the login, started.
 	/// </summary>
 	public void Start()
 	{
 		workspace = new FormWorkspace();
 		workspace.Show();
+		Started(workspace);
+	}
+
+	/// <summary>
+	/// Waits until the shown window's first load is done and its main view is set up: its columns,
+	/// and its table bound to the loaded rows.
+	/// </summary>
+	public static void Started(FormWorkspace w)
+	{
+		UserControlMainView view = w.userControlWorkspace.userControlMainView;
 		TestWorkspace.WaitFor(() => FormWorkspace.FirstLoadComplete && Util.Account != null, 90);
-		TestWorkspace.WaitFor(() => !TestWorkspace.field<System.Windows.Forms.Timer>(workspace.userControlWorkspace.userControlMainView, "timerInitColumns").Enabled, 30);
+		TestWorkspace.WaitFor(() => !TestWorkspace.field<System.Windows.Forms.Timer>(view, "timerInitColumns").Enabled && view.userControlTable.dataView.Table != null, 30);
 	}
 
 	/// <summary>
