@@ -110,7 +110,7 @@ public class CalendarJobTests
 				GroupBox group = TestWorkspace.field<GroupBox>(schedule, "gbHolidays");
 				fits = schedule.ClientRectangle.Contains(group.Bounds) && group.ClientRectangle.Contains(holidays.Bounds);
 				int row = -1;
-				TestWorkspace.WaitFor(() => { for (row = holidays.dataView.Count - 1; row >= 0 && (Guid)holidays.dataView[row]["ID"] != id; row--) ; return row >= 0; }, 30);
+				TestWorkspace.WaitFor(() => (row = JobTests.Row(holidays, id)) >= 0, 30);
 				holidays.gridView.FocusedRowHandle = row;
 				JobTests.Yes();
 				((SimpleButton)schedule.Controls.Find("btnDelete", true)[0]).PerformClick();

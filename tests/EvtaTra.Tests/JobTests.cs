@@ -33,14 +33,22 @@ public class JobTests
 		DialogTests.Settle();
 	}
 
+	// The entity's row in the table's grid, or -1 while it is not listed.
+	internal static int Row(UserControlTable table, Guid id)
+	{
+		int row = table.dataView.Count - 1;
+		while (row >= 0 && (Guid)table.dataView[row]["ID"] != id)
+			row--;
+		return row;
+	}
+
 	// Clicks the entity's row in the grid of the parent's items of the type.
 	internal static void Focus(Guid id, Guid parent, EntityType type = EntityType.Note)
 	{
 		Select(parent);
 		W.userControlMainView.SelectedEntityType = type;
-		FilteredDataView view = W.userControlMainView.userControlTable.dataView;
 		int row = -1;
-		TestWorkspace.WaitFor(() => { for (row = view.Count - 1; row >= 0 && (Guid)view[row]["ID"] != id; row--) ; return row >= 0; }, 30);
+		TestWorkspace.WaitFor(() => (row = Row(W.userControlMainView.userControlTable, id)) >= 0, 30);
 		W.userControlMainView.userControlTable.gridView.FocusedRowHandle = row;
 		W.userControlMainView.userControlTable.gridControl.Focus();
 	}
@@ -177,7 +185,7 @@ public class JobTests
 			// the user clicks the indicator of the row not focused, then ctrl+clicks the other row's cell, through the X server
 			UserControlTable table = W.userControlMainView.userControlTable;
 			DataGridView grid = DialogTests.All<DataGridView>(table)[0];
-			Func<Guid, int> row = g => table.dataView.Cast<System.Data.DataRowView>().ToList().FindIndex(r => (Guid)r["ID"] == g);
+			Func<Guid, int> row = g => Row(table, g);
 			Guid[] clicked = table.gridView.FocusedRowHandle == row(id) ? new[] { other, id } : new[] { id, other };
 			foreach (Guid g in clicked)
 			{
