@@ -120,10 +120,16 @@ namespace EvtaTra
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			// Core starts on a timer's tick: the main view's start-up timers, running since it was
-			// made, tick first, so the first load never ends before the view sets up its columns.
+			// Core starts on a timer's tick once the main view has run its start-up load, so the first
+			// load never ends before the view sets up its columns (Mono may tick this timer first).
 			System.Windows.Forms.Timer start = new System.Windows.Forms.Timer();
-			start.Tick += delegate { start.Dispose(); Util.Core.Enabled = true; };
+			start.Tick += delegate
+			{
+				if (!userControlWorkspace.userControlMainView.Loaded)
+					return;
+				start.Dispose();
+				Util.Core.Enabled = true;
+			};
 			start.Start();
 		}
 

@@ -59,6 +59,14 @@ namespace EvtaTra
                 userControlTable.SaveBarManager(selectedEntityTypes[0].ToString());
         }
 
+        /// <summary>
+        /// True once the one-time setup below has run; the workspace starts Core only then.
+        /// </summary>
+        internal bool Loaded
+        {
+            get { return !timerLoad.Enabled; }
+        }
+
         private void timerLoad_Tick(object sender, System.EventArgs e)
         {
             // Stopped first so this one-time setup runs only once even though it is driven by a
