@@ -143,7 +143,10 @@ namespace EvtaTra {
             //Hierarchy tree, Favorites tree, Calendar, Main Grid
             initCount++;
             if (initCount >= 4) {
-                Util.Core.Enabled = true;
+                //Not for a closed window (Core is the next one's), and once the main view has
+                //loaded (else the window's start timer starts Core then)
+                if (!IsDisposed && userControlMainView.Loaded)
+                    Util.Core.Enabled = true;
                 //Show
                 timerShowAll.Start();
                 if (Subscription.openEditSubscription) {
