@@ -176,6 +176,7 @@ public class DialogEditorTests
 			FormLogin.isAuthenticated = true;
 			UserControlTable items = new UserControlTable();
 			items.UseLocalCache = false;
+			items.SetView(EntityType.Task);
 			host.Controls.Add(items);
 			UserControlFieldValues values = Values(host, task);
 			TestWorkspace.WaitFor(() => TestWorkspace.field<System.Data.DataTable>(items, "table") != null);
