@@ -350,7 +350,12 @@ namespace DevExpress.XtraEditors
 		{
 			Size = new Size(100, 20);
 			picker.ShowCheckBox = true;
-			picker.ValueChanged += delegate { if (!updating) SetValueFromUser(picker.Checked ? (object)PickedValue() : null); };
+			EventHandler picked = delegate { if (!updating) SetValueFromUser(picker.Checked ? (object)PickedValue() : null); };
+			picker.ValueChanged += picked;
+			// Mono's picker raises no ValueChanged when its box is ticked or cleared (by the mouse, the space key or the drop-down)
+			EventHandler ticked = delegate { if (picker.Checked != (base.Properties.FormatValue(EditValue) is DateTime)) picked(picker, EventArgs.Empty); };
+			picker.MouseDown += (s, e) => ticked(s, e);
+			picker.KeyPress += (s, e) => ticked(s, e);
 			Init(picker);
 		}
 

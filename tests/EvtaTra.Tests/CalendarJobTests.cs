@@ -76,6 +76,7 @@ public class CalendarJobTests
 			cells.EditingControl.Text = "Left in edit";
 			bool listed = false;
 			Entity holiday = null;
+			DateTime shown = DateTime.MinValue;
 			Answer(EntityType.Account, f =>
 			{
 				Tab(f, "tabItemWorkSchedule");
@@ -85,6 +86,12 @@ public class CalendarJobTests
 				Answer(EntityType.Holiday, h =>
 				{
 					holiday = h.Entity;
+					// its start date ticked as shown, its end date ticked and cleared, with the mouse on the boxes
+					UserControlEditHoliday details = DialogTests.All<UserControlEditHoliday>(h)[0];
+					DateTimePicker start = Editor<DateTimePicker>(details, "userControlEditDateStartDate"), end = Editor<DateTimePicker>(details, "userControlEditDateEndDate");
+					shown = start.Value.Date;
+					foreach (DateTimePicker box in new[] { start, end, end })
+						PaneJobTests.Mouse(box, "OnMouseDown", MouseButtons.Left, 8, box.Height / 2);
 					JobTests.Save(h);
 				});
 				((SimpleButton)schedule.Controls.Find("btnNew", true)[0]).PerformClick();
@@ -99,6 +106,8 @@ public class CalendarJobTests
 			Assert.Equal(6m, Convert.ToDecimal(Util.GetDisplayValue(Util.Account, FormWorkspace.getString("Duration (Hours/Day)"))));
 			Assert.True(listed);
 			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
+			Assert.Equal(shown, Util.GetDisplayValue(holiday, "Start Date"));
+			Assert.False(Util.GetDisplayValue(holiday, "End Date") is DateTime);
 			// a later opening of the settings deletes it from its list, which fits in its group
 			bool fits = false;
 			Guid id = holiday.ID;
