@@ -699,6 +699,12 @@ namespace EvtaTra {
 		}
 		private void refreshDataView() {
 			if (base.DesignMode) return;
+			// The filter is set on the control's thread only: a view set from two threads at once (the cache thread's
+			// refresh while initTable bound it) could stay registered with an index not its own.
+			if (base.InvokeRequired) {
+				base.Invoke(new ThreadStart(refreshDataView));
+				return;
+			}
 			string llrf = string.Empty;
 			if (entityTypes != null) {
 				string c = string.Empty;

@@ -27,6 +27,32 @@ public class StartTests : IDisposable
 		// the session works: the account comes with the data
 		Assert.NotNull(FormWorkspace.dataAccess.Get().Tables["Entities"].Select("ID='" + FormWorkspace.getString("AccountEntityID") + "'")[0]);
 	}
+
+	[Fact]
+	public void TheCacheThreadsRefreshFiltersTheGridOnTheGridsThread()
+	{
+		TestWorkspace.InMemory();
+		FormLogin.isAuthenticated = true;
+		using (System.Windows.Forms.Form host = new System.Windows.Forms.Form())
+		{
+			// a table as the main view shows it once loaded, its filter then refreshed from another thread, as startTable's cache thread does
+			UserControlTable table = new UserControlTable();
+			table.UseLocalCache = false;
+			host.Controls.Add(table);
+			host.Show();
+			table.SetView(EntityType.Task);
+			TestWorkspace.WaitFor(() => table.gridControl.DataSource != null);
+			Thread ui = Thread.CurrentThread;
+			int onUI = 0, offUI = 0;
+			table.dataView.ListChanged += delegate { if (Thread.CurrentThread == ui) onUI++; else offUI++; };
+			Thread cache = new Thread(() => table.Search = "Design");
+			cache.Start();
+			TestWorkspace.WaitFor(() => !cache.IsAlive, 30);
+			Assert.Equal(0, offUI);
+			Assert.NotEqual(0, onUI);
+		}
+		FormLogin.isAuthenticated = false;
+	}
 }
 
 [Collection("live")]
