@@ -1072,7 +1072,7 @@ namespace EvtaTra {
 				get { return this.columnValue; }
 			}
 
-			public event FieldValuesRowChangeEventHandler FieldValuesRowChanging, FieldValuesRowChanged, FieldValuesRowDeleted;
+			public event FieldValuesRowChangeEventHandler FieldValuesRowChanging, FieldValuesRowChanged, FieldValuesRowDeleting, FieldValuesRowDeleted;
 
 			public FieldValuesRow AddFieldValuesRow(EntitiesRow parentEntitiesRowByEntitiesFieldValues, FieldsRow parentFieldsRowByFieldsFieldValues, string Value) {
 				FieldValuesRow rowFieldValuesRow = ((FieldValuesRow)(this.NewRow()));
@@ -1120,6 +1120,13 @@ namespace EvtaTra {
 				base.OnRowChanged(e);
 				if ((this.FieldValuesRowChanged != null)) {
 					this.FieldValuesRowChanged(this, new FieldValuesRowChangeEvent(((FieldValuesRow)(e.Row)), e.Action));
+				}
+			}
+
+			protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+				base.OnRowDeleting(e);
+				if ((this.FieldValuesRowDeleting != null)) {
+					this.FieldValuesRowDeleting(this, new FieldValuesRowChangeEvent(((FieldValuesRow)(e.Row)), e.Action));
 				}
 			}
 

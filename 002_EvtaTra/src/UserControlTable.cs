@@ -132,6 +132,7 @@ namespace EvtaTra {
 					Util.Data.EntityChildren.EntityChildrenRowChanging -= new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
 					Util.Data.EntityChildren.EntityChildrenRowDeleting -= new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
 					Util.Data.FieldValues.FieldValuesRowChanging -= new DataSetTorleLio.FieldValuesRowChangeEventHandler(FieldValues_FieldValuesRowChange);
+					Util.Data.FieldValues.FieldValuesRowDeleting -= new DataSetTorleLio.FieldValuesRowChangeEventHandler(FieldValues_FieldValuesRowChange);
 					Util.Data.Permissions.PermissionsRowChanging -= new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
 					Util.Data.Permissions.PermissionsRowDeleting -= new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
 					Util.Data.EntityTypeFields.EntityTypeFieldsRowChanged -= new DataSetTorleLio.EntityTypeFieldsRowChangeEventHandler(EntityTypeFields_EntityTypeFieldsRowChange);
@@ -932,6 +933,7 @@ namespace EvtaTra {
 			Util.Data.EntityChildren.EntityChildrenRowChanging += new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
 			Util.Data.EntityChildren.EntityChildrenRowDeleting += new DataSetTorleLio.EntityChildrenRowChangeEventHandler(EntityChildren_EntityChildrenRowChange);
 			Util.Data.FieldValues.FieldValuesRowChanging += new DataSetTorleLio.FieldValuesRowChangeEventHandler(FieldValues_FieldValuesRowChange);
+			Util.Data.FieldValues.FieldValuesRowDeleting += new DataSetTorleLio.FieldValuesRowChangeEventHandler(FieldValues_FieldValuesRowChange);
 			Util.Data.Permissions.PermissionsRowChanging += new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
 			Util.Data.Permissions.PermissionsRowDeleting += new DataSetTorleLio.PermissionsRowChangeEventHandler(Permissions_PermissionsRowChange);
 			Util.Data.EntityTypeFields.EntityTypeFieldsRowChanged += new DataSetTorleLio.EntityTypeFieldsRowChangeEventHandler(EntityTypeFields_EntityTypeFieldsRowChange);

@@ -74,7 +74,7 @@ public class CalendarJobTests
 			cells.CurrentCell = cells.CurrentRow.Cells["Name"];
 			cells.BeginEdit(true);
 			cells.EditingControl.Text = "Left in edit";
-			bool listed = false;
+			bool listed = false, cleared = false;
 			Entity holiday = null;
 			DateTime shown = DateTime.MinValue;
 			Answer(EntityType.Account, f =>
@@ -86,11 +86,11 @@ public class CalendarJobTests
 				Answer(EntityType.Holiday, h =>
 				{
 					holiday = h.Entity;
-					// its start date ticked as shown, its end date ticked and cleared, with the mouse on the boxes
+					// its start and end dates ticked as shown, with the mouse on the boxes
 					UserControlEditHoliday details = DialogTests.All<UserControlEditHoliday>(h)[0];
 					DateTimePicker start = Editor<DateTimePicker>(details, "userControlEditDateStartDate"), end = Editor<DateTimePicker>(details, "userControlEditDateEndDate");
 					shown = start.Value.Date;
-					foreach (DateTimePicker box in new[] { start, end, end })
+					foreach (DateTimePicker box in new[] { start, end })
 						PaneJobTests.Mouse(box, "OnMouseDown", MouseButtons.Left, 8, box.Height / 2);
 					JobTests.Save(h);
 				});
@@ -99,12 +99,23 @@ public class CalendarJobTests
 				for (int i = 0; i < 30 && !holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID); i++) DialogTests.Settle();
 				// listed, its row focused for Properties... and Delete
 				listed = holidays.Cast<System.Data.DataRowView>().Any(r => (Guid)r["ID"] == holiday.ID) && schedule.Controls.Find("btnProperties", true)[0].Enabled;
+				// Properties...: its stored end date cleared with the mouse, and its cell in the list then empty
+				Answer(EntityType.Holiday, h =>
+				{
+					DateTimePicker end = Editor<DateTimePicker>(DialogTests.All<UserControlEditHoliday>(h)[0], "userControlEditDateEndDate");
+					PaneJobTests.Mouse(end, "OnMouseDown", MouseButtons.Left, 8, end.Height / 2);
+					JobTests.Save(h);
+				});
+				((SimpleButton)schedule.Controls.Find("btnProperties", true)[0]).PerformClick();
+				System.Data.DataRowView listedRow = holidays.Cast<System.Data.DataRowView>().Single(r => (Guid)r["ID"] == holiday.ID);
+				cleared = listedRow["End Date"] == DBNull.Value && (DateTime)listedRow["Start Date"] == shown;
 				JobTests.Save(f);
 			});
 			DialogTests.Click("barButtonItemSettings");
 			Assert.False((bool)Util.GetDisplayValue(Util.Account, FormWorkspace.getString("WorkSchedule: Monday")));
 			Assert.Equal(6m, Convert.ToDecimal(Util.GetDisplayValue(Util.Account, FormWorkspace.getString("Duration (Hours/Day)"))));
 			Assert.True(listed);
+			Assert.True(cleared);
 			Assert.Contains(Util.Account, Util.GetParentEntities(holiday).Cast<Entity>());
 			Assert.Equal(shown, Util.GetDisplayValue(holiday, "Start Date"));
 			Assert.False(Util.GetDisplayValue(holiday, "End Date") is DateTime);
