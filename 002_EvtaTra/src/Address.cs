@@ -957,6 +957,7 @@ namespace EvtaTra
 						this.uProvinceHome.Value=edit.Province;
 						this.uCountryHome.Value=edit.Country;
 						loadHomeText();
+						homeModifiedUser=true;
 						break;
 					case "Business":
 						this.uStreetBusniess.Value=edit.Street;
@@ -965,6 +966,7 @@ namespace EvtaTra
 						this.uProvinceBusniess.Value=edit.Province;
 						this.uCountryBusniess.Value=edit.Country;
 						loadBusniessText();
+						businessModifiedUser=true;
 						break;
 					case "Other":
 						this.uStreetOther.Value=edit.Street;
@@ -1156,6 +1158,7 @@ namespace EvtaTra
 			{
 				if(!businessModified)
 				{
+					businessModifiedUser=false;
 					txtBusiness.Text="";
 					if(uStreetBusniess.Value.ToString().Length>0)
 					{
