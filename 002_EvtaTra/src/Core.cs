@@ -680,7 +680,8 @@ public void Dispose() {
 							catch { }
 							
 							if (ds != null) {
-								dataChangesSet.Add(ds);
+								lock(dataChangesSet)
+									dataChangesSet.Add(ds);
 								
 								// Accepting a deleted row removes it from the table. A Detached
 								// row has nothing to accept.
@@ -1003,7 +1004,7 @@ public void Dispose() {
 
 			}
 			catch {
-				;
+				handleDataChanges = true;
 			}
 
 			if (FormWorkspace.FirstLoadComplete == false)
@@ -1242,8 +1243,10 @@ public void Dispose() {
 					getDataSet = getMethod.Invoke(this.WebService, this.GetWebMethodParameters.ToArray()) as DataSet;
 				}
 				catch(System.Reflection.TargetInvocationException) {
+					throw;
 				}
 				catch(System.Web.Services.Protocols.SoapException) {
+					throw;
 				}
 
 				if (getDataSet != null) 
@@ -1272,7 +1275,7 @@ public void Dispose() {
 			int parameterListEnd = webMethod.LastIndexOf(')');
 			if (parameterListStart > 0 && parameterListEnd > parameterListStart) {
 				string[] parameterTypeNames = webMethod.Substring(parameterListStart + 1, parameterListEnd - parameterListStart - 1).Trim().Split(',');
-				webMethod = webMethod.Trim();
+				webMethod = webMethod.Substring(0, parameterListStart).Trim();
 
 				foreach(string typeName in parameterTypeNames) {
 					string trimmedTypeName = typeName.Trim();

@@ -116,6 +116,36 @@ public class WorkspaceStartTests
 	}
 
 	[Fact]
+	public void RefreshWithTheServerOutOfReachKeepsTheItems()
+	{
+		live.Do(delegate
+		{
+			int items = Util.Data.Entities.Count;
+			System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int closedPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			string url = FormWorkspace.dataAccess.Url;
+			bool fetched = false;
+			EventHandler done = delegate { fetched = true; };
+			Util.Core.SynchronizationGet += done;
+			FormWorkspace.dataAccess.Url = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", closedPort);
+			try
+			{
+				DialogTests.Click("barButtonItemRefresh");
+				TestWorkspace.WaitFor(() => fetched, 30);
+			}
+			finally
+			{
+				FormWorkspace.dataAccess.Url = url;
+				Util.Core.SynchronizationGet -= done;
+			}
+			// a failed fetch is no answer: nothing is taken for deleted on the server
+			Assert.Equal(items, Util.Data.Entities.Count);
+		});
+	}
+
+	[Fact]
 	public void J27_CloseSendsThePendingChangesAndTheNextStartHasThem()
 	{
 		live.Do(delegate
