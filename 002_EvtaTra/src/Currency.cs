@@ -88,6 +88,9 @@ namespace EvtaTra.FieldTypes {
           }
           break;
         }
+        if( currencyTypes.Length == 0 ) {
+          decimal.TryParse( v, NumberStyles.Number, CultureInfo.InvariantCulture, out value );
+        }
         // If no row parsed, the value is still 0 and both symbols are null, so the result is a
         // zero amount, not null.
         Currency currency = new Currency( ( negative ? -1 : 1 ) * value, currencyType1, currencyType2 );
@@ -156,7 +159,7 @@ namespace EvtaTra.FieldTypes {
     /// Normalises input text into the form ToString writes.
     /// </summary>
     public static string GetStorageValue( string v ) {
-      return Parse( v ).ToString();
+      return Parse( v );
     }
   }
 }
