@@ -1108,7 +1108,7 @@ namespace EvtaTra {
 		/// </summary>
 		private bool askChanges() {
 			if (!cancel) {
-				if (Util.HasChanges(tabControlPanelDetails) || (tabItemWorkSchedule.Visible && Util.HasChanges(tabControlPanelWorkSchedule)) || (tabItemRecurrence.Visible && Util.HasChanges(tabControlPanelRecurrence)) || (tabItemStatistics.Visible && Util.HasChanges(tabControlPanelStatistics)) || (tabItemResources.Visible && Util.HasChanges(tabControlPanelResources)) || (tabItemFieldValues.Visible && Util.HasChanges(tabControlPanelFieldValues))) {
+				if (Util.HasChanges(tabControlPanelDetails) || (tabItemWorkSchedule.Visible && Util.HasChanges(tabControlPanelWorkSchedule)) || (tabItemRecurrence.Visible && Util.HasChanges(tabControlPanelRecurrence)) || (tabItemStatistics.Visible && Util.HasChanges(tabControlPanelStatistics)) || (tabItemResources.Visible && Util.HasChanges(tabControlPanelResources)) || (tabItemFieldValues.Visible && Util.HasChanges(tabControlPanelFieldValues)) || (tabItemMembers.Visible && Util.HasChanges(tabControlPanelMembers))) {
 					DialogResult result = MessageBox.Show(this, FormWorkspace.getString("AskSaveChanges"), Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 					if (result == DialogResult.Yes) {
 						if (!save()) MessageBox.Show(this, FormWorkspace.getString("InvalidFields"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
