@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using System.Globalization;
+using System.Diagnostics;
 
 namespace EvtaTra
 {
@@ -94,13 +95,17 @@ namespace EvtaTra
 					setStatus();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
-
+				Trace.TraceError(ex.ToString());
+				if (WaitingUploadData > 0)
+				{
+					WaitingUploadData--;
+				}
 			}
 
-			// A failed upload is swallowed silently; the status is still cleared once no uploads
-			// remain.
+			// A failed upload is traced and still counted as done; the status is cleared once no
+			// uploads remain.
 			if (WaitingUploadData <= 0)
 			{
 				WaitingUploadData = 0;
