@@ -20,6 +20,10 @@ namespace EvtaTra {
     }
 
     protected override void Dispose( bool disposing ) {
+      if( disposing && init ) {
+        Util.Data.FieldValues.FieldValuesRowChanged -= new EvtaTra.DataSetOnProject.FieldValuesRowChangeEventHandler( FieldValues_FieldValuesRowChange );
+        Util.Data.FieldValues.FieldValuesRowDeleted -= new EvtaTra.DataSetOnProject.FieldValuesRowChangeEventHandler( FieldValues_FieldValuesRowChange );
+      }
       if( disposing && components != null ) {
         components.Dispose();
       }
