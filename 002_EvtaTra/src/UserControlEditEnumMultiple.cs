@@ -192,10 +192,11 @@ namespace EvtaTra
                     }
                     foreach (CheckedListBoxItem item in this.checkedListBoxControl.Items)
                     {
-                        // Matching is exact and case-sensitive. Items not listed are unchecked, so
+                        // Matching is exact and case-sensitive, with commas in the item text read
+                        // as semicolons. Items not listed are unchecked, so
                         // the stored set replaces the old checks, and listed values with no item
                         // are ignored.
-                        item.CheckState = (liValues.Contains(item.Value.ToString()) ? CheckState.Checked : CheckState.Unchecked);
+                        item.CheckState = (liValues.Contains(item.Value.ToString().Replace(",", ";")) ? CheckState.Checked : CheckState.Unchecked);
                     }
                 }
                 catch
