@@ -185,7 +185,7 @@ namespace EvtaTra
             DataSetOnProject.EntitiesRow entity = Entity;
             // For entity type 9 the file name comes from the first parent entity, if there is one.
             // The file type is still read from Entity itself.
-            if (entity.IDEntityType == 9)
+            if (entity != null && entity.IDEntityType == 9)
             {
                 ArrayList parents = Util.GetParentEntities(entity);
                 if (parents.Count > 0)
