@@ -446,7 +446,7 @@ namespace EvtaTra
             // therefore selects whole names only, so "Cost" does not match "Costs". With no
             // selection the localized "All" group is used.
             this.dataView.RowFilter = string.Format(CultureInfo.InvariantCulture, @"FieldGroups like '%|{0}|%'", 
-                cmbFieldGroups.SelectedItem != null ? cmbFieldGroups.SelectedItem : FormWorkspace.getString("All"));
+                (cmbFieldGroups.SelectedItem != null ? cmbFieldGroups.SelectedItem.ToString() : FormWorkspace.getString("All")).Replace("'", "''"));
 
             // addFilter appends to RowFilter, so it must run after RowFilter is assigned. Calling
             // it twice without reassigning would repeat its clauses.
@@ -609,6 +609,19 @@ namespace EvtaTra
                 }
                 else
                 {
+                    string pn = ("p" + ((string)r["FieldName"]).Replace(" ", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty));
+                    CheckedListBoxControl old = this.checkedListBoxControls[e.RowHandle] as CheckedListBoxControl;
+                    if (old != null && old.Parent != null)
+                    {
+                        if (old.Parent.Name == pn)
+                        {
+                            e.RepositoryItem = (RepositoryItem)old.Tag;
+                            return;
+                        }
+                        Control op = old.Parent;
+                        this.Controls.Remove(op);
+                        op.Dispose();
+                    }
                     RepositoryItemPopupContainerEdit r8 = new RepositoryItemPopupContainerEdit();
                     PopupContainerControl c = new PopupContainerControl();
                     c.Width=150;
@@ -616,9 +629,9 @@ namespace EvtaTra
                     r8.PopupControl = c;
                     r8.ShowPopupCloseButton = false;
                     // The name drops spaces and parentheses, e.g. "Skills (x)" becomes "pSkillsx".
-                    c.Name = ("p" + ((string)r["FieldName"]).Replace(" ", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty));
-                    // A new popup container is added to this control on every CustomRowCellEdit
-                    // call for an array row.
+                    c.Name = pn;
+                    // A new popup container is added to this control for an array row that has
+                    // none for its field yet.
                     this.Controls.Add(c);
                     { CheckedListBoxControl x = new CheckedListBoxControl();
                         x.CheckOnClick=true;
@@ -626,8 +639,8 @@ namespace EvtaTra
                         c.Controls.Add(x);
                         x.Tag = r8;
                         // Maps row handle to checklist. The popup handlers look it up by
-                        // FocusedRowHandle, so a popup is expected only on the focused row. Each
-                        // CustomRowCellEdit call for the same handle replaces the entry.
+                        // FocusedRowHandle, so a popup is expected only on the focused row. A new
+                        // checklist for the same handle replaces the entry.
                         this.checkedListBoxControls[e.RowHandle] = x;
                         x.Items.BeginUpdate();
                         foreach (string fo in (string[])r["FieldTypeChoices"])
@@ -850,8 +863,9 @@ namespace EvtaTra
                 }
 
                 // A change to this entity type's field-groups field alters the group list. The
-                // combo is refilled and the table rebuilt as well.
-                if (e.Row.FieldsRow.Name == FormWorkspace.getString(string.Format(CultureInfo.InvariantCulture, "Field Groups {0}", (EntityType)this.Entity.IDEntityType)))
+                // combo is refilled and the table rebuilt as well. A deleted row can't be read, so
+                // a deletion refills them too.
+                if (this.Entity != null && (e.Action == DataRowAction.Delete || e.Row.FieldsRow.Name == FormWorkspace.getString(string.Format(CultureInfo.InvariantCulture, "Field Groups {0}", (EntityType)this.Entity.IDEntityType))))
                 {
                     this.refreshCombo();
                     this.setRefreshTable();
@@ -877,7 +891,10 @@ namespace EvtaTra
         /// </summary>
         private void cmbFieldGroups_SelectedValueChanged(object sender, System.EventArgs e)
         {
-            if (this.cmbFieldGroups.SelectedIndex == 0)
+            if (t == null)
+                return;
+
+            if (this.cmbFieldGroups.SelectedIndex <= 0)
             {
                 gridColumnOrder.SortIndex = -1;
                 gridColumnName.SortIndex = 0;
@@ -918,7 +935,7 @@ namespace EvtaTra
             }
 
             this.dataView.RowFilter = string.Format(CultureInfo.InvariantCulture, @"FieldGroups like '%|{0}|%'", 
-                this.cmbFieldGroups.SelectedItem);
+                (this.cmbFieldGroups.SelectedItem != null ? this.cmbFieldGroups.SelectedItem.ToString() : FormWorkspace.getString("All")).Replace("'", "''"));
             this.addFilter();
         }
 

@@ -1661,6 +1661,11 @@ namespace EvtaTra
                 return;
             }
 
+            if (e.Row.EntitiesRow == null)
+            {
+                return;
+            }
+
             EntityType le = (EntityType)e.Row.EntitiesRow.IDEntityType;
 
             // Only name changes on entity types that appear in the combos or card text trigger a
