@@ -314,6 +314,7 @@ namespace EvtaTra
 				// Entity returns without waiting on data access.
 				Thread thr =  new Thread(new ThreadStart(getLog));
 				thr.Priority = ThreadPriority.Lowest;
+				thr.IsBackground = true;
 				thr.Start();
 				// Listeners are raised after the details source is set, with null event args.
 				if (EntityChanged != null)
@@ -329,15 +330,17 @@ namespace EvtaTra
 		{
 			
 #region get Entity log
-			if (entity != null)
+			DataSetOnProject.EntitiesRow ent = entity;
+			DataTable table = null;
+			if (ent != null)
 			{
-				DataSet ds = FormWorkspace.dataAccess.GetLogTop(entity.ID);
+				DataSet ds = FormWorkspace.dataAccess.GetLogTop(ent.ID);
 				if (ds != null)
 				{
-					t = ds.Tables[0];
-					t.Columns.Add("User");
-					t.Columns.Add("ActionType");
-					foreach (DataRow row in t.Rows)
+					table = ds.Tables[0];
+					table.Columns.Add("User");
+					table.Columns.Add("ActionType");
+					foreach (DataRow row in table.Rows)
 					{
 						row["User"] = Util.GetDisplayValue(Util.GetEntity((Guid)row["IDUser"]), Util.FieldName);
 						row["ActionType"] = this.getActionType((ActionType)row["IDActionType"]);
@@ -369,21 +372,21 @@ namespace EvtaTra
 					}
 				}
 			}
-			setDataSource();
+			showLog(ent, table);
 #endregion // get entity log
 			
 			
 #region get subEntity log
 			{
-				if (entity != null)
+				if (ent != null)
 				{
-					DataSet ds = FormWorkspace.dataAccess.GetLog(entity.ID);
+					DataSet ds = FormWorkspace.dataAccess.GetLog(ent.ID);
 					if (ds != null)
 					{
-						t = ds.Tables[0];
-						t.Columns.Add("User");
-						t.Columns.Add("ActionType");
-						foreach (DataRow row in t.Rows)
+						table = ds.Tables[0];
+						table.Columns.Add("User");
+						table.Columns.Add("ActionType");
+						foreach (DataRow row in table.Rows)
 						{
 							row["User"] = Util.GetDisplayValue(Util.GetEntity((Guid)row["IDUser"]), Util.FieldName);
 							row["ActionType"] = getActionType((ActionType)row["IDActionType"]);
@@ -407,13 +410,13 @@ namespace EvtaTra
 						}
 					}
 				}
-				setDataSource();
+				showLog(ent, table);
 			}
 #endregion
 		}
 
 		/// <summary>
-		/// Called from the worker thread, so it re-enters itself through Invoke and sets the grid
+		/// When called off the UI thread it re-enters itself through Invoke and sets the grid
 		/// source only on the UI thread.
 		/// </summary>
 		private void setDataSource()
@@ -422,6 +425,30 @@ namespace EvtaTra
 				Invoke(new ThreadStart(setDataSource), null);
 			else
 				this.gridControl.DataSource = t;
+		}
+
+		private delegate void ShowLogHandler(DataSetOnProject.EntitiesRow ent, DataTable table);
+
+		private void showLog(DataSetOnProject.EntitiesRow ent, DataTable table)
+		{
+			if (InvokeRequired)
+			{
+				try
+				{
+					Invoke(new ShowLogHandler(showLog), new object[] {ent, table});
+				}
+				catch (ObjectDisposedException)
+				{
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}
+			else if (!IsDisposed && ent == entity)
+			{
+				t = table;
+				setDataSource();
+			}
 		}
 
 		private string getActionType(ActionType at)
