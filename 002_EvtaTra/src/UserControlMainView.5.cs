@@ -326,12 +326,17 @@ namespace EvtaTra
 		}
 
 		/// <summary>
-		/// Runs on a background thread started by loadControls(), yet reads the current view and
-		/// sets Visible and Text on tab items directly. It returns early when nothing is focused or
+		/// Started on a background thread by loadControls(), it moves to the UI thread before it
+		/// reads the current view and sets Visible and Text on tab items. It returns early when nothing is focused or
 		/// the focused record is an account (type 1, or EntityType.Account on the grid row).
 		/// </summary>
 		private void computeSubItems()
 		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new MethodInvoker(this.computeSubItems));
+				return;
+			}
 			DataSetTorleLio.EntitiesRow e = getFocusedEntity();
 			DataRow r = getFocusedGridRow();
 			if (e == null && r == null)
