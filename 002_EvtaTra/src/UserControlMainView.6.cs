@@ -378,12 +378,18 @@ namespace EvtaTra
         }
 
         /// <summary>
-        /// Runs on a worker thread. It builds the desired appointment set in app and collects stale
-        /// appointments in clapp, then applies both on the UI thread. inSetCal guards against
-        /// overlapping runs, but it is not reset if an exception escapes.
+        /// Started from a worker thread, it marshals itself onto the UI thread. It builds the desired
+        /// appointment set in app and collects stale appointments in clapp, then applies both.
+        /// inSetCal guards against overlapping runs, but it is not reset if an exception escapes.
         /// </summary>
         private void refreshCalendar()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new ThreadStart(refreshCalendar));
+                return;
+            }
+
             inSetCal = true;
             app.Clear();
 
