@@ -68,6 +68,7 @@ namespace EvtaTra
         private DataView dataView;
         private DataTable t = null;
         private DataTable table = null;
+        private readonly object refreshLock = new object();
         private System.Windows.Forms.Timer timerLoad;
         private DevExpress.XtraBars.BarStaticItem barStaticItemStatus;
         private System.Windows.Forms.Timer timerRefresh=null;
@@ -1005,15 +1006,18 @@ namespace EvtaTra
             // selections.
             refreshCombos();
 
-            // A null table means no snapshot yet, or one invalidated by timerRefresh_Tick.
-            if (table == null)
+            lock (refreshLock)
             {
-                getNotifications();
+                // A null table means no snapshot yet, or one invalidated by timerRefresh_Tick.
+                if (table == null)
+                {
+                    getNotifications();
+                }
+
+                refreshDataView();
+
+                setDataSource();
             }
-
-            refreshDataView();
-
-            setDataSource();
         }
 
         private void refreshDataInternal()
@@ -1023,9 +1027,12 @@ namespace EvtaTra
                 Thread.Sleep(500);
             }
 
-            refreshDataView();
+            lock (refreshLock)
+            {
+                refreshDataView();
 
-            setDataSource();
+                setDataSource();
+            }
         }
 
         private void refreshDataCompInternal()
@@ -1035,11 +1042,14 @@ namespace EvtaTra
                 Thread.Sleep(500);
             }
 
-            getNotifications();
-                       
-            refreshDataView();
+            lock (refreshLock)
+            {
+                getNotifications();
 
-            setDataSource();
+                refreshDataView();
+
+                setDataSource();
+            }
         }
 
         private void refreshDataView()
