@@ -1352,6 +1352,12 @@ namespace EvtaTra
 				while(userControlTree.updatingTree)
 					Thread.Sleep(100);
 
+				if(userControlTree.InvokeRequired)
+				{
+					userControlTree.Invoke(new ThreadStart(run));
+					return;
+				}
+
 				TreeListNode node = e.Node;
 				pn = node.ParentNode;
 
@@ -1366,8 +1372,12 @@ namespace EvtaTra
 				currentID = (Guid)node.GetValue("ID");
         if(pn != this.userControlTree.draggedParentNode)
 				{
-					if(pn != null && this.userControlTree.draggedParentNode == null)
+					if(pn == null || this.userControlTree.draggedParentNode == null)
+					{
+						refreshData();
+						setFocusCurrentNode();
 						return;
+					}
 
 					Guid idParent = (Guid)pn.GetValue("ID");
 					Guid draggedParentID = (Guid)this.userControlTree.draggedParentNode.GetValue("ID");
