@@ -59,6 +59,12 @@ namespace EvtaTra
 					Thread.Sleep(100);
 				}
 
+				if (userControlTree.InvokeRequired)
+				{
+					userControlTree.Invoke(new ThreadStart(run), null);
+					return;
+				}
+
 				TreeListNode node = e.Node;
 				pn = node.ParentNode;
 				currentID = (Guid) node.GetValue("ID");
@@ -67,10 +73,11 @@ namespace EvtaTra
 				// means it was only reordered among its siblings.
 				if (pn != userControlTree.draggedParentNode)
 				{
-					// When the drag began on a top-level node there is no original parent to
-					// detach from, so the move is not applied.
-					if (pn != null && userControlTree.draggedParentNode == null)
+					// When the drag began or ended on a top-level node there is no parent to
+					// detach from or attach to, so the move is not applied.
+					if (pn == null || userControlTree.draggedParentNode == null)
 					{
+						setFocusCurrentNode();
 						return;
 					}
 					Guid parentID = (Guid) pn.GetValue("ID");
