@@ -512,8 +512,9 @@ namespace EvtaTra
         {
             // The inherit option is hidden when the bound entity is Util.Account, and shown for
             // every other entity.
-            this.uUseParentWorkSchedule.Visible = (this.uUseParentWorkSchedule.Entity != Util.Account);
-            if (this.uUseParentWorkSchedule.Visible && this.uUseParentWorkSchedule.Value == DBNull.Value)
+            bool showInherit = (this.uUseParentWorkSchedule.Entity != Util.Account);
+            this.uUseParentWorkSchedule.Visible = showInherit;
+            if (showInherit && this.uUseParentWorkSchedule.Value == DBNull.Value)
             {
                 // An unset inherit flag defaults to true, so a new schedule follows the master
                 // schedule until the user opts out.
