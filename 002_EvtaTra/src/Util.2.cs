@@ -139,8 +139,9 @@ namespace EvtaTra {
 									// The InternalChanges marker flags edits made here, for the
 									// RowChanged handler. Adding the key twice throws, which is
 									// why it is set and removed under the tree lock. Any exception
-									// in this loop is swallowed, and the key can then stay behind.
+									// in this loop is swallowed, and the key is removed in any case.
 									tree.ExtendedProperties.Add("InternalChanges", true);
+									try {
 									lock (row) {
 										DataSetTorleLio.EntitiesRow entity = GetEntity((Guid)row["ID"]);
 										object value = GetDisplayValue(entity, field);
@@ -150,7 +151,9 @@ namespace EvtaTra {
 											row[field.Name] = value;
 										}
 									}
+									} finally {
 									tree.ExtendedProperties.Remove("InternalChanges");
+									}
 								}
 							}
 						}
@@ -175,6 +178,7 @@ namespace EvtaTra {
 				// "File Type" is handled even without its own column, because it sets the icon.
 				if (tree.Columns.Contains(field.Name) || field.Name == "File Type") {
 					tree.ExtendedProperties.Add("InternalChanges", true);
+					try {
 
 					foreach (DataRow row in tree.Select(String.Format(CultureInfo.InvariantCulture, "ID='{0}'", entity.ID))) {
 						// Deleting the FieldName value does not clear the cell, so the row keeps
@@ -192,7 +196,9 @@ namespace EvtaTra {
 						}
 					}
 
+					} finally {
 					tree.ExtendedProperties.Remove("InternalChanges");
+					}
 				}
 			}
 		}
