@@ -558,7 +558,7 @@ public partial class Util {
 					} catch {}
 				}
 			}
-			string v = value != null ? value.ToString() : null;
+			string v = value != null ? Convert.ToString(value, CultureInfo.InvariantCulture) : null;
 			object sv = value != null ? value : DBNull.Value;
 			// Notifications are only sent for Status, Start Date and End Date, whatever the caller
 			// asked for.
