@@ -35,6 +35,7 @@ namespace EvtaTra
 
 		public static bool isAccountManager;
 		public static DateTime isAccountManagerComputed = DateTime.MinValue;
+		private static DataSetOnProject.EntitiesRow isAccountManagerUser;
 		private static Hashtable internalGetFieldCache;
 		private static DataSetOnProject.FieldsRow fieldName;
 		private static bool secondUpdate;

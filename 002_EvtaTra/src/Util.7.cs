@@ -626,12 +626,13 @@ namespace EvtaTra
 		/// Tells whether the user manages the account; the result is kept for two minutes.
 		/// </summary>
 		public static bool IsAccountManager(DataSetOnProject.EntitiesRow user)	{
-			// The cached answer is reused for two minutes whatever user is passed, so asking about
-			// a different user within that window returns the earlier result.
-			if(DateTime.Now.Subtract(isAccountManagerComputed).TotalMinutes <= 2)
+			// The cached answer is reused for two minutes only for the same user; asking about
+			// a different user computes the answer again.
+			if(user == isAccountManagerUser && DateTime.Now.Subtract(isAccountManagerComputed).TotalMinutes <= 2)
 				return isAccountManager;
 
 			isAccountManagerComputed = DateTime.Now;
+			isAccountManagerUser = user;
 			foreach(DataSetOnProject.PermissionsRow pr in GetPermissions(Account, PermissionType.Manager))	{
 				// Only a Manager permission on the account with bit 4 set makes the user an
 				// account manager.

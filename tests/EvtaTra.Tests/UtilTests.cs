@@ -98,6 +98,15 @@ public class UtilTests
 	}
 
 	[Fact]
+	public void AccountManagerIsAskedOfEachUser()
+	{
+		Tree();
+		Entity user = Util.CreateEntity(Util.Everyone, EntityType.User);
+		Assert.True(Util.IsAccountManager(Util.GetEntity(TestWorkspace.AdminID)));
+		Assert.False(Util.IsAccountManager(user));
+	}
+
+	[Fact]
 	public void FieldTypeLookup()
 	{
 		Assert.Equal(typeof(int), Util.GetType("Integer"));
