@@ -683,8 +683,8 @@ namespace EvtaTra
 			DataSetOnProject.EntityRelationsRow entityRelationRow = Data.EntityRelations.FindByIDEntityParentIDEntityChildIDRelationType(entityParent.ID, entityChild.ID, (int)relationType);
 			DataSetOnProject.LogRow ler = AddLogEntry(myUndoStack, entityParent, ActionType.RelationRemoval, string.Format(CultureInfo.InvariantCulture, "{2} {0}: {1}", relationType, GetValue(entityChild, FieldName), FormWorkspace.getString("Remove")));
 			if (notifications) GenerateNotifications(myUndoStack, ler);
-			// An add-style undo entry is pushed for the row before Delete.
-			PushUndo(myUndoStack, new UndoOperationAdd(entityRelationRow));
+			// A remove-style undo entry with the row's values is pushed before Delete.
+			PushUndo(myUndoStack, new UndoOperationRemove(Data.EntityRelations, entityRelationRow.ItemArray));
 			entityRelationRow.Delete();
 			PushUndo(undoStack, new UndoOperationGroup(myUndoStack));
 		}

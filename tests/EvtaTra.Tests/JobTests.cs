@@ -138,6 +138,21 @@ public class JobTests
 	}
 
 	[Fact]
+	public void J13_FavouriteRemovedFromTheTreeIsBroughtBackByUndo()
+	{
+		live.Do(delegate
+		{
+			Entity folder = NewFolder();
+			Select(folder.ID);
+			DialogTests.Click("barButtonItemFavorite");
+			DialogTests.Click("barButtonItemRemoveFavorite");
+			Assert.DoesNotContain(folder, Util.GetFavorites().Cast<Entity>());
+			DialogTests.Click("barButtonItemUndo");
+			Assert.Contains(folder, Util.GetFavorites().Cast<Entity>());
+		});
+	}
+
+	[Fact]
 	public void J6_SearchByNameFiltersTheGrid()
 	{
 		live.Do(delegate
