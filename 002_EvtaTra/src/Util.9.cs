@@ -1060,7 +1060,7 @@ namespace EvtaTra
                         int column = 0;
                         foreach (string value in s.Split('\t'))
                         {
-                            DataSetOnProject.FieldsRow field = (DataSetOnProject.FieldsRow)fieldsUsed[column];
+                            DataSetOnProject.FieldsRow field = (column < fieldsUsed.Count) ? (DataSetOnProject.FieldsRow)fieldsUsed[column] : null;
                             // Read-only fields are not set, and a value that fails to convert is
                             // skipped without stopping the line.
                             if ((field != null) && !IsReadOnlyValue(entity, field.Name))
