@@ -833,7 +833,7 @@ namespace EvtaTra {
 		/// <returns>The total count of entities of type 'entityType' that 
 		/// are subitems of the entity</returns>
 		public static int CountEntities(DataSetTorleLio.EntitiesRow entity, DataRow gridRow, EntityType entityType) {
-			if(!okRow(entity)) return 0;
+			if(entity != null && !okRow(entity)) return 0;
 			// This picks the entity-based count when an entity is given, and otherwise falls back
 			// to the grid-row count.
 			if (entity != null) {
