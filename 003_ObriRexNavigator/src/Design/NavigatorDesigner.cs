@@ -151,6 +151,7 @@ namespace ObriRex.Navigator.Design
 				m_oComponentChangeService.ComponentAdded -= m_oComponentAddedHandler;
 				m_oComponentChangeService.ComponentRemoving -= m_oComponentRemovingHandler;
 				m_oComponentChangeService.ComponentRemoved -= m_oComponentRemovedHandler;
+				m_oSelectionService.SelectionChanged -= new EventHandler(OnSelectionServiceChanged);
 			}
 
 			base.Dispose (disposing);
@@ -2155,9 +2156,10 @@ namespace ObriRex.Navigator.Design
 			{
 				m_oNavigator.Invalidate();
 				int nScrollValue = m_oNavigator.m_oScrollBar.Value;
+				Group oScrollGroup = m_oSelectedGroup;
 
-				if (m_oNavigator.m_mapScrollPos.Contains(m_oSelectedGroup))
-					nScrollValue = (int)m_oNavigator.m_mapScrollPos[m_oSelectedGroup];
+				if (m_oNavigator.m_mapScrollPos.Contains(oScrollGroup))
+					nScrollValue = (int)m_oNavigator.m_mapScrollPos[oScrollGroup];
 
 				nScrollValue -= m_oNavigator.m_oScrollBar.SmallChange;
 
@@ -2177,10 +2179,10 @@ namespace ObriRex.Navigator.Design
 				
 				// The map entry is removed before Add, because Hashtable.Add throws on a duplicate
 				// key.
-				if (m_oNavigator.m_mapScrollPos.Contains(m_oSelectedGroup))
-					m_oNavigator.m_mapScrollPos.Remove(m_oSelectedGroup);
+				if (m_oNavigator.m_mapScrollPos.Contains(oScrollGroup))
+					m_oNavigator.m_mapScrollPos.Remove(oScrollGroup);
 	
-				m_oNavigator.m_mapScrollPos.Add(m_oSelectedGroup, nScrollValue);
+				m_oNavigator.m_mapScrollPos.Add(oScrollGroup, nScrollValue);
 				m_oNavigator.Invalidate();
 				Thread.Sleep(150);
 			}
@@ -2192,9 +2194,10 @@ namespace ObriRex.Navigator.Design
 			{
 				m_oNavigator.Invalidate();
 				int nScrollValue = m_oNavigator.m_oScrollBar.Value;
+				Group oScrollGroup = m_oSelectedGroup;
 
-				if (m_oNavigator.m_mapScrollPos.Contains(m_oSelectedGroup))
-					nScrollValue = (int)m_oNavigator.m_mapScrollPos[m_oSelectedGroup];
+				if (m_oNavigator.m_mapScrollPos.Contains(oScrollGroup))
+					nScrollValue = (int)m_oNavigator.m_mapScrollPos[oScrollGroup];
 
 				// Scrolling up moves the offset toward 0. The loop stops when it would go above 0
 				// or below -m_nGroupScrollSize.
@@ -2211,10 +2214,10 @@ namespace ObriRex.Navigator.Design
 					break;
 				}
 
-				if (m_oNavigator.m_mapScrollPos.Contains(m_oSelectedGroup))
-					m_oNavigator.m_mapScrollPos.Remove(m_oSelectedGroup);
+				if (m_oNavigator.m_mapScrollPos.Contains(oScrollGroup))
+					m_oNavigator.m_mapScrollPos.Remove(oScrollGroup);
 	
-				m_oNavigator.m_mapScrollPos.Add(m_oSelectedGroup, nScrollValue);
+				m_oNavigator.m_mapScrollPos.Add(oScrollGroup, nScrollValue);
 				m_oNavigator.Invalidate();
 				Thread.Sleep(150);
 			}
@@ -2564,6 +2567,7 @@ namespace ObriRex.Navigator.Design
 					oGroup.Select();
 					oGroup.DesignSelected = true;
 					m_oSelectedGroup = oGroup;
+					m_oSelectedNode = null;
 					m_oNavigator.Invalidate();
 					return true;
 				}
@@ -2789,10 +2793,10 @@ namespace ObriRex.Navigator.Design
 				object oRawData = de.Data.GetData(sFormat);
 				if (oRawData != null)
 				{
-					ICollection aComponents = (ICollection)m_oDesignerSerializationService.Deserialize(oRawData);
-					
 					try
 					{
+						ICollection aComponents = (ICollection)m_oDesignerSerializationService.Deserialize(oRawData);
+
 						foreach(object data in aComponents)
 						{
 							if (data is TreeView)
