@@ -573,9 +573,8 @@ namespace ObriRex.Navigator
             this.Collection.Insert(0, this);                        // TOP
             this.Navigator.CanFireNodeEvent = true;
             this.Navigator.SetSelectedGroup2(oTempSelGroup);
-            // After the move this group is always flagged as selected, whatever the restored
-            // navigator selection was.
-            this.m_bIsSelected = true;
+            // After the move the restored navigator selection is flagged as selected again.
+            if (oTempSelGroup != null) oTempSelGroup.m_bIsSelected = true;
 
             // event fire
             this.Navigator.InvokeAfterGroupPositionChange(this);
@@ -601,7 +600,7 @@ namespace ObriRex.Navigator
             this.Collection.Add(this);                              // BOTTOM
             this.Navigator.CanFireNodeEvent = true;
             this.Navigator.SetSelectedGroup2(oTempSelGroup);
-            this.m_bIsSelected = true;
+            if (oTempSelGroup != null) oTempSelGroup.m_bIsSelected = true;
 
             // event fire
             this.Navigator.InvokeAfterGroupPositionChange(this);
@@ -629,7 +628,7 @@ namespace ObriRex.Navigator
             this.Collection.Insert(nTempIndex - 1, this);
             this.Navigator.CanFireNodeEvent = true;
             this.Navigator.SetSelectedGroup2(oTempSelGroup);
-            this.m_bIsSelected = true;
+            if (oTempSelGroup != null) oTempSelGroup.m_bIsSelected = true;
 
             // event fire
             this.Navigator.InvokeAfterGroupPositionChange(this);
@@ -657,7 +656,7 @@ namespace ObriRex.Navigator
             this.Collection.Insert(nTempIndex + 1, this);
             this.Navigator.CanFireNodeEvent = true;
             this.Navigator.SetSelectedGroup2(oTempSelGroup);
-            this.m_bIsSelected = true;
+            if (oTempSelGroup != null) oTempSelGroup.m_bIsSelected = true;
 
             // event fire
             this.Navigator.InvokeAfterGroupPositionChange(this);
@@ -1058,7 +1057,7 @@ namespace ObriRex.Navigator
             {
                 // special check, for deserialization
                 if (this.m_oNavigator == null || this.m_oNavigator.Style.DefaultGroupStyle == null)
-                    return this.GetBackColor();
+                    return this.IsSelected ? this.GetSelectedBackColor() : Color.Beige;
                 else
                     return this.m_oNavigator.Style.DefaultGroupStyle.HoverBackColor;
             }
@@ -1072,7 +1071,7 @@ namespace ObriRex.Navigator
             {
                 // special check, for deserialization
                 if (this.m_oNavigator == null || this.m_oNavigator.Style.DefaultGroupStyle == null)
-                    return this.GetBackFadeColor();
+                    return this.IsSelected ? this.GetSelectedBackFadeColor() : Color.White;
                 else
                     return this.m_oNavigator.Style.DefaultGroupStyle.HoverBackFadeColor;
             }
@@ -1086,7 +1085,7 @@ namespace ObriRex.Navigator
             {
                 // special check, for deserialization
                 if (this.m_oNavigator == null || this.m_oNavigator.Style.DefaultGroupStyle == null)
-                    return this.GetForeColor();
+                    return Color.Black;
                 else
                     return this.m_oNavigator.Style.DefaultGroupStyle.HoverForeColor;
             }
@@ -1521,7 +1520,11 @@ namespace ObriRex.Navigator
         {
             set {
                 // expand it once and for all until collapsed programatically or interactively
-                if (value && !m_bIsSelected) this.Select();
+                if (value && !m_bIsSelected)
+                {
+                    this.Select();
+                    if (!m_bIsSelected && m_oNavigator != null) return;
+                }
 
                 // keep the requirenment for single current node selected
                 if (value && this.Navigator != null && 
