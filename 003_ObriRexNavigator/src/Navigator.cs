@@ -691,7 +691,7 @@ using System.Windows.Forms;
 						Object oObject = m_mapGroupToRect[oMapGroup];
 						
 						if (oObject != null)
-							oNextGroupRect = (Rectangle)m_mapGroupToRect[Groups[oExpandedGroup.Index + 1]];
+							oNextGroupRect = (Rectangle)oObject;
 					
 					}
 
@@ -843,7 +843,7 @@ using System.Windows.Forms;
 							Object oObject = m_mapGroupToRect[oMapGroup];
 						
 							if (oObject != null)
-								oNextGroupRect = (Rectangle)m_mapGroupToRect[Groups[oExpandedGroup.Index + 1]];
+								oNextGroupRect = (Rectangle)oObject;
 					
 						}
 
@@ -976,7 +976,7 @@ using System.Windows.Forms;
 							Object oObject = m_mapGroupToRect[oMapGroup];
 						
 							if (oObject != null)
-								oNextGroupRect = (Rectangle)m_mapGroupToRect[Groups[oExpandedGroup.Index + 1]];
+								oNextGroupRect = (Rectangle)oObject;
 					
 						}
 
@@ -1896,9 +1896,10 @@ using System.Windows.Forms;
 			while (true)
 			{
 				int nScrollY = this.m_oScrollBar.Value;
+				Group oScrollGroup = this.m_oSelectedGroup;
 				
-				if (this.m_mapScrollPos.Contains(this.m_oSelectedGroup))
-					nScrollY = (int)this.m_mapScrollPos[this.m_oSelectedGroup];
+				if (this.m_mapScrollPos.Contains(oScrollGroup))
+					nScrollY = (int)this.m_mapScrollPos[oScrollGroup];
 
 				nScrollY = nScrollY - m_oScrollBar.SmallChange;
 				
@@ -1914,10 +1915,10 @@ using System.Windows.Forms;
 					nScrollY = 0; break;
 				}
 
-				if (m_mapScrollPos.Contains(m_oSelectedGroup))
-					m_mapScrollPos.Remove(m_oSelectedGroup);
+				if (m_mapScrollPos.Contains(oScrollGroup))
+					m_mapScrollPos.Remove(oScrollGroup);
 
-				m_mapScrollPos.Add(m_oSelectedGroup,nScrollY);
+				m_mapScrollPos.Add(oScrollGroup,nScrollY);
 				this.Invalidate();
 				// One SmallChange step every 300 ms.
 				System.Threading.Thread.Sleep(300);
@@ -1931,9 +1932,10 @@ using System.Windows.Forms;
 			while (true)
 			{
 				int nScrollY = this.m_oScrollBar.Value;
+				Group oScrollGroup = this.m_oSelectedGroup;
 
-				if (this.m_mapScrollPos.Contains(this.m_oSelectedGroup))
-					nScrollY = (int)this.m_mapScrollPos[this.m_oSelectedGroup];
+				if (this.m_mapScrollPos.Contains(oScrollGroup))
+					nScrollY = (int)this.m_mapScrollPos[oScrollGroup];
 				
 				nScrollY = nScrollY + m_oScrollBar.SmallChange;
 				
@@ -1947,10 +1949,10 @@ using System.Windows.Forms;
 					nScrollY = 0; break;
 				}
 
-				if (m_mapScrollPos.Contains(m_oSelectedGroup))
-					m_mapScrollPos.Remove(m_oSelectedGroup);
+				if (m_mapScrollPos.Contains(oScrollGroup))
+					m_mapScrollPos.Remove(oScrollGroup);
 
-				m_mapScrollPos.Add(m_oSelectedGroup,nScrollY);
+				m_mapScrollPos.Add(oScrollGroup,nScrollY);
 				this.Invalidate();
 				System.Threading.Thread.Sleep(300);
 			}
@@ -2074,12 +2076,13 @@ using System.Windows.Forms;
 
 			//create and fire a new timer and set it to enabled
 			m_TooltipTimer = new System.Timers.Timer(600);
+			m_TooltipTimer.SynchronizingObject = this;
 			m_TooltipTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTooltipTimer);
 			m_TooltipTimer.Enabled = true;
 		}
 		
 		/// <summary>
-		/// System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.
+		/// The timer's SynchronizingObject is this control, so Elapsed is raised on the UI thread.
 		/// </summary>
 		private void OnTooltipTimer(object sender, System.Timers.ElapsedEventArgs args)
 		{
