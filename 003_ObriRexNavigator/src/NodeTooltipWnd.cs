@@ -186,7 +186,7 @@ namespace ObriRex.Navigator
         protected void UpdateLayeredWindow(Point point, Size size, byte alpha, bool wrap)
         {
             // create a compatable bitmap
-            Bitmap image = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppPArgb);
+            using Bitmap image = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppPArgb);
 
             // Draw the image!!
             using (Graphics gr = Graphics.FromImage(image))
