@@ -183,9 +183,9 @@ namespace EvtaTra
                 return;
             }
             DataSetOnProject.EntitiesRow entity = Entity;
-            // For entity type 9 the file name comes from the first parent entity, if there is one.
+            // For a document version the file name comes from the first parent entity, if there is one.
             // The file type is still read from Entity itself.
-            if (entity != null && entity.IDEntityType == 9)
+            if (entity != null && entity.IDEntityType == (int)EntityType.DocumentVersion)
             {
                 ArrayList parents = Util.GetParentEntities(entity);
                 if (parents.Count > 0)

@@ -254,7 +254,7 @@ namespace EvtaTra
 				return;
 			}
 			// Records of entity type 15 show no detail tabs at all.
-			if (entity != null && entity.IDEntityType == 15)
+			if (entity != null && entity.IDEntityType == (int)EntityType.Holiday)
       {
         tabControl.Visible = splitter.Visible = false;
         return;
@@ -341,7 +341,7 @@ namespace EvtaTra
 			DataRow r = getFocusedGridRow();
 			if (e == null && r == null)
 				return;
-			if (e != null && e.IDEntityType == 1)
+			if (e != null && e.IDEntityType == (int)EntityType.Account)
 				return;
 			if (r != null && (EntityType) r["IDEntityType"] == EntityType.Account)
 				return;
@@ -394,7 +394,7 @@ namespace EvtaTra
 			DataRow r = getFocusedGridRow();
 			if (entity == null && r == null)
 				return;
-			if (entity != null && entity.IDEntityType == 1)
+			if (entity != null && entity.IDEntityType == (int)EntityType.Account)
 				return;
 			if (r != null && (EntityType) r["IDEntityType"] == EntityType.Account)
 				return;

@@ -107,10 +107,10 @@ namespace EvtaTra
                 return;
             }
             SaveFileDialog dlg = new SaveFileDialog();
-            // For type 9 the name shown in the dialog comes from the first parent record, if one
-            // exists; otherwise it comes from the record itself.
+            // For a document version the name shown in the dialog comes from the first parent
+            // record, if one exists; otherwise it comes from the record itself.
             DataSetOnProject.EntitiesRow parentEntity = entity;
-            if (parentEntity.IDEntityType == 9)
+            if (parentEntity.IDEntityType == (int)EntityType.DocumentVersion)
             {
                 ArrayList ps = GetParentEntities(parentEntity);
                 if (ps.Count > 0)
