@@ -64,7 +64,7 @@ namespace EvtaTra {
 			// deleting the group.
 			get { return Data.Entities.FindByID(new Guid(FormWorkspace.getString("EveryoneEntityID"))); }
 		}
-#if false // a second FieldName: the cached one in Util.3.cs is built
+#if false // a second FieldName: the cached one in Util.Table.cs is built
 		/// <summary>This represents the 'Name' field which displays the name of an entity</summary>
 		public static DataSetTorleLio.FieldsRow FieldName {
 			get { return Data.Fields.FindByName(FormWorkspace.getString("Name")); }

@@ -161,7 +161,7 @@ namespace DataServer
 			return ds;
 		}
 
-		// The password may come as typed or as the client's SHA-1 hash (Util.5.cs); the Users row
+		// The password may come as typed or as the client's SHA-1 hash (Util.ComputedFields.cs); the Users row
 		// holds the hash. Answers the user's identity, or Guid.Empty when refused.
 		[WebMethod(EnableSession = true)]
 		public Guid Login(byte[] clientReference, Guid idAccount, string username, string password)

@@ -372,7 +372,7 @@ namespace EvtaTra
 			}
 		}
 
-#if false // the same delegate stands in UserControlMainView.6.cs
+#if false // the same delegate stands in UserControlMainView.Calendar.cs
 		private delegate void loadControlsDelegate(TabItem tabItem);
 #endif
 		/// <summary>
