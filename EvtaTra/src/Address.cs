@@ -20,22 +20,22 @@ namespace EvtaTra
         private DevExpress.XtraEditors.MemoEdit txtHome;
         private DevExpress.XtraEditors.MemoEdit txtOther;
         private UserControlEditBoolean uPrimaryAddressHome;
-        private UserControlEditBoolean uPrimaryAddressBusniess;
+        private UserControlEditBoolean uPrimaryAddressBusiness;
         private UserControlEditBoolean uPrimaryAddressOther;
         private UserControlEditString uStreetHome;
-        private UserControlEditString uStreetBusniess;
+        private UserControlEditString uStreetBusiness;
         private UserControlEditString uStreetOther;
         private UserControlEditString uCityHome;
-        private UserControlEditString uCityBusniess;
+        private UserControlEditString uCityBusiness;
         private UserControlEditString uCityOther;
         private UserControlEditString uProvinceHome;
-        private UserControlEditString uProvinceBusniess;
+        private UserControlEditString uProvinceBusiness;
         private UserControlEditString uProvinceOther;
         private UserControlEditString uZipHome;
-        private UserControlEditString uZipBusniess;
+        private UserControlEditString uZipBusiness;
         private UserControlEditString uZipOther;
         private UserControlEditString uCountryHome;
-        private UserControlEditString uCountryBusniess;
+        private UserControlEditString uCountryBusiness;
         private UserControlEditString uCountryOther;
 
 		/// <summary>
@@ -111,22 +111,22 @@ namespace EvtaTra
             this.txtHome = new DevExpress.XtraEditors.MemoEdit();
             this.txtOther = new DevExpress.XtraEditors.MemoEdit();
             this.uPrimaryAddressHome = new EvtaTra.UserControlEditBoolean();
-            this.uPrimaryAddressBusniess = new EvtaTra.UserControlEditBoolean();
+            this.uPrimaryAddressBusiness = new EvtaTra.UserControlEditBoolean();
             this.uPrimaryAddressOther = new EvtaTra.UserControlEditBoolean();
             this.uStreetHome = new EvtaTra.UserControlEditString();
-            this.uStreetBusniess = new EvtaTra.UserControlEditString();
+            this.uStreetBusiness = new EvtaTra.UserControlEditString();
             this.uStreetOther = new EvtaTra.UserControlEditString();
             this.uCityHome = new EvtaTra.UserControlEditString();
-            this.uCityBusniess = new EvtaTra.UserControlEditString();
+            this.uCityBusiness = new EvtaTra.UserControlEditString();
             this.uCityOther = new EvtaTra.UserControlEditString();
             this.uProvinceHome = new EvtaTra.UserControlEditString();
-            this.uProvinceBusniess = new EvtaTra.UserControlEditString();
+            this.uProvinceBusiness = new EvtaTra.UserControlEditString();
             this.uProvinceOther = new EvtaTra.UserControlEditString();
             this.uZipHome = new EvtaTra.UserControlEditString();
-            this.uZipBusniess = new EvtaTra.UserControlEditString();
+            this.uZipBusiness = new EvtaTra.UserControlEditString();
             this.uZipOther = new EvtaTra.UserControlEditString();
             this.uCountryHome = new EvtaTra.UserControlEditString();
-            this.uCountryBusniess = new EvtaTra.UserControlEditString();
+            this.uCountryBusiness = new EvtaTra.UserControlEditString();
             this.uCountryOther = new EvtaTra.UserControlEditString();
             ((System.ComponentModel.ISupportInitialize)(this.txtBusiness.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtHome.Properties)).BeginInit();
@@ -307,29 +307,29 @@ namespace EvtaTra
             this.uPrimaryAddressHome.Visible = ((bool)(resources.GetObject("uPrimaryAddressHome.Visible")));
             this.uPrimaryAddressHome.ValueChanged += new System.EventHandler(this.uPrimaryAddressHome_ValueChanged);
             // 
-            // uPrimaryAddressBusniess
+            // uPrimaryAddressBusiness
             // 
-            this.uPrimaryAddressBusniess.AccessibleDescription = resources.GetString("uPrimaryAddressBusniess.AccessibleDescription");
-            this.uPrimaryAddressBusniess.AccessibleName = resources.GetString("uPrimaryAddressBusniess.AccessibleName");
-            this.uPrimaryAddressBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uPrimaryAddressBusniess.Anchor")));
-            this.uPrimaryAddressBusniess.AutoScroll = ((bool)(resources.GetObject("uPrimaryAddressBusniess.AutoScroll")));
-            this.uPrimaryAddressBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusniess.AutoScrollMargin")));
-            this.uPrimaryAddressBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusniess.AutoScrollMinSize")));
-            this.uPrimaryAddressBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uPrimaryAddressBusniess.BackgroundImage")));
-            this.uPrimaryAddressBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uPrimaryAddressBusniess.Dock")));
-            this.uPrimaryAddressBusniess.Enabled = ((bool)(resources.GetObject("uPrimaryAddressBusniess.Enabled")));
-            this.uPrimaryAddressBusniess.FieldName = "Primary Business Address";
-            this.uPrimaryAddressBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uPrimaryAddressBusniess.Font")));
-            this.uPrimaryAddressBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uPrimaryAddressBusniess.ImeMode")));
-            this.uPrimaryAddressBusniess.Label = "Primary address";
-            this.uPrimaryAddressBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uPrimaryAddressBusniess.Location")));
-            this.uPrimaryAddressBusniess.Name = "uPrimaryAddressBusniess";
-            this.uPrimaryAddressBusniess.Required = false;
-            this.uPrimaryAddressBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uPrimaryAddressBusniess.RightToLeft")));
-            this.uPrimaryAddressBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusniess.Size")));
-            this.uPrimaryAddressBusniess.TabIndex = ((int)(resources.GetObject("uPrimaryAddressBusniess.TabIndex")));
-            this.uPrimaryAddressBusniess.Visible = ((bool)(resources.GetObject("uPrimaryAddressBusniess.Visible")));
-            this.uPrimaryAddressBusniess.ValueChanged += new System.EventHandler(this.uPrimaryAddressBusniess_ValueChanged);
+            this.uPrimaryAddressBusiness.AccessibleDescription = resources.GetString("uPrimaryAddressBusiness.AccessibleDescription");
+            this.uPrimaryAddressBusiness.AccessibleName = resources.GetString("uPrimaryAddressBusiness.AccessibleName");
+            this.uPrimaryAddressBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uPrimaryAddressBusiness.Anchor")));
+            this.uPrimaryAddressBusiness.AutoScroll = ((bool)(resources.GetObject("uPrimaryAddressBusiness.AutoScroll")));
+            this.uPrimaryAddressBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusiness.AutoScrollMargin")));
+            this.uPrimaryAddressBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusiness.AutoScrollMinSize")));
+            this.uPrimaryAddressBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uPrimaryAddressBusiness.BackgroundImage")));
+            this.uPrimaryAddressBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uPrimaryAddressBusiness.Dock")));
+            this.uPrimaryAddressBusiness.Enabled = ((bool)(resources.GetObject("uPrimaryAddressBusiness.Enabled")));
+            this.uPrimaryAddressBusiness.FieldName = "Primary Business Address";
+            this.uPrimaryAddressBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uPrimaryAddressBusiness.Font")));
+            this.uPrimaryAddressBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uPrimaryAddressBusiness.ImeMode")));
+            this.uPrimaryAddressBusiness.Label = "Primary address";
+            this.uPrimaryAddressBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uPrimaryAddressBusiness.Location")));
+            this.uPrimaryAddressBusiness.Name = "uPrimaryAddressBusiness";
+            this.uPrimaryAddressBusiness.Required = false;
+            this.uPrimaryAddressBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uPrimaryAddressBusiness.RightToLeft")));
+            this.uPrimaryAddressBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uPrimaryAddressBusiness.Size")));
+            this.uPrimaryAddressBusiness.TabIndex = ((int)(resources.GetObject("uPrimaryAddressBusiness.TabIndex")));
+            this.uPrimaryAddressBusiness.Visible = ((bool)(resources.GetObject("uPrimaryAddressBusiness.Visible")));
+            this.uPrimaryAddressBusiness.ValueChanged += new System.EventHandler(this.uPrimaryAddressBusiness_ValueChanged);
             // 
             // uPrimaryAddressOther
             // 
@@ -378,28 +378,28 @@ namespace EvtaTra
             this.uStreetHome.TabIndex = ((int)(resources.GetObject("uStreetHome.TabIndex")));
             this.uStreetHome.Visible = ((bool)(resources.GetObject("uStreetHome.Visible")));
             // 
-            // uStreetBusniess
+            // uStreetBusiness
             // 
-            this.uStreetBusniess.AccessibleDescription = resources.GetString("uStreetBusniess.AccessibleDescription");
-            this.uStreetBusniess.AccessibleName = resources.GetString("uStreetBusniess.AccessibleName");
-            this.uStreetBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uStreetBusniess.Anchor")));
-            this.uStreetBusniess.AutoScroll = ((bool)(resources.GetObject("uStreetBusniess.AutoScroll")));
-            this.uStreetBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uStreetBusniess.AutoScrollMargin")));
-            this.uStreetBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uStreetBusniess.AutoScrollMinSize")));
-            this.uStreetBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uStreetBusniess.BackgroundImage")));
-            this.uStreetBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uStreetBusniess.Dock")));
-            this.uStreetBusniess.Enabled = ((bool)(resources.GetObject("uStreetBusniess.Enabled")));
-            this.uStreetBusniess.FieldName = "Business Address Street";
-            this.uStreetBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uStreetBusniess.Font")));
-            this.uStreetBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uStreetBusniess.ImeMode")));
-            this.uStreetBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uStreetBusniess.Location")));
-            this.uStreetBusniess.Name = "uStreetBusniess";
-            this.uStreetBusniess.PasswordValue = false;
-            this.uStreetBusniess.Required = false;
-            this.uStreetBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uStreetBusniess.RightToLeft")));
-            this.uStreetBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uStreetBusniess.Size")));
-            this.uStreetBusniess.TabIndex = ((int)(resources.GetObject("uStreetBusniess.TabIndex")));
-            this.uStreetBusniess.Visible = ((bool)(resources.GetObject("uStreetBusniess.Visible")));
+            this.uStreetBusiness.AccessibleDescription = resources.GetString("uStreetBusiness.AccessibleDescription");
+            this.uStreetBusiness.AccessibleName = resources.GetString("uStreetBusiness.AccessibleName");
+            this.uStreetBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uStreetBusiness.Anchor")));
+            this.uStreetBusiness.AutoScroll = ((bool)(resources.GetObject("uStreetBusiness.AutoScroll")));
+            this.uStreetBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uStreetBusiness.AutoScrollMargin")));
+            this.uStreetBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uStreetBusiness.AutoScrollMinSize")));
+            this.uStreetBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uStreetBusiness.BackgroundImage")));
+            this.uStreetBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uStreetBusiness.Dock")));
+            this.uStreetBusiness.Enabled = ((bool)(resources.GetObject("uStreetBusiness.Enabled")));
+            this.uStreetBusiness.FieldName = "Business Address Street";
+            this.uStreetBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uStreetBusiness.Font")));
+            this.uStreetBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uStreetBusiness.ImeMode")));
+            this.uStreetBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uStreetBusiness.Location")));
+            this.uStreetBusiness.Name = "uStreetBusiness";
+            this.uStreetBusiness.PasswordValue = false;
+            this.uStreetBusiness.Required = false;
+            this.uStreetBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uStreetBusiness.RightToLeft")));
+            this.uStreetBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uStreetBusiness.Size")));
+            this.uStreetBusiness.TabIndex = ((int)(resources.GetObject("uStreetBusiness.TabIndex")));
+            this.uStreetBusiness.Visible = ((bool)(resources.GetObject("uStreetBusiness.Visible")));
             // 
             // uStreetOther
             // 
@@ -447,28 +447,28 @@ namespace EvtaTra
             this.uCityHome.TabIndex = ((int)(resources.GetObject("uCityHome.TabIndex")));
             this.uCityHome.Visible = ((bool)(resources.GetObject("uCityHome.Visible")));
             // 
-            // uCityBusniess
+            // uCityBusiness
             // 
-            this.uCityBusniess.AccessibleDescription = resources.GetString("uCityBusniess.AccessibleDescription");
-            this.uCityBusniess.AccessibleName = resources.GetString("uCityBusniess.AccessibleName");
-            this.uCityBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uCityBusniess.Anchor")));
-            this.uCityBusniess.AutoScroll = ((bool)(resources.GetObject("uCityBusniess.AutoScroll")));
-            this.uCityBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uCityBusniess.AutoScrollMargin")));
-            this.uCityBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uCityBusniess.AutoScrollMinSize")));
-            this.uCityBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uCityBusniess.BackgroundImage")));
-            this.uCityBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uCityBusniess.Dock")));
-            this.uCityBusniess.Enabled = ((bool)(resources.GetObject("uCityBusniess.Enabled")));
-            this.uCityBusniess.FieldName = "Business Address City";
-            this.uCityBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uCityBusniess.Font")));
-            this.uCityBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uCityBusniess.ImeMode")));
-            this.uCityBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uCityBusniess.Location")));
-            this.uCityBusniess.Name = "uCityBusniess";
-            this.uCityBusniess.PasswordValue = false;
-            this.uCityBusniess.Required = false;
-            this.uCityBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uCityBusniess.RightToLeft")));
-            this.uCityBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uCityBusniess.Size")));
-            this.uCityBusniess.TabIndex = ((int)(resources.GetObject("uCityBusniess.TabIndex")));
-            this.uCityBusniess.Visible = ((bool)(resources.GetObject("uCityBusniess.Visible")));
+            this.uCityBusiness.AccessibleDescription = resources.GetString("uCityBusiness.AccessibleDescription");
+            this.uCityBusiness.AccessibleName = resources.GetString("uCityBusiness.AccessibleName");
+            this.uCityBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uCityBusiness.Anchor")));
+            this.uCityBusiness.AutoScroll = ((bool)(resources.GetObject("uCityBusiness.AutoScroll")));
+            this.uCityBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uCityBusiness.AutoScrollMargin")));
+            this.uCityBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uCityBusiness.AutoScrollMinSize")));
+            this.uCityBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uCityBusiness.BackgroundImage")));
+            this.uCityBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uCityBusiness.Dock")));
+            this.uCityBusiness.Enabled = ((bool)(resources.GetObject("uCityBusiness.Enabled")));
+            this.uCityBusiness.FieldName = "Business Address City";
+            this.uCityBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uCityBusiness.Font")));
+            this.uCityBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uCityBusiness.ImeMode")));
+            this.uCityBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uCityBusiness.Location")));
+            this.uCityBusiness.Name = "uCityBusiness";
+            this.uCityBusiness.PasswordValue = false;
+            this.uCityBusiness.Required = false;
+            this.uCityBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uCityBusiness.RightToLeft")));
+            this.uCityBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uCityBusiness.Size")));
+            this.uCityBusiness.TabIndex = ((int)(resources.GetObject("uCityBusiness.TabIndex")));
+            this.uCityBusiness.Visible = ((bool)(resources.GetObject("uCityBusiness.Visible")));
             // 
             // uCityOther
             // 
@@ -516,28 +516,28 @@ namespace EvtaTra
             this.uProvinceHome.TabIndex = ((int)(resources.GetObject("uProvinceHome.TabIndex")));
             this.uProvinceHome.Visible = ((bool)(resources.GetObject("uProvinceHome.Visible")));
             // 
-            // uProvinceBusniess
+            // uProvinceBusiness
             // 
-            this.uProvinceBusniess.AccessibleDescription = resources.GetString("uProvinceBusniess.AccessibleDescription");
-            this.uProvinceBusniess.AccessibleName = resources.GetString("uProvinceBusniess.AccessibleName");
-            this.uProvinceBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uProvinceBusniess.Anchor")));
-            this.uProvinceBusniess.AutoScroll = ((bool)(resources.GetObject("uProvinceBusniess.AutoScroll")));
-            this.uProvinceBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uProvinceBusniess.AutoScrollMargin")));
-            this.uProvinceBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uProvinceBusniess.AutoScrollMinSize")));
-            this.uProvinceBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uProvinceBusniess.BackgroundImage")));
-            this.uProvinceBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uProvinceBusniess.Dock")));
-            this.uProvinceBusniess.Enabled = ((bool)(resources.GetObject("uProvinceBusniess.Enabled")));
-            this.uProvinceBusniess.FieldName = "Business Address Province";
-            this.uProvinceBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uProvinceBusniess.Font")));
-            this.uProvinceBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uProvinceBusniess.ImeMode")));
-            this.uProvinceBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uProvinceBusniess.Location")));
-            this.uProvinceBusniess.Name = "uProvinceBusniess";
-            this.uProvinceBusniess.PasswordValue = false;
-            this.uProvinceBusniess.Required = false;
-            this.uProvinceBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uProvinceBusniess.RightToLeft")));
-            this.uProvinceBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uProvinceBusniess.Size")));
-            this.uProvinceBusniess.TabIndex = ((int)(resources.GetObject("uProvinceBusniess.TabIndex")));
-            this.uProvinceBusniess.Visible = ((bool)(resources.GetObject("uProvinceBusniess.Visible")));
+            this.uProvinceBusiness.AccessibleDescription = resources.GetString("uProvinceBusiness.AccessibleDescription");
+            this.uProvinceBusiness.AccessibleName = resources.GetString("uProvinceBusiness.AccessibleName");
+            this.uProvinceBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uProvinceBusiness.Anchor")));
+            this.uProvinceBusiness.AutoScroll = ((bool)(resources.GetObject("uProvinceBusiness.AutoScroll")));
+            this.uProvinceBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uProvinceBusiness.AutoScrollMargin")));
+            this.uProvinceBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uProvinceBusiness.AutoScrollMinSize")));
+            this.uProvinceBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uProvinceBusiness.BackgroundImage")));
+            this.uProvinceBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uProvinceBusiness.Dock")));
+            this.uProvinceBusiness.Enabled = ((bool)(resources.GetObject("uProvinceBusiness.Enabled")));
+            this.uProvinceBusiness.FieldName = "Business Address Province";
+            this.uProvinceBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uProvinceBusiness.Font")));
+            this.uProvinceBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uProvinceBusiness.ImeMode")));
+            this.uProvinceBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uProvinceBusiness.Location")));
+            this.uProvinceBusiness.Name = "uProvinceBusiness";
+            this.uProvinceBusiness.PasswordValue = false;
+            this.uProvinceBusiness.Required = false;
+            this.uProvinceBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uProvinceBusiness.RightToLeft")));
+            this.uProvinceBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uProvinceBusiness.Size")));
+            this.uProvinceBusiness.TabIndex = ((int)(resources.GetObject("uProvinceBusiness.TabIndex")));
+            this.uProvinceBusiness.Visible = ((bool)(resources.GetObject("uProvinceBusiness.Visible")));
             // 
             // uProvinceOther
             // 
@@ -585,28 +585,28 @@ namespace EvtaTra
             this.uZipHome.TabIndex = ((int)(resources.GetObject("uZipHome.TabIndex")));
             this.uZipHome.Visible = ((bool)(resources.GetObject("uZipHome.Visible")));
             // 
-            // uZipBusniess
+            // uZipBusiness
             // 
-            this.uZipBusniess.AccessibleDescription = resources.GetString("uZipBusniess.AccessibleDescription");
-            this.uZipBusniess.AccessibleName = resources.GetString("uZipBusniess.AccessibleName");
-            this.uZipBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uZipBusniess.Anchor")));
-            this.uZipBusniess.AutoScroll = ((bool)(resources.GetObject("uZipBusniess.AutoScroll")));
-            this.uZipBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uZipBusniess.AutoScrollMargin")));
-            this.uZipBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uZipBusniess.AutoScrollMinSize")));
-            this.uZipBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uZipBusniess.BackgroundImage")));
-            this.uZipBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uZipBusniess.Dock")));
-            this.uZipBusniess.Enabled = ((bool)(resources.GetObject("uZipBusniess.Enabled")));
-            this.uZipBusniess.FieldName = "Business Address Zip";
-            this.uZipBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uZipBusniess.Font")));
-            this.uZipBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uZipBusniess.ImeMode")));
-            this.uZipBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uZipBusniess.Location")));
-            this.uZipBusniess.Name = "uZipBusniess";
-            this.uZipBusniess.PasswordValue = false;
-            this.uZipBusniess.Required = false;
-            this.uZipBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uZipBusniess.RightToLeft")));
-            this.uZipBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uZipBusniess.Size")));
-            this.uZipBusniess.TabIndex = ((int)(resources.GetObject("uZipBusniess.TabIndex")));
-            this.uZipBusniess.Visible = ((bool)(resources.GetObject("uZipBusniess.Visible")));
+            this.uZipBusiness.AccessibleDescription = resources.GetString("uZipBusiness.AccessibleDescription");
+            this.uZipBusiness.AccessibleName = resources.GetString("uZipBusiness.AccessibleName");
+            this.uZipBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uZipBusiness.Anchor")));
+            this.uZipBusiness.AutoScroll = ((bool)(resources.GetObject("uZipBusiness.AutoScroll")));
+            this.uZipBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uZipBusiness.AutoScrollMargin")));
+            this.uZipBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uZipBusiness.AutoScrollMinSize")));
+            this.uZipBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uZipBusiness.BackgroundImage")));
+            this.uZipBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uZipBusiness.Dock")));
+            this.uZipBusiness.Enabled = ((bool)(resources.GetObject("uZipBusiness.Enabled")));
+            this.uZipBusiness.FieldName = "Business Address Zip";
+            this.uZipBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uZipBusiness.Font")));
+            this.uZipBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uZipBusiness.ImeMode")));
+            this.uZipBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uZipBusiness.Location")));
+            this.uZipBusiness.Name = "uZipBusiness";
+            this.uZipBusiness.PasswordValue = false;
+            this.uZipBusiness.Required = false;
+            this.uZipBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uZipBusiness.RightToLeft")));
+            this.uZipBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uZipBusiness.Size")));
+            this.uZipBusiness.TabIndex = ((int)(resources.GetObject("uZipBusiness.TabIndex")));
+            this.uZipBusiness.Visible = ((bool)(resources.GetObject("uZipBusiness.Visible")));
             // 
             // uZipOther
             // 
@@ -654,28 +654,28 @@ namespace EvtaTra
             this.uCountryHome.TabIndex = ((int)(resources.GetObject("uCountryHome.TabIndex")));
             this.uCountryHome.Visible = ((bool)(resources.GetObject("uCountryHome.Visible")));
             // 
-            // uCountryBusniess
+            // uCountryBusiness
             // 
-            this.uCountryBusniess.AccessibleDescription = resources.GetString("uCountryBusniess.AccessibleDescription");
-            this.uCountryBusniess.AccessibleName = resources.GetString("uCountryBusniess.AccessibleName");
-            this.uCountryBusniess.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uCountryBusniess.Anchor")));
-            this.uCountryBusniess.AutoScroll = ((bool)(resources.GetObject("uCountryBusniess.AutoScroll")));
-            this.uCountryBusniess.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uCountryBusniess.AutoScrollMargin")));
-            this.uCountryBusniess.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uCountryBusniess.AutoScrollMinSize")));
-            this.uCountryBusniess.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uCountryBusniess.BackgroundImage")));
-            this.uCountryBusniess.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uCountryBusniess.Dock")));
-            this.uCountryBusniess.Enabled = ((bool)(resources.GetObject("uCountryBusniess.Enabled")));
-            this.uCountryBusniess.FieldName = "Business Address Country";
-            this.uCountryBusniess.Font = ((System.Drawing.Font)(resources.GetObject("uCountryBusniess.Font")));
-            this.uCountryBusniess.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uCountryBusniess.ImeMode")));
-            this.uCountryBusniess.Location = ((System.Drawing.Point)(resources.GetObject("uCountryBusniess.Location")));
-            this.uCountryBusniess.Name = "uCountryBusniess";
-            this.uCountryBusniess.PasswordValue = false;
-            this.uCountryBusniess.Required = false;
-            this.uCountryBusniess.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uCountryBusniess.RightToLeft")));
-            this.uCountryBusniess.Size = ((System.Drawing.Size)(resources.GetObject("uCountryBusniess.Size")));
-            this.uCountryBusniess.TabIndex = ((int)(resources.GetObject("uCountryBusniess.TabIndex")));
-            this.uCountryBusniess.Visible = ((bool)(resources.GetObject("uCountryBusniess.Visible")));
+            this.uCountryBusiness.AccessibleDescription = resources.GetString("uCountryBusiness.AccessibleDescription");
+            this.uCountryBusiness.AccessibleName = resources.GetString("uCountryBusiness.AccessibleName");
+            this.uCountryBusiness.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("uCountryBusiness.Anchor")));
+            this.uCountryBusiness.AutoScroll = ((bool)(resources.GetObject("uCountryBusiness.AutoScroll")));
+            this.uCountryBusiness.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("uCountryBusiness.AutoScrollMargin")));
+            this.uCountryBusiness.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("uCountryBusiness.AutoScrollMinSize")));
+            this.uCountryBusiness.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("uCountryBusiness.BackgroundImage")));
+            this.uCountryBusiness.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("uCountryBusiness.Dock")));
+            this.uCountryBusiness.Enabled = ((bool)(resources.GetObject("uCountryBusiness.Enabled")));
+            this.uCountryBusiness.FieldName = "Business Address Country";
+            this.uCountryBusiness.Font = ((System.Drawing.Font)(resources.GetObject("uCountryBusiness.Font")));
+            this.uCountryBusiness.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("uCountryBusiness.ImeMode")));
+            this.uCountryBusiness.Location = ((System.Drawing.Point)(resources.GetObject("uCountryBusiness.Location")));
+            this.uCountryBusiness.Name = "uCountryBusiness";
+            this.uCountryBusiness.PasswordValue = false;
+            this.uCountryBusiness.Required = false;
+            this.uCountryBusiness.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("uCountryBusiness.RightToLeft")));
+            this.uCountryBusiness.Size = ((System.Drawing.Size)(resources.GetObject("uCountryBusiness.Size")));
+            this.uCountryBusiness.TabIndex = ((int)(resources.GetObject("uCountryBusiness.TabIndex")));
+            this.uCountryBusiness.Visible = ((bool)(resources.GetObject("uCountryBusiness.Visible")));
             // 
             // uCountryOther
             // 
@@ -709,22 +709,22 @@ namespace EvtaTra
             this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.Controls.Add(this.uCountryOther);
-            this.Controls.Add(this.uCountryBusniess);
+            this.Controls.Add(this.uCountryBusiness);
             this.Controls.Add(this.uCountryHome);
             this.Controls.Add(this.uZipOther);
-            this.Controls.Add(this.uZipBusniess);
+            this.Controls.Add(this.uZipBusiness);
             this.Controls.Add(this.uZipHome);
             this.Controls.Add(this.uProvinceOther);
-            this.Controls.Add(this.uProvinceBusniess);
+            this.Controls.Add(this.uProvinceBusiness);
             this.Controls.Add(this.uProvinceHome);
             this.Controls.Add(this.uCityOther);
-            this.Controls.Add(this.uCityBusniess);
+            this.Controls.Add(this.uCityBusiness);
             this.Controls.Add(this.uCityHome);
             this.Controls.Add(this.uStreetOther);
-            this.Controls.Add(this.uStreetBusniess);
+            this.Controls.Add(this.uStreetBusiness);
             this.Controls.Add(this.uStreetHome);
             this.Controls.Add(this.uPrimaryAddressOther);
-            this.Controls.Add(this.uPrimaryAddressBusniess);
+            this.Controls.Add(this.uPrimaryAddressBusiness);
             this.Controls.Add(this.uPrimaryAddressHome);
             this.Controls.Add(this.txtBusiness);
             this.Controls.Add(this.txtHome);
@@ -930,11 +930,11 @@ namespace EvtaTra
 					edit.Country=this.uCountryHome.Value.ToString();
 					break;
 				case "Business":
-					edit.Street=this.uStreetBusniess.Value.ToString();
-					edit.City=this.uCityBusniess.Value.ToString();
-					edit.Province=this.uProvinceBusniess.Value.ToString();
-					edit.ZIP=this.uZipBusniess.Value.ToString();
-					edit.Country=this.uCountryBusniess.Value.ToString();
+					edit.Street=this.uStreetBusiness.Value.ToString();
+					edit.City=this.uCityBusiness.Value.ToString();
+					edit.Province=this.uProvinceBusiness.Value.ToString();
+					edit.ZIP=this.uZipBusiness.Value.ToString();
+					edit.Country=this.uCountryBusiness.Value.ToString();
 					break;
 				case "Other":
 					edit.Street=this.uStreetOther.Value.ToString();
@@ -960,12 +960,12 @@ namespace EvtaTra
 						homeModifiedUser=true;
 						break;
 					case "Business":
-						this.uStreetBusniess.Value=edit.Street;
-						this.uCityBusniess.Value=edit.City;
-						this.uZipBusniess.Value=edit.ZIP;
-						this.uProvinceBusniess.Value=edit.Province;
-						this.uCountryBusniess.Value=edit.Country;
-						loadBusniessText();
+						this.uStreetBusiness.Value=edit.Street;
+						this.uCityBusiness.Value=edit.City;
+						this.uZipBusiness.Value=edit.ZIP;
+						this.uProvinceBusiness.Value=edit.Province;
+						this.uCountryBusiness.Value=edit.Country;
+						loadBusinessText();
 						businessModifiedUser=true;
 						break;
 					case "Other":
@@ -1000,7 +1000,7 @@ namespace EvtaTra
 			this.btnType.Text=menuItemHome.Text+"...";
 			this.uPrimaryAddressHome.Visible=true;
 			this.txtHome.Visible=true;
-			this.uPrimaryAddressBusniess.Visible=false;
+			this.uPrimaryAddressBusiness.Visible=false;
 			this.txtBusiness.Visible=false;
 			this.uPrimaryAddressOther.Visible=false;
 			this.txtOther.Visible=false;
@@ -1011,7 +1011,7 @@ namespace EvtaTra
 			this.btnType.Text=menuItemBusiness.Text+"...";
 			this.uPrimaryAddressHome.Visible=false;
 			this.txtHome.Visible=false;
-			this.uPrimaryAddressBusniess.Visible=true;
+			this.uPrimaryAddressBusiness.Visible=true;
 			this.txtBusiness.Visible=true;
 			this.uPrimaryAddressOther.Visible=false;
 			this.txtOther.Visible=false;
@@ -1022,7 +1022,7 @@ namespace EvtaTra
 			this.btnType.Text=menuItemOther.Text+"...";
 			this.uPrimaryAddressHome.Visible=false;
 			this.txtHome.Visible=false;
-			this.uPrimaryAddressBusniess.Visible=false;
+			this.uPrimaryAddressBusiness.Visible=false;
 			this.txtBusiness.Visible=false;
 			this.uPrimaryAddressOther.Visible=true;
 			this.txtOther.Visible=true;
@@ -1040,10 +1040,10 @@ namespace EvtaTra
 		private void Address_Load(object sender, System.EventArgs e)
 		{
 			uPrimaryAddressHome.Text="Primary Address";
-			uPrimaryAddressBusniess.Text="Primary Address";
+			uPrimaryAddressBusiness.Text="Primary Address";
 			uPrimaryAddressOther.Text="Primary Address";
 			loadHomeText();
-			loadBusniessText();
+			loadBusinessText();
 			loadOtherText();
 			loadPrimaryAddress();
 			otherModifiedUser=true;
@@ -1092,7 +1092,7 @@ namespace EvtaTra
 			if(!businessModifiedUser)
 				return;
 
-			// From here on loadBusniessText no longer overwrites the business memo.
+			// From here on loadBusinessText no longer overwrites the business memo.
 			businessModified=true;
 
 			string street="",city="",province="",zip="",country="";
@@ -1100,11 +1100,11 @@ namespace EvtaTra
 			{
 				getAddress(txtBusiness.EditValue.ToString(),ref street,ref city,
 					ref province,ref zip,ref country);
-				uStreetBusniess.Value=street;
-				uCityBusniess.Value=city;
-				uZipBusniess.Value=zip;
-				uProvinceBusniess.Value=province;
-				uCountryBusniess.Value=country;
+				uStreetBusiness.Value=street;
+				uCityBusiness.Value=city;
+				uZipBusiness.Value=zip;
+				uProvinceBusiness.Value=province;
+				uCountryBusiness.Value=country;
 			}
 		}
 
@@ -1152,7 +1152,7 @@ namespace EvtaTra
 			catch{}
 		}
 
-		private void loadBusniessText()
+		private void loadBusinessText()
 		{
 			try
 			{
@@ -1160,15 +1160,15 @@ namespace EvtaTra
 				{
 					businessModifiedUser=false;
 					txtBusiness.Text="";
-					if(uStreetBusniess.Value.ToString().Length>0)
+					if(uStreetBusiness.Value.ToString().Length>0)
 					{
 						businessModifiedUser=false;
-						txtBusiness.Text=uStreetBusniess.Value.ToString();
+						txtBusiness.Text=uStreetBusiness.Value.ToString();
 					}
 					
-					if(uCityBusniess.Value.ToString().Length >0
-						|| uProvinceBusniess.Value.ToString().Length >0
-						|| uZipBusniess.Value.ToString().Length>0)
+					if(uCityBusiness.Value.ToString().Length >0
+						|| uProvinceBusiness.Value.ToString().Length >0
+						|| uZipBusiness.Value.ToString().Length>0)
 					{
 						if(txtBusiness.Text.Length>0)
 						{
@@ -1176,11 +1176,11 @@ namespace EvtaTra
 							txtBusiness.Text+="\r\n";
 						}
 						businessModifiedUser=false;
-						txtBusiness.Text+=this.uCityBusniess.Value.ToString() +" "
-							+this.uProvinceBusniess.Value.ToString()+" "
-							+this.uZipBusniess.Value.ToString();
+						txtBusiness.Text+=this.uCityBusiness.Value.ToString() +" "
+							+this.uProvinceBusiness.Value.ToString()+" "
+							+this.uZipBusiness.Value.ToString();
 					}
-					if(uCountryBusniess.Value.ToString().Length >0)
+					if(uCountryBusiness.Value.ToString().Length >0)
 					{
 						if(txtBusiness.Text.Length>0)
 						{
@@ -1188,7 +1188,7 @@ namespace EvtaTra
 							txtBusiness.Text+="\r\n";
 						}
 						businessModifiedUser=false;
-						txtBusiness.Text+=uCountryBusniess.Value.ToString();
+						txtBusiness.Text+=uCountryBusiness.Value.ToString();
 					}
 				}
 			}
@@ -1255,10 +1255,10 @@ namespace EvtaTra
 				// The cast assumes a non-empty Value holds a bool.
 				value1=(bool)this.uPrimaryAddressHome.Value;
 			}
-			if(this.uPrimaryAddressBusniess.Value != null
-				&& this.uPrimaryAddressBusniess.Value.ToString().Length>0)
+			if(this.uPrimaryAddressBusiness.Value != null
+				&& this.uPrimaryAddressBusiness.Value.ToString().Length>0)
 			{
-				value2=(bool)this.uPrimaryAddressBusniess.Value;
+				value2=(bool)this.uPrimaryAddressBusiness.Value;
 			}
 			if(this.uPrimaryAddressOther.Value != null 
 				&& this.uPrimaryAddressOther.Value.ToString().Length>0)
@@ -1269,28 +1269,28 @@ namespace EvtaTra
 			if(value1==null && value2==null && value3==null)
 			{
 				uPrimaryAddressHome.Visible=true;
-				uPrimaryAddressBusniess.Visible=false;
+				uPrimaryAddressBusiness.Visible=false;
 				uPrimaryAddressOther.Visible=false;
 				menuItemHome_Click(this,null);
 			}
 			else if (value1!=null && (bool)value1)
 			{
 				uPrimaryAddressHome.Visible=true;
-				uPrimaryAddressBusniess.Visible=false;
+				uPrimaryAddressBusiness.Visible=false;
 				uPrimaryAddressOther.Visible=false;
 				menuItemHome_Click(this,null);
 			}
 			else if (value2!=null && (bool)value2)
 			{
 				uPrimaryAddressHome.Visible=false;
-				uPrimaryAddressBusniess.Visible=true;
+				uPrimaryAddressBusiness.Visible=true;
 				uPrimaryAddressOther.Visible=false;
 				menuItemBusiness_Click(this,null);
 			}
 			else if (value3!=null && (bool)value3)
 			{
 				uPrimaryAddressHome.Visible=false;
-				uPrimaryAddressBusniess.Visible=false;
+				uPrimaryAddressBusiness.Visible=false;
 				uPrimaryAddressOther.Visible=true;
 				menuItemOther_Click(this,null);
 			}
@@ -1306,7 +1306,7 @@ namespace EvtaTra
 		{
 			if(uPrimaryAddressOther.Value!=null && ((bool)uPrimaryAddressOther.Value))
 			{
-				uPrimaryAddressBusniess.Value=false;
+				uPrimaryAddressBusiness.Value=false;
 				uPrimaryAddressHome.Value=false;
 				uPrimaryAddressOther.Value=true;
 			}
@@ -1317,17 +1317,17 @@ namespace EvtaTra
 			if(uPrimaryAddressHome.Value!=null && ((bool)uPrimaryAddressHome.Value))
 			{
 				uPrimaryAddressHome.Value=true;
-				uPrimaryAddressBusniess.Value=false;
+				uPrimaryAddressBusiness.Value=false;
 				uPrimaryAddressOther.Value=false;
 			}
 		}
 
-		private void uPrimaryAddressBusniess_ValueChanged(object sender, System.EventArgs e)
+		private void uPrimaryAddressBusiness_ValueChanged(object sender, System.EventArgs e)
 		{
-			if(uPrimaryAddressBusniess.Value!=null && ((bool)uPrimaryAddressBusniess.Value))
+			if(uPrimaryAddressBusiness.Value!=null && ((bool)uPrimaryAddressBusiness.Value))
 			{
 				uPrimaryAddressHome.Value=false;
-				uPrimaryAddressBusniess.Value=true;
+				uPrimaryAddressBusiness.Value=true;
 				uPrimaryAddressOther.Value=false;
 			}
 		}
