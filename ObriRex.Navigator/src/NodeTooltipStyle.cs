@@ -13,7 +13,7 @@ namespace ObriRex.Navigator
 	/// </summary>
 	[Serializable]
 	[DesignTimeVisible(false)]
-	[TypeConverter(typeof(NodeTootipStyleConverter))]
+	[TypeConverter(typeof(NodeTooltipStyleConverter))]
 	public class NodeTooltipStyle
 	{
 
@@ -188,7 +188,7 @@ namespace ObriRex.Navigator
 	/// <summary>
 	/// Converter used to make styling through designer possible.
 	/// </summary>
-	internal sealed class NodeTootipStyleConverter: ExpandableObjectConverter
+	internal sealed class NodeTooltipStyleConverter: ExpandableObjectConverter
 	{
 		/// <summary>
 		/// InstanceDescriptor support lets the designer emit the tooltip style as code.

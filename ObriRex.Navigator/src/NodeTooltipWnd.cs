@@ -15,13 +15,13 @@ using ObriRex.Navigator.Design;
 namespace ObriRex.Navigator
 {
 #if false // the NodeTooltipStyle.cs copy of this converter is the one built
-    #region NodeTootipStyleConverter class
+    #region NodeTooltipStyleConverter class
 
     /// <summary>
     /// Lets the designer write a NodeTooltipStyle into generated code as a call to its
     /// parameterless constructor; member values are then written as separate property assignments.
     /// </summary>
-    internal sealed class NodeTootipStyleConverter : ExpandableObjectConverter
+    internal sealed class NodeTooltipStyleConverter : ExpandableObjectConverter
     {
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) 
         {
