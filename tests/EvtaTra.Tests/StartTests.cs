@@ -121,15 +121,11 @@ public class WorkspaceStartTests
 		live.Do(delegate
 		{
 			int items = Util.Data.Entities.Count;
-			System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			probe.Start();
-			int closedPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
 			string url = FormWorkspace.dataAccess.Url;
 			bool fetched = false;
 			EventHandler done = delegate { fetched = true; };
 			Util.Core.SynchronizationGet += done;
-			FormWorkspace.dataAccess.Url = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", closedPort);
+			FormWorkspace.dataAccess.Url = string.Format("http://127.0.0.1:{0}/TorleLioServices/DataAccess.asmx", TestWorkspace.FreePort());
 			try
 			{
 				DialogTests.Click("barButtonItemRefresh");

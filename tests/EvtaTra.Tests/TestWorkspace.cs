@@ -107,10 +107,7 @@ static class TestWorkspace
 	public static string StartServer()
 	{
 		if (server != null) return ServerUrl;
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
+		int port = FreePort();
 		string data = Path.Combine(Path.GetTempPath(), "evtatra-server-" + Guid.NewGuid().ToString("N"));
 		string exe = Path.Combine(serverFolder, "bin", "DataServer.exe");
 		server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 127.0.0.1:{1} \"{2}\"", exe, port, data)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
@@ -133,6 +130,18 @@ static class TestWorkspace
 			}
 		}
 		throw new TimeoutException("the data server did not start");
+	}
+
+	/// <summary>
+	/// A loopback port that nothing listens on.
+	/// </summary>
+	public static int FreePort()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		return port;
 	}
 
 	/// <summary>
