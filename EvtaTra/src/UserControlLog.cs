@@ -416,15 +416,11 @@ namespace EvtaTra
 		}
 
 		/// <summary>
-		/// When called off the UI thread it re-enters itself through Invoke and sets the grid
-		/// source only on the UI thread.
+		/// Sets the grid source; showLog calls it on the UI thread.
 		/// </summary>
 		private void setDataSource()
 		{
-			if (InvokeRequired)
-				Invoke(new ThreadStart(setDataSource), null);
-			else
-				this.gridControl.DataSource = t;
+			this.gridControl.DataSource = t;
 		}
 
 		private delegate void ShowLogHandler(DataSetOnProject.EntitiesRow ent, DataTable table);
