@@ -253,7 +253,7 @@ namespace EvtaTra
 				timerClearTabs.Start();
 				return;
 			}
-			// Records of entity type 15 show no detail tabs at all.
+			// Holidays show no detail tabs at all.
 			if (entity != null && entity.IDEntityType == (int)EntityType.Holiday)
       {
         tabControl.Visible = splitter.Visible = false;
@@ -327,8 +327,8 @@ namespace EvtaTra
 
 		/// <summary>
 		/// Started on a background thread by loadControls(), it moves to the UI thread before it
-		/// reads the current view and sets Visible and Text on tab items. It returns early when nothing is focused or
-		/// the focused record is an account (type 1, or EntityType.Account on the grid row).
+		/// reads the current view and sets Visible and Text on tab items. It returns early when
+		/// nothing is focused or the focused record (entity or grid row) is an account.
 		/// </summary>
 		private void computeSubItems()
 		{
