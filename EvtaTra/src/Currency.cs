@@ -55,11 +55,14 @@ namespace EvtaTra.FieldTypes {
         string currencyType1 = null;
         string currencyType2 = null;
         decimal value = 0;
+        bool parsed = false;
         DataSetOnProject.FieldTypeChoicesRow[] currencyTypes = GetCurrencyTypes();
         // Each choice row holds space-separated symbols. They are removed from the text as
         // written, in lower case and in upper case. The first row whose remainder parses as a
-        // decimal supplies the symbols. Removals from earlier rows carry over to later rows.
+        // decimal gives the amount, and supplies the symbols if the text held them. Removals
+        // from earlier rows carry over to later rows.
         foreach( DataSetOnProject.FieldTypeChoicesRow row in currencyTypes ) {
+          string before = v;
           string[] elements = row.Value.Split( ' ' );
           ArrayList types = new ArrayList();
           foreach( string element in elements ) {
@@ -79,20 +82,23 @@ namespace EvtaTra.FieldTypes {
           catch {
             continue;
           }
-          if( currencyType1 == null && types.Count > 0 ) {
+          parsed = true;
+          if( currencyType1 == null && types.Count > 0 && v != before ) {
             currencyType1 = ( string ) types[ 0 ];
           }
-          if( currencyType2 == null && types.Count > 1 ) {
+          if( currencyType2 == null && types.Count > 1 && v != before ) {
             currencyType2 = ( string ) types[ 1 ];
             break;
           }
           break;
         }
         if( currencyTypes.Length == 0 ) {
-          decimal.TryParse( v, NumberStyles.Number, CultureInfo.InvariantCulture, out value );
+          parsed = decimal.TryParse( v, NumberStyles.Number, CultureInfo.InvariantCulture, out value );
         }
-        // If no row parsed, the value is still 0 and both symbols are null, so the result is a
-        // zero amount, not null.
+        // Text that no row reads is no amount, so the result is null, not a zero amount.
+        if( !parsed ) {
+          return null;
+        }
         Currency currency = new Currency( ( negative ? -1 : 1 ) * value, currencyType1, currencyType2 );
         return currency;
       }

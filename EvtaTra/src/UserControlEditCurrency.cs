@@ -214,11 +214,14 @@ namespace EvtaTra
 					string prefix = null;
 					string sufix = null;
 					decimal theValue = 0;
+					bool parsed = false;
 					// Tries each currency type in turn, stripping its words (as given, lower and
 					// upper case) from the text. The first remainder that parses as an invariant
-					// decimal picks the currency. Removals carry over to later types.
+					// decimal gives the amount, and picks the currency if the text held its words.
+					// Removals carry over to later types.
 					foreach(DataSetOnProject.FieldTypeChoicesRow row in FieldTypes.Currency.GetCurrencyTypes())
 					{
+						string before = stringValue;
 						string[] arr = row.Value.Split(' ');
 						ArrayList currencyValues = new ArrayList();
 						foreach(string s in arr)
@@ -243,16 +246,20 @@ namespace EvtaTra
 						{
 							continue;
 						}
-						if(prefix == null && currencyValues.Count > 0)
+						parsed = true;
+						if(prefix == null && currencyValues.Count > 0 && stringValue != before)
 							prefix = (string)currencyValues[0];
-						if(sufix == null && currencyValues.Count > 1)
+						if(sufix == null && currencyValues.Count > 1 && stringValue != before)
 							sufix = (string)currencyValues[1];
 						break;
 					}
+					// A text that no type reads is no amount: it goes to the catch below.
+					if(!parsed)
+						throw new FormatException();
 					textEdit.EditValue = (negative ? -theValue : theValue);
-					// The item is rebuilt as "prefix suffix", so it selects a list entry only if
-					// that entry has exactly this spacing.
-					comboBoxEdit.SelectedItem = string.Format(CultureInfo.InvariantCulture, "{0} {1}", prefix, sufix);
+					// The item is rebuilt as "prefix suffix", trimmed, so it selects a list entry
+					// only if that entry has exactly this spacing; no currency selects the blank one.
+					comboBoxEdit.SelectedItem = string.Format(CultureInfo.InvariantCulture, "{0} {1}", prefix, sufix).Trim();
 				}
 				catch
 				{

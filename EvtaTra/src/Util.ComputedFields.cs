@@ -292,6 +292,11 @@ namespace EvtaTra
 					SetDisplayValue(er, FormWorkspace.getString("Last Reminder"), System.DBNull.Value, undoStack, false);
 				}
 			}
+			else if(frName == FormWorkspace.getString("Reminder (Minutes)"))
+			{
+				// When a reminder is changed, its "Last Reminder" property is automatically cleared
+				SetDisplayValue(er, FormWorkspace.getString("Last Reminder"), System.DBNull.Value, undoStack, false);
+			}
 			else if(frName == FormWorkspace.getString("End Date"))
 			{
 				if(value != System.DBNull.Value)

@@ -195,11 +195,6 @@ namespace EvtaTra {
                 {
                     return true;
                 }
-                else if (frName == FormWorkspace.getString("Reminder (Minutes)"))
-                {
-                    // When a reminder is changed, its "Last Reminder" property is automatically cleared
-                    SetDisplayValue(er, FormWorkspace.getString("Last Reminder"), DBNull.Value);
-                }
             }
 
             return false;

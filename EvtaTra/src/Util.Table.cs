@@ -315,16 +315,17 @@ namespace EvtaTra
             ArrayList names = new ArrayList();
             foreach(DataSetTorleLio.FieldsRow f in fields)
             {
-                if (!names.Contains(f.Name))
+                if (!names.Contains(f.Name.ToLower()))
                 {
-                    names.Add(f.Name);
+                    names.Add(f.Name.ToLower());
                 }
                 else
                 {
                     duplicateFields.Add(f);
                 }
             }
-            //Remove duplicate fields (used by file name) to avoid exceptions.
+            //Remove duplicate fields (used by file name) to avoid exceptions. The table's column
+            //names ignore case, so "Price" and "price" are one column.
             foreach (DataSetTorleLio.FieldsRow f in duplicateFields)
             {
                 fields.Remove(f);
@@ -569,6 +570,7 @@ namespace EvtaTra
                             if (mainEntityIsComputed) {
                                 ((Hashtable)t.ExtendedProperties).Add("MainC", mainC = c);
                                 ((Hashtable)t.ExtendedProperties).Add("MainP", mainP = p);
+                                ((Hashtable)t.ExtendedProperties).Add("Walked", new ArrayList());
                             }
 
                             // Rows are only added or updated when the account entity, counting the
@@ -617,15 +619,21 @@ namespace EvtaTra
 
                                 // Each child link of c is replayed as an Add, so the whole subtree
                                 // under the new link reaches the grid, each level judged with the
-                                // same MainC and MainP.
-                                foreach (DataSetTorleLio.EntityChildrenRow aErc in c.GetEntityChildrenRowsByEntitiesEntityChildrenParent()) {
-                                    UpdateEntitiesTable(entity, t, isValidEntity, new DataSetTorleLio.EntityChildrenRowChangeEvent(aErc, DataRowAction.Add), fields);
+                                // same MainC and MainP. Each entity's links are walked once, so a
+                                // cycle in the hierarchy ends the walk.
+                                ArrayList walked = (ArrayList)((Hashtable)t.ExtendedProperties)["Walked"];
+                                if (!walked.Contains(c)) {
+                                    walked.Add(c);
+                                    foreach (DataSetTorleLio.EntityChildrenRow aErc in c.GetEntityChildrenRowsByEntitiesEntityChildrenParent()) {
+                                        UpdateEntitiesTable(entity, t, isValidEntity, new DataSetTorleLio.EntityChildrenRowChangeEvent(aErc, DataRowAction.Add), fields);
+                                    }
                                 }
                             }
 
                             if (mainEntityIsComputed) {
                                 ((Hashtable)t.ExtendedProperties).Remove("MainC");
                                 ((Hashtable)t.ExtendedProperties).Remove("MainP");
+                                ((Hashtable)t.ExtendedProperties).Remove("Walked");
                             }
                         }
                     }
@@ -640,6 +648,7 @@ namespace EvtaTra
                             if (mainEntityIsComputed) {
                                 ((Hashtable)t.ExtendedProperties).Add("MainC", mainC = c);
                                 ((Hashtable)t.ExtendedProperties).Add("MainP", mainP = p);
+                                ((Hashtable)t.ExtendedProperties).Add("Walked", new ArrayList());
                             }
 
                             existingRows = (DataRow[])t.Select(string.Format(CultureInfo.InvariantCulture,
@@ -672,14 +681,19 @@ namespace EvtaTra
 
                             // The delete is pushed down to every descendant link. Each descendant
                             // is then removed or kept by whether it can still reach the account
-                            // some other way.
-                            foreach (DataSetTorleLio.EntityChildrenRow aErc in c.GetEntityChildrenRowsByEntitiesEntityChildrenParent()) {
-                                UpdateEntitiesTable(entity, t, isValidEntity, new DataSetTorleLio.EntityChildrenRowChangeEvent(aErc, DataRowAction.Delete), fields);
+                            // some other way. As for an Add, each entity's links are walked once.
+                            ArrayList walked = (ArrayList)((Hashtable)t.ExtendedProperties)["Walked"];
+                            if (!walked.Contains(c)) {
+                                walked.Add(c);
+                                foreach (DataSetTorleLio.EntityChildrenRow aErc in c.GetEntityChildrenRowsByEntitiesEntityChildrenParent()) {
+                                    UpdateEntitiesTable(entity, t, isValidEntity, new DataSetTorleLio.EntityChildrenRowChangeEvent(aErc, DataRowAction.Delete), fields);
+                                }
                             }
 
                             if (mainEntityIsComputed) {
                                 ((Hashtable)t.ExtendedProperties).Remove("MainC");
                                 ((Hashtable)t.ExtendedProperties).Remove("MainP");
+                                ((Hashtable)t.ExtendedProperties).Remove("Walked");
                             }
                         }
                     }

@@ -236,15 +236,15 @@ namespace EvtaTra {
 		}
 
 		/// <summary>
-		/// Keeps the first field for each name and keeps the input order. This is O(n²) in the
-		/// number of fields.
+		/// Keeps the first field for each name, whose case counts no more than in the tables' column
+		/// names, and keeps the input order. This is O(n²) in the number of fields.
 		/// </summary>
 		private static ArrayList removeDuplicateFields(ArrayList fields) {
 			ArrayList newArray = new ArrayList();
 			foreach (DataSetTorleLio.FieldsRow field in fields) {
 				bool duplicate = false;
 				foreach (DataSetTorleLio.FieldsRow nfield in newArray) {
-					if (field.Name == nfield.Name) {
+					if (string.Compare(field.Name, nfield.Name, true) == 0) {
 						duplicate = true;
 						break;
 					}

@@ -427,12 +427,8 @@ public partial class Util {
 		SetDisplayValue(er, fr, value, null, true);
 	}
 
-	/// <summary>
-	/// This overload passes nothing to stop the update, so unlike the string-name variant it logs
-	/// and records undo like SetDisplayValue.
-	/// </summary>
 	public static void SetDisplayValueNoUpdate(DataSetOnProject.EntitiesRow er, DataSetOnProject.FieldsRow fr, object value) {
-		SetDisplayValue(er, fr, value, null, true);
+		SetDisplayValue(er, fr, value, null, true, true);
 	}
 
 	public static void SetDisplayValue(DataSetOnProject.EntitiesRow er, DataSetOnProject.FieldsRow fr, object value, ArrayList undoStack, bool notifications) {

@@ -1,12 +1,13 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.IO;
 using EvtaTra;
 using Xunit;
 using Entity = EvtaTra.DataSetOnProject.EntitiesRow;
 
-// Util's core on the seed data: the entity tree, the hierarchy rules, row checks, field values
-// and the field-type lookup.
+// Util's core on the seed data: the entity tree, the hierarchy rules, row checks, field values,
+// the grid's table and the field-type lookup.
 public class UtilTests
 {
 	// account > project > task > (subtask, note); a second project beside the first
@@ -95,6 +96,80 @@ public class UtilTests
 		DateTime start = new DateTime(2026, 3, 2, 9, 30, 0);
 		Util.SetDisplayValue(task, "Start Date", start.ToString());
 		Assert.Equal(start, Util.GetDisplayValue(task, "Start Date"));
+		// without the update: no log entry
+		int logs = Util.Data.Log.Rows.Count;
+		Util.SetDisplayValueNoUpdate(task, Util.GetField(task, "Description"), "quiet");
+		Assert.Equal("quiet", Util.GetValue(task, "Description"));
+		Assert.Equal(logs, Util.Data.Log.Rows.Count);
+		// asking whether the reminder may be edited keeps its last firing; changing it clears that
+		Entity meeting = Util.CreateEntity(Util.Account, EntityType.Event);
+		Util.SetValue(meeting, "Last Reminder", start);
+		Util.IsReadOnlyValue(meeting, "Reminder (Minutes)");
+		Assert.Equal(start, Util.GetValue(meeting, "Last Reminder"));
+		Util.SetDisplayValue(meeting, "Reminder (Minutes)", "15");
+		Assert.Equal(DBNull.Value, Util.GetValue(meeting, "Last Reminder"));
+	}
+
+	static DataSetOnProject.FieldsRow price;
+
+	static void Price()
+	{
+		Tree();
+		price = Util.CreateField(EntityType.Note);
+		price.Name = "Price";
+		price.FieldTypesRow = Util.GetFieldType("Currency");
+	}
+
+	[Fact]
+	public void CurrencyAmounts()
+	{
+		Price();
+		Util.SetDisplayValue(note, price, "$12.5 USD");
+		Assert.Equal("$12.5 USD", Util.GetDisplayValue(note, price).ToString());
+		// a bare number takes no currency, and text that is no amount is no zero
+		Util.SetDisplayValue(note, price, "7");
+		Assert.Equal("7 ", Util.GetDisplayValue(note, price).ToString());
+		Util.SetDisplayValue(note, price, "abc");
+		Assert.Equal(DBNull.Value, Util.GetDisplayValue(note, price));
+		// the editor picks the stored amount's currency, a one-word one too, or none
+		Util.Data.FieldTypeChoices.AddFieldTypeChoicesRow(Util.GetFieldType("CurrencyType"), "¥", 3, false);
+		UserControlEditCurrency edit = new UserControlEditCurrency();
+		edit.FieldName = "Price";
+		edit.Entity = note;
+		DevExpress.XtraEditors.ComboBoxEdit picker = TestWorkspace.field<DevExpress.XtraEditors.ComboBoxEdit>(edit, "comboBoxEdit");
+		DevExpress.XtraEditors.TextEdit amount = TestWorkspace.field<DevExpress.XtraEditors.TextEdit>(edit, "textEdit");
+		edit.Value = "($12.5 USD)";
+		Assert.Equal("$ USD", picker.SelectedItem);
+		Assert.Equal(-12.5m, amount.EditValue);
+		edit.Value = "¥3";
+		Assert.Equal("¥", picker.SelectedItem);
+		edit.Value = "12.5";
+		Assert.Equal(string.Empty, picker.SelectedItem);
+		edit.Value = "5 CHF";
+		Assert.Equal(string.Empty, amount.EditValue);
+	}
+
+	[Fact]
+	public void GridTableTakesNewLinks()
+	{
+		Price();
+		DataSetOnProject.FieldsRow lower = Util.CreateField(EntityType.Note);
+		lower.Name = "price";
+		ArrayList fields = new ArrayList { Util.GetField(note, "Name"), price, lower };
+		DataTable t = Util.GetEntitiesTable(null, fields);
+		// a fill after the first one, which shows no status
+		typeof(Util).GetField("secondUpdate", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
+		Util.UpdateEntitiesTable(t, fields, new System.Windows.Forms.Control());
+		int rows = t.Rows.Count;
+		Assert.NotEqual(0, rows);
+		// two field names that differ in case only share a column
+		Entity added = Util.CreateEntity(other, EntityType.Note);
+		Util.UpdateEntitiesTable(Util.Account, t, null, new DataSetOnProject.EntityChildrenRowChangeEvent(added.GetEntityChildrenRowsByEntitiesEntityChildrenChild()[0], DataRowAction.Add), fields);
+		Assert.Equal(rows + 1, t.Rows.Count);
+		// a link that closes a cycle in the hierarchy
+		DataSetOnProject.EntityChildrenRow cycle = Util.Data.EntityChildren.AddEntityChildrenRow(task, project, 1);
+		Util.UpdateEntitiesTable(Util.Account, t, null, new DataSetOnProject.EntityChildrenRowChangeEvent(cycle, DataRowAction.Add), fields);
+		Assert.Equal(rows + 1, t.Rows.Count);
 	}
 
 	[Fact]
