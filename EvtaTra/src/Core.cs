@@ -608,6 +608,11 @@ public void Dispose() {
 								Thread.Sleep(10);
 
 							Monitor.Enter(mon);
+							// A change refused after this event (a constraint broken) never reaches
+							// DataSet_DataChanged. Its hold on mon, taken by this same thread, is
+							// given back here, as the next change begins.
+							if (getChangesRow != null)
+								Monitor.Exit(mon);
 
 							// remember the key of the changed row as pending
 							DataRow row = e.Row;

@@ -763,10 +763,11 @@ namespace EvtaTra
 		public static void ShowStatus(string status, bool scheduleReady)
 		{
 			// Calls from worker threads such as the upload or notification threads are sent to the
-			// UI thread, because the status bar may only be changed there.
+			// UI thread, because the status bar may only be changed there. They do not wait for it:
+			// a refresh holds the UI thread until the upload thread is done.
 			if (FormWorkspace.formWorkspace.InvokeRequired)
 			{
-				FormWorkspace.formWorkspace.Invoke(new callShowStatus(ShowStatus), new object[] { status, scheduleReady });
+				FormWorkspace.formWorkspace.BeginInvoke(new callShowStatus(ShowStatus), new object[] { status, scheduleReady });
 				return;
 			}
 			FormWorkspace.formWorkspace.userControlWorkspace.barStaticItemStatus.Caption = status;

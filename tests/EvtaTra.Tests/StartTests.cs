@@ -120,6 +120,8 @@ public class WorkspaceStartTests
 	{
 		live.Do(delegate
 		{
+			// a change still waiting for its upload, which fails while the refresh waits for it
+			Util.SetValue(Util.CreateEntity(Util.Account, EntityType.Folder), "Description", "offline");
 			int items = Util.Data.Entities.Count;
 			string url = FormWorkspace.dataAccess.Url;
 			bool fetched = false;
@@ -138,6 +140,26 @@ public class WorkspaceStartTests
 			}
 			// a failed fetch is no answer: nothing is taken for deleted on the server
 			Assert.Equal(items, Util.Data.Entities.Count);
+		});
+	}
+
+	[Fact]
+	public void AChangeRefusedAfterItsRowChangingLeavesTheOtherThreadsFreeToChange()
+	{
+		live.Do(delegate
+		{
+			DataSetOnProject.EntitiesRow folder = Util.CreateEntity(Util.Account, EntityType.Folder);
+			// a change refused once its RowChanging has run, as a broken constraint refuses one
+			System.Data.DataRowChangeEventHandler refuse = delegate { throw new System.Data.ConstraintException(); };
+			Util.Data.Entities.RowChanging += refuse;
+			Assert.Throws<System.Data.ConstraintException>(() => folder.ModifiedDate = DateTime.Now);
+			Util.Data.Entities.RowChanging -= refuse;
+			Util.SetValue(folder, "Description", "next change");
+			// a change from another thread, as the upload thread makes them
+			Thread worker = new Thread(() => Util.SetValue(folder, "Description", "elsewhere")) { IsBackground = true };
+			worker.Start();
+			TestWorkspace.WaitFor(() => !worker.IsAlive, 10);
+			Assert.Equal("elsewhere", Util.GetValue(folder, "Description"));
 		});
 	}
 
